@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace DiskCache
+{
+    /// <summary>
+    /// File cache keyed by string, with each entry stored under the MD5 hash of its key.
+    /// currentSize is a running byte total; once a write takes it past half of maxSize, files are
+    /// deleted until it is back at or below half.
+    /// </summary>
+    internal class SizeLimitedCache
+    {
+        public string DirectoryName
+        {
+            get
+            {
+                object obj = this.syncRoot;
+                string result;
+                lock (obj)
+                {
+                    result = this.directoryName;
+                }
+
+                return result;
+            }
+
+            // Changing the directory recounts currentSize from the files already in it.
+            set
+            {
+                object obj = this.syncRoot;
+                lock (obj)
+                {
+                    this.directoryName = value;
+                    this.RecalculateSize();
+                }
+            }
+        }
+
+        public long Size
+        {
+            get
+            {
+                object obj = this.syncRoot;
+                long result;
+                lock (obj)
+                {
+                    result = this.maxSize;
+                }
+
+                return result;
+            }
+
+            // A new limit does not trim by itself; it is checked on the next write.
+            set
+            {
+                object obj = this.syncRoot;
+                lock (obj)
+                {
+                    this.maxSize = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The whole file is copied into memory so it is closed before returning. A missing entry
+        /// or unset directory gives an empty stream. The returned stream's position is at its end,
+        /// so readers must seek to 0 first.
+        /// </summary>
+        public Stream ReadEntry(string e)
+        {
+            object obj = this.syncRoot;
+            Stream result;
+            lock (obj)
+            {
+                MemoryStream memoryStream = new MemoryStream();
+                if (!string.IsNullOrEmpty(this.directoryName))
+                {
+                    e = this.GetHashedName(e);
+                    string path = Path.Combine(this.directoryName, e);
+                    if (File.Exists(path))
+                    {
+                        using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
+                        {
+                            byte[] array = new byte[4096];
+                            int num;
+                            while ((num = fileStream.Read(array, 0, 4096)) > 0)
+                            {
+                                memoryStream.Write(array, 0, num);
+                            }
+                        }
+                    }
+                }
+
+                result = memoryStream;
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// The source is read from its start whatever its position, so it must be seekable.
+        /// FileMode.Create replaces any file with the same name.
+        /// </summary>
+        public void WriteEntry(string e, Stream s)
+        {
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(380))
+            {
+                object obj = this.syncRoot;
+                lock (obj)
+                {
+                    if (!string.IsNullOrEmpty(this.directoryName))
+                    {
+                        e = this.GetHashedName(e);
+                        string path = Path.Combine(this.directoryName, e);
+                        long num = 0L;
+                        using (FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
+                        {
+                            byte[] array = new byte[4096];
+                            int num2;
+                            s.Seek(0L, SeekOrigin.Begin);
+                            while ((num2 = s.Read(array, 0, 4096)) > 0)
+                            {
+                                fileStream.Write(array, 0, num2);
+                                num += (long)num2;
+                            }
+                        }
+
+                        this.currentSize = this.currentSize + num;
+                        // For maxSize 10,000,000, trimming starts once currentSize exceeds
+                        // 5,000,000. With maxSize 0 every write calls Trim, which then does
+                        // nothing.
+                        if (this.currentSize > this.maxSize / 2L)
+                        {
+                            this.Trim();
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The tracked total drops by the file's length before deletion and is held at zero at the
+        /// lowest.
+        /// </summary>
+        public void RemoveEntry(string e)
+        {
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(384))
+            {
+                object obj = this.syncRoot;
+                lock (obj)
+                {
+                    if (!string.IsNullOrEmpty(this.directoryName))
+                    {
+                        e = this.GetHashedName(e);
+                        string text = Path.Combine(this.directoryName, e);
+                        if (File.Exists(text))
+                        {
+                            FileInfo fileInfo = new FileInfo(text);
+                            this.currentSize = this.currentSize - fileInfo.Length;
+                            if (this.currentSize < 0L)
+                            {
+                                this.currentSize = 0L;
+                            }
+
+                            File.Delete(text);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deletes every top-level file in the directory, including ones this cache did not write;
+        /// subdirectories are left.
+        /// </summary>
+        public void Clear()
+        {
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(388))
+            {
+                object obj = this.syncRoot;
+                lock (obj)
+                {
+                    if (!string.IsNullOrEmpty(this.directoryName))
+                    {
+                        foreach (string path in Directory.GetFiles(this.directoryName))
+                        {
+                            File.Delete(path);
+                        }
+
+                        this.currentSize = 0L;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Encoding.ASCII turns non-ASCII characters into '?', so keys differing only in such
+        /// characters share a name. The 16-byte hash becomes lowercase hex.
+        /// </summary>
+        private string GetHashedName(string e)
+        {
+            MD5 md = MD5.Create();
+            string result;
+            try
+            {
+                byte[] bytes = Encoding.ASCII.GetBytes(e);
+                byte[] array = md.ComputeHash(bytes);
+                result = BitConverter.ToString(array).Replace(TextLookup.ResourceLookup.DfZGExqrKp(204), "").ToLower();
+            }
+            finally
+            {
+                if (md != null)
+                {
+                    md.Dispose();
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Sums only top-level files; an unset directory gives zero.
+        /// </summary>
+        private void RecalculateSize()
+        {
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(392))
+            {
+                return;
+            }
+
+            object obj = this.syncRoot;
+            lock (obj)
+            {
+                this.currentSize = 0L;
+                if (!string.IsNullOrEmpty(this.directoryName))
+                {
+                    foreach (FileInfo fileInfo in new DirectoryInfo(this.directoryName).GetFiles())
+                    {
+                        this.currentSize = this.currentSize + fileInfo.Length;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The list is sorted oldest first and emptied from its end, so the newest files are
+        /// deleted first. Deletion stops at or below half of maxSize, or when no files remain.
+        /// </summary>
+        private void Trim()
+        {
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(396))
+            {
+                object obj = this.syncRoot;
+                lock (obj)
+                {
+                    if (!string.IsNullOrEmpty(this.directoryName))
+                    {
+                        if (this.maxSize != 0L)
+                        {
+                            List<FileInfo> list = new List<FileInfo>();
+                            foreach (FileInfo item in new DirectoryInfo(this.directoryName).GetFiles())
+                            {
+                                list.Add(item);
+                            }
+
+                            if (creationTimeComparison == null)
+                            {
+                                creationTimeComparison = new Comparison<FileInfo>(CompareByCreationTime);
+                            }
+
+                            list.Sort(creationTimeComparison);
+                            while (list.Count > 0 & this.currentSize > this.maxSize / 2L)
+                            {
+                                int index = list.Count - 1;
+                                this.currentSize = this.currentSize - list[index].Length;
+                                File.Delete(list[index].FullName);
+                                list.RemoveAt(index);
+                            }
+
+                            // The tracked total can differ from what is on disk, so it is held at
+                            // zero at the lowest.
+                            if (this.currentSize < 0L)
+                            {
+                                this.currentSize = 0L;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Orders by creation time, oldest first. List.Sort is unstable, so files with equal times
+        /// have no fixed order.
+        /// </summary>
+        private static int CompareByCreationTime(FileInfo first, FileInfo second)
+        {
+            DateTime firstTime = first.CreationTime;
+            DateTime secondTime = second.CreationTime;
+            if (firstTime < secondTime)
+            {
+                return -1;
+            }
+
+            if (firstTime > secondTime)
+            {
+                return 1;
+            }
+
+            return 0;
+        }
+
+        private string directoryName;
+
+        private long maxSize;
+
+        private long currentSize;
+
+        private readonly object syncRoot;
+
+        /// <summary>
+        /// Built on first use and shared by all instances.
+        /// </summary>
+        private static Comparison<FileInfo> creationTimeComparison;
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using ProjectServices;
+using SettingsPersistence;
+using FileItem = n77bModT1800Krc8nlM.FileItem;
+
+namespace FileMarking
+{
+	public partial class MarkFilesDialog : mdJmmamMo2H2T4lHFC.FormBase
+	{
+
+		public MarkFilesDialog()
+		{
+			FormClosing += MarkFilesDialog_FormClosing;
+			Load += MarkFilesDialog_Load;
+			InitializeComponent();
+		}
+
+		private void MarkFilesDialog_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			SettingsStore settings = Diagnostics.Messages.AppConfig;
+			settings.SetValue("SearchFilter", Conversions.ToString(cmbColName.SelectedIndex));
+			settings.SetValue("Expression", txt1.Text);
+			settings.SetValue("MatchCase", Conversions.ToString(chk1.Checked));
+		}
+
+		private void MarkFilesDialog_Load(object sender, EventArgs e)
+		{
+			btnMax.Visible = false;
+			btnMin.Visible = false;
+			SettingsStore settings = Diagnostics.Messages.AppConfig;
+			// The first open falls back to index 0 (file name), an empty pattern and chk1 checked.
+			this.cmbColName.SelectedIndex = Conversions.ToInteger(settings.GetValue("SearchFilter", Conversions.ToString(0)));
+			txt1.Text = settings.GetValue("Expression", "");
+			this.chk1.Checked = Conversions.ToBoolean(settings.GetValue("MatchCase", Conversions.ToString(true)));
+		}
+
+		private void btnMark_Click(object sender, EventArgs e)
+		{
+			MarkMatchingFiles(true);
+		}
+		private void btnUnmark_Click(object sender, EventArgs e)
+		{
+			MarkMatchingFiles(false);
+		}
+
+		private void MarkMatchingFiles(bool mark)
+		{
+			// A pattern that is empty or only whitespace leaves every mark unchanged. A non-blank
+			// pattern is still used untrimmed.
+			var search = txt1.Text;
+			//Get non-empty search text
+			if (Conversions.ToString(Strings.Trim(search)) != Conversions.ToString(""))
+			{
+				IEnumerable<FileItem> algo = null;
+				// When chk1 is checked, both the item text and the pattern are lower-cased, so
+				// matching ignores case. When unchecked, the Binary compare matches case exactly.
+				if (this.chk1.Checked)
+				{
+					switch (this.cmbColName.SelectedIndex)
+					{
+						case 0:
+							// Like patterns accept *, ?, # and [ ] character lists, so "*.JPG"
+							// matches only upper-case extensions unless lower-casing applies.
+							algo = Enumerable.Where((IEnumerable<FileItem>)ProjectHost.Forms.frmMain.ImageListView1.Items, (ig) => LikeOperator.LikeString(Strings.LCase(ig.Text), Strings.LCase(search), CompareMethod.Binary));
+							break;
+						case 1:
+							algo = Enumerable.Where((IEnumerable<FileItem>)ProjectHost.Forms.frmMain.ImageListView1.Items, (ig) => LikeOperator.LikeString(Strings.LCase(ig.FilePath), Strings.LCase(search), CompareMethod.Binary));
+							break;
+					}
+				}
+				else
+				{
+					switch (this.cmbColName.SelectedIndex)
+					{
+						case 0:
+							algo = Enumerable.Where((IEnumerable<FileItem>)ProjectHost.Forms.frmMain.ImageListView1.Items, (ig) => LikeOperator.LikeString(ig.Text, search, CompareMethod.Binary));
+							break;
+						case 1:
+							algo = Enumerable.Where((IEnumerable<FileItem>)ProjectHost.Forms.frmMain.ImageListView1.Items, (ig) => LikeOperator.LikeString(ig.FilePath, search, CompareMethod.Binary));
+							break;
+					}
+				}
+				//Loop to Images
+				foreach (FileItem ig in algo) {
+					// Mark is set by name at run time, so a renamed or removed Mark member fails
+					// only when this line runs.
+					NewLateBinding.LateSet(ig, null, "Mark", new object[] { mark }, null, null);
+				}
+				// Repaints the list so the changed marks show at once.
+				ProjectHost.Forms.frmMain.ImageListView1.Refresh();
+			}
+		}
+	}
+}

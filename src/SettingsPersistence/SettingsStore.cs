@@ -1,0 +1,226 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.IO.Compression;
+using Microsoft.VisualBasic.CompilerServices;
+using Diagnostics;
+
+namespace SettingsPersistence
+{
+    /// <summary>
+    /// Holds string settings in memory, persisted as a length-prefixed binary table wrapped in
+    /// gzip.
+    /// </summary>
+    public class SettingsStore
+    {
+        private Hashtable settings;
+
+        private string filePath;
+
+        public SettingsStore()
+        {
+            this.settings = new Hashtable();
+        }
+
+        /// <summary>
+        /// Missing file leaves the current table untouched; any failure is reported in a message
+        /// instead of thrown.
+        /// </summary>
+        public void Load(string fileName, bool flag = false)
+        {
+            if (TextLookup.ResourceLookup.IsEnabled(96))
+            {
+                try
+                {
+                    filePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                    // Subfolder text comes from the lookup table and is appended directly, so it
+                    // must carry its own separators.
+                    filePath += TextLookup.ResourceLookup.GetText(484);
+                    bool missing = !Directory.Exists(filePath);
+                    if (missing)
+                    {
+                        Directory.CreateDirectory(filePath);
+                    }
+                    // filePath is kept for Save, which therefore writes wherever the last Load
+                    // pointed.
+                    filePath += fileName;
+                    bool exists = File.Exists(filePath);
+                    if (exists)
+                    {
+                        settings = new Hashtable();
+                        // Decompresses to a temp file first so ReadTable works on a plain seekable
+                        // stream.
+                        string path = Path.GetTempFileName();
+                        using (FileStream fileStream = File.Open(filePath, FileMode.Open))
+                        {
+                            using (FileStream fileStream2 = File.Create(path))
+                            {
+                                using (GZipStream gZipStream = new GZipStream(fileStream, CompressionMode.Decompress))
+                                {
+                                    gZipStream.CopyTo(fileStream2);
+                                }
+                            }
+                        }
+                        // Not in a using block, so a read failure leaves this stream open and the
+                        // temp file undeleted.
+                        FileStream serializationStream = new FileStream(path, FileMode.Open);
+                        settings = ReadTable(serializationStream);
+                        serializationStream.Close();
+                        File.Delete(path);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    Exception ex2 = ex;
+                    Messages.ShowMessage(TextLookup.ResourceLookup.GetText(488) + filePath + TextLookup.ResourceLookup.GetText(492) + ex2.Message, default(Messages.MessageOptions), "", "");
+                    ProjectData.ClearProjectError();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Requires a prior Load to have set filePath.
+        /// </summary>
+        public void Save()
+        {
+            if (TextLookup.ResourceLookup.IsEnabled(100))
+            {
+                string text = Path.GetTempFileName();
+                try
+                {
+                    // The table is written uncompressed to a temp file, then gzipped into the
+                    // target, so the target is only truncated once serialization succeeded.
+                    using (FileStream fileStream = new FileStream(text, FileMode.Create))
+                    {
+                        WriteTable(fileStream, settings);
+                    }
+                    using (FileStream fileStream2 = new FileStream(text, FileMode.Open))
+                    {
+                        using (FileStream fileStream3 = File.Create(filePath))
+                        {
+                            using (GZipStream gZipStream = new GZipStream(fileStream3, CompressionMode.Compress))
+                            {
+                                fileStream2.CopyTo(gZipStream);
+                            }
+                        }
+                    }
+                    File.Delete(text);
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    Exception ex2 = ex;
+                    Messages.ShowMessage(TextLookup.ResourceLookup.GetText(496) + text + TextLookup.ResourceLookup.GetText(492) + filePath, default(Messages.MessageOptions), "", "");
+                    File.Delete(text);
+                    ProjectData.ClearProjectError();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Unlike Load and Save, this returns early when the check is enabled.
+        /// </summary>
+        public void SaveTo(string path)
+        {
+            if (TextLookup.ResourceLookup.IsEnabled(104))
+            {
+                return;
+            }
+            string text = Path.GetTempFileName();
+            try
+            {
+                using (FileStream fileStream = new FileStream(text, FileMode.Create))
+                {
+                    WriteTable(fileStream, settings);
+                }
+                using (FileStream fileStream2 = new FileStream(text, FileMode.Open))
+                {
+                    using (FileStream fileStream3 = File.Create(path))
+                    {
+                        using (GZipStream gZipStream = new GZipStream(fileStream3, CompressionMode.Compress))
+                        {
+                            fileStream2.CopyTo(gZipStream);
+                        }
+                    }
+                }
+                File.Delete(text);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ex2 = ex;
+                Messages.ShowMessage(TextLookup.ResourceLookup.GetText(496) + text + TextLookup.ResourceLookup.GetText(492) + path, default(Messages.MessageOptions), "", "");
+                File.Delete(text);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        public string GetValue(string key, string defaultValue = "")
+        {
+            string result;
+            // Stored nulls come back as null from ToString, not as the default.
+            if (!settings.ContainsKey(key))
+            {
+                result = defaultValue;
+            }
+            else
+            {
+                result = Conversions.ToString(settings[key]);
+            }
+            return result;
+        }
+
+        public void SetValue(string key, string value)
+        {
+            if (!settings.ContainsKey(key))
+            {
+                settings.Add(key, value);
+            }
+            else
+            {
+                settings[key] = value;
+            }
+        }
+
+        /// <summary>
+        /// Format: Int32 count, then per entry a key string, a presence flag, and the value only
+        /// when the flag is true.
+        /// </summary>
+        private static void WriteTable(Stream stream, Hashtable table)
+        {
+            BinaryWriter writer = new BinaryWriter(stream);
+            writer.Write(table.Count);
+            foreach (DictionaryEntry entry in table)
+            {
+                // Non-string keys are stored by their string form and read back as strings.
+                writer.Write(Conversions.ToString(entry.Key));
+                string value = Conversions.ToString(entry.Value);
+                writer.Write(value != null);
+                if (value != null)
+                {
+                    writer.Write(value);
+                }
+            }
+            // Flush without disposing so the caller's stream stays open.
+            writer.Flush();
+        }
+
+        private static Hashtable ReadTable(Stream stream)
+        {
+            BinaryReader reader = new BinaryReader(stream);
+            Hashtable table = new Hashtable();
+            // Trusts the stored count; a truncated file throws EndOfStreamException, caught by
+            // Load.
+            int count = reader.ReadInt32();
+            for (int i = 0; i < count; i++)
+            {
+                string key = reader.ReadString();
+                string value = reader.ReadBoolean() ? reader.ReadString() : null;
+                // Indexer assignment lets a duplicate key overwrite instead of throwing.
+                table[key] = value;
+            }
+            return table;
+        }
+    }
+}
