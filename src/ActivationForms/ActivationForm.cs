@@ -8,7 +8,7 @@ using TextLookup;
 
 namespace ActivationForms
 {
-    public partial class ActivationForm : mdJmmamMo2H2T4lHFC.ParentForm
+    public partial class ActivationForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
     {
         public ActivationForm()
         {
@@ -52,7 +52,7 @@ namespace ActivationForms
                 {
                     lblStatus.Text = "Validasi dan memasang Lisensi ............";
                     btnActivate.Enabled = false;
-                    var r = Strings.Split(Messages.License.ValidateSerial(txtRefID.Text), "|", -1, CompareMethod.Binary);
+                    var r = Strings.Split(Messages.License.VerifyOnline(txtRefID.Text), "|", -1, CompareMethod.Binary);
 
                     if (Operators.CompareString(r[0], "NOT VALID/CODE", false) == 0)
                     {
@@ -87,9 +87,9 @@ namespace ActivationForms
                         }
 
                         prosess();
-                        Messages.AppConfig.SetValue(ResourceLookup.GetString(756), Messages.License.EncCompleteHash);
-                        Messages.AppConfig.SetValue(ResourceLookup.GetString(760), Messages.License.EncRefID);
-                        Messages.AppConfig.SetValue(ResourceLookup.GetString(764), Messages.License.EncExpDate);
+                        Messages.AppConfig.SetValue(ResourceLookup.DfZGExqrKp(756), Messages.License.EncCompleteHash);
+                        Messages.AppConfig.SetValue(ResourceLookup.DfZGExqrKp(760), Messages.License.EncRefID);
+                        Messages.AppConfig.SetValue(ResourceLookup.DfZGExqrKp(764), Messages.License.EncExpDate);
 
                         Messages.AppConfig.Save();
                         Messages.IsValidated = true;
@@ -139,7 +139,7 @@ namespace ActivationForms
             try
             {
                 System.IO.StreamReader streamdatax = new System.IO.StreamReader(e);
-                string datax = Messages.License.DecryptText(streamdatax.ReadToEnd());
+                string datax = Messages.License.LoadLicense(streamdatax.ReadToEnd());
                 streamdatax.Close();
                 var lst = Strings.Split(datax, "|", -1, CompareMethod.Binary);
                 if (Operators.CompareString(lst[0], Messages.License.AppCode, false) != 0 | Operators.CompareString(Messages.License.MachineID, lst[1], false) != 0)
@@ -157,9 +157,9 @@ namespace ActivationForms
 
                     if (Operators.CompareString(lst[0], Messages.License.AppCode, false) == 0 | Operators.CompareString(Messages.License.MachineID, lst[1], false) == 0)
                     {
-                        Messages.AppConfig.SetValue(ResourceLookup.GetString(756), Messages.License.EncCompleteHash);
-                        Messages.AppConfig.SetValue(ResourceLookup.GetString(760), Messages.License.EncRefID);
-                        Messages.AppConfig.SetValue(ResourceLookup.GetString(764), Messages.License.EncExpDate);
+                        Messages.AppConfig.SetValue(ResourceLookup.DfZGExqrKp(756), Messages.License.EncCompleteHash);
+                        Messages.AppConfig.SetValue(ResourceLookup.DfZGExqrKp(760), Messages.License.EncRefID);
+                        Messages.AppConfig.SetValue(ResourceLookup.DfZGExqrKp(764), Messages.License.EncExpDate);
 
                         Messages.AppConfig.Save();
 

@@ -9,7 +9,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace BuyNowPrompt
 {
 	[DesignerGenerated()]
-	public partial class BuyNowDialog : mdJmmamMo2H2T4lHFC.DialogFormBase
+	public partial class BuyNowDialog : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
 	{
 		//Form overrides dispose to clean up the component list.
 		[DebuggerNonUserCode()]
@@ -34,7 +34,7 @@ namespace BuyNowPrompt
 		[DebuggerStepThrough()]
 		private void InitializeComponent()
 		{
-			if (!TextLookup.ResourceLookup.Check(304))
+			if (!TextLookup.ResourceLookup.Q8oGaLLgLF(304))
 				return;
 			var resources = new System.ComponentModel.ComponentResourceManager(typeof(BuyNowDialog));
 			TableLayoutPanel1 = new TableLayoutPanel();
@@ -62,7 +62,7 @@ namespace BuyNowPrompt
 			TableLayoutPanel1.Controls.Add(btnYes, 2, 1);
 			TableLayoutPanel1.Dock = DockStyle.Fill;
 			TableLayoutPanel1.Location = new Point(3, 30);
-			TableLayoutPanel1.Name = TextLookup.ResourceLookup.GetString(1300);
+			TableLayoutPanel1.Name = TextLookup.ResourceLookup.DfZGExqrKp(1300);
 			TableLayoutPanel1.Padding = new Padding(7, 10, 10, 0);
 			TableLayoutPanel1.RowCount = 2;
 			TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100.0f));
@@ -76,17 +76,17 @@ namespace BuyNowPrompt
 			btnNo.BackColor = SystemColors.Control;
 			btnNo.DialogResult = DialogResult.Cancel;
 			btnNo.Location = new Point(341, 138);
-			btnNo.Name = TextLookup.ResourceLookup.GetString(872);
+			btnNo.Name = TextLookup.ResourceLookup.DfZGExqrKp(872);
 			btnNo.Size = new Size(90, 30);
 			btnNo.TabIndex = 0;
-			btnNo.Text = TextLookup.ResourceLookup.GetString(1040);
+			btnNo.Text = TextLookup.ResourceLookup.DfZGExqrKp(1040);
 			btnNo.UseVisualStyleBackColor = true;
 			// 
 			// PictureBox1
 			// 
-			PictureBox1.Image = (Image)resources.GetObject(TextLookup.ResourceLookup.GetString(124));
+			PictureBox1.Image = (Image)resources.GetObject(TextLookup.ResourceLookup.DfZGExqrKp(124));
 			PictureBox1.Location = new Point(10, 13);
-			PictureBox1.Name = TextLookup.ResourceLookup.GetString(128);
+			PictureBox1.Name = TextLookup.ResourceLookup.DfZGExqrKp(128);
 			PictureBox1.Size = new Size(48, 48);
 			PictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
 			PictureBox1.TabIndex = 93;
@@ -98,17 +98,17 @@ namespace BuyNowPrompt
 			BuyNowLink.AutoSize = true;
 			TableLayoutPanel1.SetColumnSpan(BuyNowLink, 2);
 			BuyNowLink.Cursor = Cursors.Hand;
-			BuyNowLink.Image = (Image)resources.GetObject(TextLookup.ResourceLookup.GetString(2764));
+			BuyNowLink.Image = (Image)resources.GetObject(TextLookup.ResourceLookup.DfZGExqrKp(2764));
 			BuyNowLink.ImageAlign = ContentAlignment.MiddleLeft;
 			BuyNowLink.LinkBehavior = LinkBehavior.HoverUnderline;
 			BuyNowLink.LinkColor = Color.FromArgb(64, 64, 64);
 			BuyNowLink.Location = new Point(10, 143);
-			BuyNowLink.Name = TextLookup.ResourceLookup.GetString(2768);
+			BuyNowLink.Name = TextLookup.ResourceLookup.DfZGExqrKp(2768);
 			BuyNowLink.Padding = new Padding(28, 2, 0, 3);
 			BuyNowLink.Size = new Size(83, 20);
 			BuyNowLink.TabIndex = 131;
 			BuyNowLink.TabStop = true;
-			BuyNowLink.Text = TextLookup.ResourceLookup.GetString(2156);
+			BuyNowLink.Text = TextLookup.ResourceLookup.DfZGExqrKp(2156);
 			BuyNowLink.TextAlign = ContentAlignment.MiddleLeft;
 			BuyNowLink.Visible = false;
 			// 
@@ -120,7 +120,7 @@ namespace BuyNowPrompt
 			Message.Dock = DockStyle.Fill;
 			Message.ForeColor = Color.FromArgb(64, 64, 64);
 			Message.Location = new Point(70, 13);
-			Message.Name = TextLookup.ResourceLookup.GetString(2772);
+			Message.Name = TextLookup.ResourceLookup.DfZGExqrKp(2772);
 			Message.ReadOnly = true;
 			Message.Size = new Size(361, 114);
 			Message.TabIndex = 95;
@@ -132,10 +132,10 @@ namespace BuyNowPrompt
 			btnYes.BackColor = SystemColors.Control;
 			btnYes.Location = new Point(248, 138);
 			btnYes.Margin = new Padding(3, 3, 0, 3);
-			btnYes.Name = TextLookup.ResourceLookup.GetString(132);
+			btnYes.Name = TextLookup.ResourceLookup.DfZGExqrKp(132);
 			btnYes.Size = new Size(90, 30);
 			btnYes.TabIndex = 1;
-			btnYes.Text = TextLookup.ResourceLookup.GetString(2588);
+			btnYes.Text = TextLookup.ResourceLookup.DfZGExqrKp(2588);
 			btnYes.UseVisualStyleBackColor = true;
 			// 
 			// BuyNowDialog
@@ -147,9 +147,9 @@ namespace BuyNowPrompt
 			Controls.Add(TableLayoutPanel1);
 			MinimizeBox = false;
 			MinimumSize = new Size(450, 210);
-			Name = TextLookup.ResourceLookup.GetString(2776);
+			Name = TextLookup.ResourceLookup.DfZGExqrKp(2776);
 			ShowInTaskbar = false;
-			Text = TextLookup.ResourceLookup.GetString(2776);
+			Text = TextLookup.ResourceLookup.DfZGExqrKp(2776);
 			Controls.SetChildIndex(TableLayoutPanel1, 0);
 			TableLayoutPanel1.ResumeLayout(false);
 			TableLayoutPanel1.PerformLayout();
@@ -268,12 +268,20 @@ namespace BuyNowPrompt
 			}
 		}
 
+		public enum DialogMode
+		{
+			OkOnly,
+			BuyNow,
+			YesNo,
+			OkCancel
+		}
+
 		public DialogMode Mode;
 		public string HighlightText;
 		public BuyNowDialog()
 		{
 			// Must run before InitializeComponent, which reads captions through ResourceLookup.
-			AppBootstrap.AppStartup2.Initialize();
+			AppBootstrap.AppStartup2.SLV0fFIsptsZtjvFft17();
 			Load += BuyNowDialog_Load;
 			HighlightText = "";
 
@@ -285,7 +293,7 @@ namespace BuyNowPrompt
 		{
 			// When this check passes, the mode-specific captions and heading are skipped and the
 			// designer defaults stay.
-			if (TextLookup.ResourceLookup.Check(308))
+			if (TextLookup.ResourceLookup.Q8oGaLLgLF(308))
 				return;
 			btnMax.Visible = false;
 			btnMin.Visible = false;
@@ -294,32 +302,32 @@ namespace BuyNowPrompt
 			if (Mode == DialogMode.OkOnly)
 			{
 				btnYes.Visible = false;
-				btnNo.Text = TextLookup.ResourceLookup.GetString(924);
+				btnNo.Text = TextLookup.ResourceLookup.DfZGExqrKp(924);
 			}
 			else if (Mode == DialogMode.BuyNow)
 			{
-				btnYes.Text = TextLookup.ResourceLookup.GetString(2780);
-				btnNo.Text = TextLookup.ResourceLookup.GetString(924);
+				btnYes.Text = TextLookup.ResourceLookup.DfZGExqrKp(2780);
+				btnNo.Text = TextLookup.ResourceLookup.DfZGExqrKp(924);
 			}
 			else if (Mode == DialogMode.YesNo)
 			{
-				btnYes.Text = TextLookup.ResourceLookup.GetString(828);
-				btnNo.Text = TextLookup.ResourceLookup.GetString(876);
+				btnYes.Text = TextLookup.ResourceLookup.DfZGExqrKp(828);
+				btnNo.Text = TextLookup.ResourceLookup.DfZGExqrKp(876);
 			}
 			else if (Mode == DialogMode.OkCancel)
 			{
-				btnYes.Text = TextLookup.ResourceLookup.GetString(924);
-				btnNo.Text = TextLookup.ResourceLookup.GetString(2784);
+				btnYes.Text = TextLookup.ResourceLookup.DfZGExqrKp(924);
+				btnNo.Text = TextLookup.ResourceLookup.DfZGExqrKp(2784);
 			}
 			// Only when a heading is set: it is prefixed to the existing text, then its first
 			// Len(HighlightText) characters are selected and styled, so the styling relies on the
 			// heading starting at index 0.
 			if (Operators.CompareString(HighlightText, "", false) != 0)
 			{
-				Message.Text = HighlightText + TextLookup.ResourceLookup.GetString(2788) + Message.Text;
+				Message.Text = HighlightText + TextLookup.ResourceLookup.DfZGExqrKp(2788) + Message.Text;
 				Message.SelectionStart = 0;
 				Message.SelectionLength = Strings.Len(HighlightText);
-				Message.SelectionFont = new Font(TextLookup.ResourceLookup.GetString(500), 10.0f, FontStyle.Bold);
+				Message.SelectionFont = new Font(TextLookup.ResourceLookup.DfZGExqrKp(500), 10.0f, FontStyle.Bold);
 				Message.SelectionColor = Color.SteelBlue;
 			}
 		}
@@ -330,7 +338,7 @@ namespace BuyNowPrompt
 			// no result is set here.
 			if (Mode == DialogMode.BuyNow)
 			{
-				System.Diagnostics.Process.Start(TextLookup.ResourceLookup.GetString(2512));
+				System.Diagnostics.Process.Start(TextLookup.ResourceLookup.DfZGExqrKp(2512));
 				return;
 			}
 			else if (Mode == DialogMode.OkCancel)
@@ -374,7 +382,7 @@ namespace BuyNowPrompt
 		/// </summary>
 		private void BuyNowLink_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(TextLookup.ResourceLookup.GetString(2512));
+			System.Diagnostics.Process.Start(TextLookup.ResourceLookup.DfZGExqrKp(2512));
 		}
 	}
 }

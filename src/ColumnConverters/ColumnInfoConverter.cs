@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Globalization;
 using System.Reflection;
+using Controls.ImageListView;
 
 namespace ColumnConverters {
     internal class ColumnInfoConverter : TypeConverter {

@@ -139,6 +139,33 @@ namespace ProjectServices {
             [EditorBrowsable(EditorBrowsableState.Never)]
             public IgnoreDialogs.IgnoreListForm WarningFormInstance;
 
+            /// <summary>
+            /// Creates the form on first use, or again after it was disposed. A form that asks for
+            /// itself while it is being built gets an error instead of endless recursion.
+            /// </summary>
+            [DebuggerHidden()]
+            private static T Create__Instance__<T>(T instance) where T : Form, new() {
+                if (instance != null && !instance.IsDisposed) {
+                    return instance;
+                }
+                if (m_FormBeingCreated == null) {
+                    m_FormBeingCreated = new System.Collections.Hashtable();
+                }
+                else if (m_FormBeingCreated.ContainsKey(typeof(T))) {
+                    throw new InvalidOperationException("The form " + typeof(T).Name + " refers to itself while it is being created.");
+                }
+                m_FormBeingCreated.Add(typeof(T), null);
+                try {
+                    return new T();
+                }
+                catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException != null) {
+                    throw new InvalidOperationException("An error occurred creating the form " + typeof(T).Name + ": " + ex.InnerException.Message, ex.InnerException);
+                }
+                finally {
+                    m_FormBeingCreated.Remove(typeof(T));
+                }
+            }
+
             [DebuggerHidden()]
             private void Dispose__Instance__<T>(ref T e) where T : Form {
                 e.Dispose();

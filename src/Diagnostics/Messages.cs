@@ -14,6 +14,19 @@ namespace Diagnostics {
         public static SettingsStore AppConfig;
         public static List<FileEntry> Entries;
 
+        /// <summary>
+        /// The kind of message box; ShowMessage casts it to BuyNowDialog.DialogMode, so every
+        /// notice gets the single OK button, the unlicensed refusal Buy now, and a question Yes/No.
+        /// </summary>
+        public enum MessageOptions {
+            Default = 0,
+            Information = 0,
+            Warning = 0,
+            POlJclCH0x = 0,
+            KJxmmxohy6 = 1,
+            YesNo = 2
+        }
+
         static Messages() {
             License = new LicenseInfo(123456, "APP_KEY_PLACEHOLDER");
             DefaultValue = "Error Decrypting";
@@ -35,7 +48,7 @@ namespace Diagnostics {
 
         public static bool IsLicenseValid() {
             License.SetCompleteHash(AppConfig.GetValue("VqkRmNRYQt89dmbP407", ""));
-            License.SetMachineID(AppConfig.GetValue("QWgulkSbTkHlfeJqK211", ""));
+            License.SetRefID(AppConfig.GetValue("QWgulkSbTkHlfeJqK211", ""));
             License.SetExpDate(AppConfig.GetValue("fzcMM3as4txwn1362Q2", ""));
             string text = License.ComputeMd5Hash(License.AppCode + "|" + License.RefID + "|" + License.MachineID + "|" + License.ExpDate);
             return 0 == Operators.CompareString(License.CompleteHash, text, false);

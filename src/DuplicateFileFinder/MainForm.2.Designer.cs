@@ -14,7 +14,7 @@ namespace DuplicateFileFinder
 				this.components = new global::System.ComponentModel.Container();
 				System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 				this.Panel4 = new global::System.Windows.Forms.Panel();
-				this.TablessControl1 = new global::wjYj8yIrZyWqw8P5m8F.TabbedControl();
+				this.TablessControl1 = new global::TabControls.TabbedControl();
 				this.TabPage1 = new global::System.Windows.Forms.TabPage();
 				this.lblIntro = new global::System.Windows.Forms.Label();
 				this.PictureBox2 = new global::System.Windows.Forms.PictureBox();
@@ -86,7 +86,7 @@ namespace DuplicateFileFinder
 				this.ToolStripSeparator7 = new global::System.Windows.Forms.ToolStripSeparator();
 				this.mFileProperties = new global::System.Windows.Forms.ToolStripMenuItem();
 				this.m_action = new global::System.Windows.Forms.ToolStripMenuItem();
-				this.PreviewPage1 = new global::WO2iuIIuCJpCY2kErwB.PreviewPage();
+				this.PreviewPage1 = new global::PhotoGallery.PreviewPage();
 				this.gBoxSearch = new global::System.Windows.Forms.GroupBox();
 				this.lnkMore = new global::System.Windows.Forms.LinkLabel();
 				this.optSamePics = new global::System.Windows.Forms.RadioButton();
@@ -99,7 +99,7 @@ namespace DuplicateFileFinder
 				this.btmPanel = new global::System.Windows.Forms.Panel();
 				this.btnThumb = new global::System.Windows.Forms.Button();
 				this.btnListview = new global::System.Windows.Forms.Button();
-				this.Zoom1 = new global::VYvPqLIc6nLQUBRustR.ImageZoomControl();
+				this.Zoom1 = new global::QuantityInput.ImageZoomControl();
 				this.lblStatus = new global::System.Windows.Forms.Label();
 				this.tMenu = new global::System.Windows.Forms.MenuStrip();
 				this.m_file = new global::System.Windows.Forms.ToolStripMenuItem();

@@ -68,7 +68,7 @@ namespace DuplicateFileFinder
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                PathPicker.PathListControl.StartClickHandler handler = StartSearch;
+                PathPicker.PathListControl.StartClickHandler handler = Scan;
                 var withBlock = pathListControl;
                 if (withBlock is not null)
                 {
@@ -777,7 +777,7 @@ namespace DuplicateFileFinder
             }
         }
 
-        internal virtual wjYj8yIrZyWqw8P5m8F.TabbedControl TablessControl1
+        internal virtual TabControls.TabbedControl TablessControl1
         {
             get
             {

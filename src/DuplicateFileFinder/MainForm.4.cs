@@ -21,7 +21,7 @@ namespace DuplicateFileFinder
 			object _
 			    = null;
 			// Each branch is a lazy query and runs only when it is enumerated below.
-			if (e == TextLookup.ResourceLookup.GetString(2380))
+			if (e == TextLookup.ResourceLookup.DfZGExqrKp(2380))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderByDescending(DelegateCache.Instance.GetItemSize)
@@ -29,56 +29,56 @@ namespace DuplicateFileFinder
 					.GroupBy(DelegateCache.Instance.GetItemGroupNumber, DelegateCache.Instance.MakeGroupNumberGroup)
 					.Where(DelegateCache.Instance.HasMultipleGroupNumbers);
 			}
-			else if (e == TextLookup.ResourceLookup.GetString(2384))
+			else if (e == TextLookup.ResourceLookup.DfZGExqrKp(2384))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderBy(DelegateCache.Instance.GetItemModified)
 					.GroupBy(DelegateCache.Instance.GetItemGroupIndex, DelegateCache.Instance.MakeGroupIndexGroup)
 					.Where(DelegateCache.Instance.HasMultipleGroupIndexes);
 			}
-			else if (e == TextLookup.ResourceLookup.GetString(2388))
+			else if (e == TextLookup.ResourceLookup.DfZGExqrKp(2388))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderByDescending(DelegateCache.Instance.GetItemModifiedTime)
 					.GroupBy(DelegateCache.Instance.GetItemGroupNo, DelegateCache.Instance.MakeGroupNoGroup)
 					.Where(DelegateCache.Instance.HasMultipleGroupNos);
 			}
-			else if (e == TextLookup.ResourceLookup.GetString(2392))
+			else if (e == TextLookup.ResourceLookup.DfZGExqrKp(2392))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderBy(DelegateCache.Instance.GetItemSizeValue)
 					.GroupBy(DelegateCache.Instance.GetItemGroupCode, DelegateCache.Instance.MakeGroupCodeGroup)
 					.Where(DelegateCache.Instance.HasMultipleGroupCodes);
 			}
-			else if (e == TextLookup.ResourceLookup.GetString(2396))
+			else if (e == TextLookup.ResourceLookup.DfZGExqrKp(2396))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderByDescending(DelegateCache.Instance.GetItemByteSize)
 					.GroupBy(DelegateCache.Instance.GetItemGroupOrder, DelegateCache.Instance.MakeGroupOrderGroup)
 					.Where(DelegateCache.Instance.HasMultipleGroupOrders);
 			}
-			else if (e == TextLookup.ResourceLookup.GetString(2400))
+			else if (e == TextLookup.ResourceLookup.DfZGExqrKp(2400))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderByDescending(DelegateCache.Instance.GetItemTextLength)
 					.GroupBy(DelegateCache.Instance.GetItemGroupLevel, DelegateCache.Instance.MakeGroupLevelGroup)
 					.Where(DelegateCache.Instance.HasMultipleGroupLevels);
 			}
-			else if (e == TextLookup.ResourceLookup.GetString(2404))
+			else if (e == TextLookup.ResourceLookup.DfZGExqrKp(2404))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderBy(DelegateCache.Instance.GetItemTextLengthValue)
 					.GroupBy(DelegateCache.Instance.GetItemGroupRank, DelegateCache.Instance.MakeGroupRankGroup)
 					.Where(DelegateCache.Instance.HasMultipleGroupRanks);
 			}
-			else if (e == TextLookup.ResourceLookup.GetString(2408))
+			else if (e == TextLookup.ResourceLookup.DfZGExqrKp(2408))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderByDescending(DelegateCache.Instance.GetItemPathLength)
 					.GroupBy(DelegateCache.Instance.GetItemGroupSlot, DelegateCache.Instance.CreateGroup)
 					.Where(DelegateCache.Instance.HasDuplicates);
 			}
-			else if (e == TextLookup.ResourceLookup.GetString(2412))
+			else if (e == TextLookup.ResourceLookup.DfZGExqrKp(2412))
 			{
 				_ = ((IEnumerable<FileItem>)ImageListView1.Items)
 					.OrderBy(DelegateCache.Instance.GetPathLength)
@@ -96,10 +96,10 @@ namespace DuplicateFileFinder
 				// Each group is read and each member marked by late binding through member names
 				// looked up at run time, because _ is typed as object and the group types differ
 				// per rule.
-				foreach (object item in (IEnumerable)NewLateBinding.LateGet(i, null, TextLookup.ResourceLookup.GetString(2252), new object[0], null, null, null))
+				foreach (object item in (IEnumerable)NewLateBinding.LateGet(i, null, TextLookup.ResourceLookup.DfZGExqrKp(2252), new object[0], null, null, null))
 				{
 					if (first) { first = false; }
-					else { NewLateBinding.LateSet(item, null, TextLookup.ResourceLookup.GetString(2424), new object[] { true }, null, null); }
+					else { NewLateBinding.LateSet(item, null, TextLookup.ResourceLookup.DfZGExqrKp(2424), new object[] { true }, null, null); }
 				}
 			}
 			// The list is repainted so the changed marks show.

@@ -176,9 +176,9 @@ namespace DuplicateFileFinder
         {
             if (ResourceLookup.Q8oGaLLgLF(248))
                 return;
-            // Items are grouped by GroupNo, so each group holds the copies of one duplicate set; a
+            // Items are grouped by GrpNo, so each group holds the copies of one duplicate set; a
             // group with every copy checked would leave no copy of that file behind.
-            var T = ImageListView1.Items.GroupBy(item => item.GroupNo, (key, group) => new { GrpNo = key, Group = group });
+            var T = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group });
             int j = 0;
             foreach (var gRow in T)
             {
@@ -291,7 +291,7 @@ namespace DuplicateFileFinder
                     }
                     // After the checked items are gone, any group left with one item no longer
                     // holds a duplicate, so that lone item is dropped from the list too.
-                    var T = ImageListView1.Items.GroupBy(item => item.GroupNo, (key, group) => new { GrpNo = key, Group = group }).Where(gg => gg.Group.Count() == 1);
+                    var T = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group }).Where(gg => gg.Group.Count() == 1);
                     foreach (var gRow in T)
                     {
                         foreach (FileItem i in gRow.Group)
@@ -323,10 +323,10 @@ namespace DuplicateFileFinder
                     if (folderDlg.ShowDialog() != DialogResult.Cancel)
                     {
                         folderChosen = true;
-                        ProjectHost.Forms.frmMoveCopy.Erp4qqM142 = folderDlg.SelectedPath;
+                        ProjectHost.Forms.frmMoveCopy.DestinationFolder = folderDlg.SelectedPath;
                         // True selects moving; CopyItemsToFolder sets false on the same form, so
                         // this flag must be set before every ShowDialog call.
-                        ProjectHost.Forms.frmMoveCopy.ppQ45kTk23 = true;
+                        ProjectHost.Forms.frmMoveCopy.MoveFiles = true;
                         ProjectHost.Forms.frmMoveCopy.ShowDialog(this);
                         ProjectHost.Forms.frmMoveCopy.Close();
                     }
@@ -346,7 +346,7 @@ namespace DuplicateFileFinder
                 }
                 // Same cleanup as after deleting: a group reduced to a single entry is no longer a
                 // duplicate set and leaves the view.
-                var T = ImageListView1.Items.GroupBy(item => item.GroupNo, (key, group) => new { GrpNo = key, Group = group }).Where(gg => gg.Group.Count() == 1);
+                var T = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group }).Where(gg => gg.Group.Count() == 1);
                 foreach (var gRow in T)
                 {
                     foreach (FileItem i in gRow.Group)
@@ -373,10 +373,10 @@ namespace DuplicateFileFinder
                     folderDlg.Description = ResourceLookup.DfZGExqrKp(2500);
                     if (folderDlg.ShowDialog() != DialogResult.Cancel)
                     {
-                        ProjectHost.Forms.frmMoveCopy.Erp4qqM142 = folderDlg.SelectedPath;
+                        ProjectHost.Forms.frmMoveCopy.DestinationFolder = folderDlg.SelectedPath;
                         // False selects copying; unlike a move, the list is left as it is
                         // afterwards because the files stay in place.
-                        ProjectHost.Forms.frmMoveCopy.ppQ45kTk23 = false;
+                        ProjectHost.Forms.frmMoveCopy.MoveFiles = false;
                         ProjectHost.Forms.frmMoveCopy.ShowDialog(this);
                         ProjectHost.Forms.frmMoveCopy.Close();
                     }

@@ -96,6 +96,94 @@ namespace DuplicateFileFinder {
         }
 
         /// <summary>
+        /// Shows the first selected item's picture in the preview, with one row per list column.
+        /// </summary>
+        private void changeActiveImage() {
+            if (ImageListView1.SelectedItems.Count == 0)
+                return;
+            FileItem item = ImageListView1.SelectedItems[0];
+            global::System.Drawing.Image previous = PreviewPage1.PictureBox1.Image;
+            PreviewPage1.PictureBox1.Image = LoadPreviewImage(item.FileName);
+            if (previous != null)
+                previous.Dispose();
+            PreviewPage1.ListView1.BeginUpdate();
+            PreviewPage1.ListView1.Items.Clear();
+            for (int i = 0; i < ImageListView1.Columns.Count; i++) {
+                var column = ImageListView1.Columns[i];
+                PreviewPage1.ListView1.Items.Add(column.Text).SubItems.Add(item.GetSubItemText(column.Type));
+            }
+            PreviewPage1.ListView1.EndUpdate();
+        }
+
+        /// <summary>
+        /// A copy of the picture, so the file is not kept open; null when it cannot be read.
+        /// </summary>
+        private static global::System.Drawing.Image LoadPreviewImage(string path) {
+            try {
+                using (global::System.IO.FileStream stream = global::System.IO.File.OpenRead(path))
+                using (global::System.Drawing.Image image = global::System.Drawing.Image.FromStream(stream))
+                    return new global::System.Drawing.Bitmap(image);
+            } catch (Exception ex) {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+                return null;
+            }
+        }
+
+        private FileItem SelectedFileItem() {
+            return ImageListView1.SelectedItems.Count == 0 ? null : ImageListView1.SelectedItems[0];
+        }
+
+        private void OnOpenFileClick(object sender, EventArgs e) {
+            FileItem item = SelectedFileItem();
+            if (item != null)
+                OpenWithShell(item.FileName);
+        }
+
+        private void OnOpenFolderClick(object sender, EventArgs e) {
+            FileItem item = SelectedFileItem();
+            if (item != null)
+                OpenWithShell(item.FilePath);
+        }
+
+        private static void OpenWithShell(string path) {
+            try {
+                global::System.Diagnostics.Process.Start(path);
+            } catch (Exception ex) {
+                ProjectData.SetProjectError(ex);
+                Diagnostics.Messages.ShowMessage(ex.Message, Diagnostics.Messages.MessageOptions.Warning, path, "");
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void OnCopyFilePathClick(object sender, EventArgs e) {
+            FileItem item = SelectedFileItem();
+            if (item != null)
+                Clipboard.SetText(item.FileName);
+        }
+
+        private void OnCopyFolderPathClick(object sender, EventArgs e) {
+            FileItem item = SelectedFileItem();
+            if (item != null)
+                Clipboard.SetText(item.FilePath);
+        }
+
+        /// <summary>
+        /// Lists the file's properties, one per list column, in a message.
+        /// </summary>
+        private void OnFilePropertiesClick(object sender, EventArgs e) {
+            FileItem item = SelectedFileItem();
+            if (item == null)
+                return;
+            global::System.Text.StringBuilder text = new global::System.Text.StringBuilder();
+            for (int i = 0; i < ImageListView1.Columns.Count; i++) {
+                var column = ImageListView1.Columns[i];
+                text.AppendLine(column.Text + ": " + item.GetSubItemText(column.Type));
+            }
+            Diagnostics.Messages.ShowMessage(text.ToString(), Diagnostics.Messages.MessageOptions.Information, item.Text, "");
+        }
+
+        /// <summary>
         /// Runs on the worker thread and must not touch controls. Any outcome, success or failure,
         /// is passed back only through e.Result.
         /// </summary>
@@ -158,15 +246,15 @@ namespace DuplicateFileFinder {
         internal sealed partial class DelegateCache {
             public static readonly MainForm.DelegateCache Instance;
             public static Func<ImageRecord, long> SizeOfFile;
-            public static Func<long, IEnumerable<ImageRecord>, a<long, IEnumerable<ImageRecord>>> GroupBySize;
+            public static Func<long, IEnumerable<ImageRecord>, FileGroup<long, IEnumerable<ImageRecord>>> GroupBySize;
             /// <summary>
             /// The group filters below keep only groups with more than one member. A single file
             /// has no duplicate, so it is dropped from the results.
             /// </summary>
-            public static Func<a<long, IEnumerable<ImageRecord>>, bool> IsDuplicateSizeGroup;
+            public static Func<FileGroup<long, IEnumerable<ImageRecord>>, bool> IsDuplicateSizeGroup;
             public static Func<ImageRecord, string> HashOfFile;
-            public static Func<string, IEnumerable<ImageRecord>, b<string, IEnumerable<ImageRecord>>> GroupByHash;
-            public static Func<b<string, IEnumerable<ImageRecord>>, bool> IsDuplicateHashGroup;
+            public static Func<string, IEnumerable<ImageRecord>, FileGroup<string, IEnumerable<ImageRecord>>> GroupByHash;
+            public static Func<FileGroup<string, IEnumerable<ImageRecord>>, bool> IsDuplicateHashGroup;
             public static Func<FileItem, bool> IsItemChecked;
             public static Func<FileItem, long> ItemFileSize;
             public static Func<FileItem, bool> IsItemMarked;
@@ -228,12 +316,12 @@ namespace DuplicateFileFinder {
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal a<long, IEnumerable<ImageRecord>> MakeSizeGroup(long key, IEnumerable<ImageRecord> files) {
-                return new a<long, IEnumerable<ImageRecord>>(key, files);
+            internal FileGroup<long, IEnumerable<ImageRecord>> MakeSizeGroup(long key, IEnumerable<ImageRecord> files) {
+                return new FileGroup<long, IEnumerable<ImageRecord>>(key, files);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal bool HasDuplicateSizes(a<long, IEnumerable<ImageRecord>> group) {
+            internal bool HasDuplicateSizes(FileGroup<long, IEnumerable<ImageRecord>> group) {
                 // Count() enumerates the group sequence on every call. The result is true for two
                 // or more records, and false for an empty or single-item group.
                 return group.Group.Count() > 1;
@@ -245,12 +333,12 @@ namespace DuplicateFileFinder {
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal b<string, IEnumerable<ImageRecord>> MakeHashGroup(string key, IEnumerable<ImageRecord> files) {
-                return new b<string, IEnumerable<ImageRecord>>(key, files);
+            internal FileGroup<string, IEnumerable<ImageRecord>> MakeHashGroup(string key, IEnumerable<ImageRecord> files) {
+                return new FileGroup<string, IEnumerable<ImageRecord>>(key, files);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal bool HasDuplicateHashes(b<string, IEnumerable<ImageRecord>> group) {
+            internal bool HasDuplicateHashes(FileGroup<string, IEnumerable<ImageRecord>> group) {
                 // True only when at least two records share a hash. Records whose Hash is null are
                 // grouped together under a null key like any other value.
                 return group.Group.Count() > 1;
@@ -428,6 +516,36 @@ namespace DuplicateFileFinder {
             [global::System.Runtime.CompilerServices.SpecialName()]
             internal int GetItemGroupSlot(FileItem item) {
                 return item.GrpNo;
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal FileGroup<int, IEnumerable<FileItem>> CreateGroup(int key, IEnumerable<FileItem> files) {
+                return new FileGroup<int, IEnumerable<FileItem>>(key, files);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal bool HasDuplicates(FileGroup<int, IEnumerable<FileItem>> group) {
+                return group.Group.Count() > 1;
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal int GetPathLength(FileItem item) {
+                return Strings.Len(item.FilePath);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal int GetGroupNumberOf(FileItem item) {
+                return item.GrpNo;
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal FileGroup<int, IEnumerable<FileItem>> CreateGroupEntry(int key, IEnumerable<FileItem> files) {
+                return new FileGroup<int, IEnumerable<FileItem>>(key, files);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal bool IsDuplicateGroup(FileGroup<int, IEnumerable<FileItem>> group) {
+                return group.Group.Count() > 1;
             }
         }
     }

@@ -18,7 +18,7 @@ namespace DuplicateFileFinder
         private System.Windows.Forms.Panel bottomPanel;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("PathList")]
-        private PathPicker.PathListControl pathList;
+        private PathPicker.PathListControl pathListControl;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("gBoxSearch")]
         private System.Windows.Forms.GroupBox searchBox;
@@ -132,7 +132,7 @@ namespace DuplicateFileFinder
         private System.Windows.Forms.Label statusLabel;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("TablessControl1")]
-        private wjYj8yIrZyWqw8P5m8F.TabbedControl tabControl;
+        private TabControls.TabbedControl tabControl;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("TabPage1")]
         private System.Windows.Forms.TabPage tabPage1;
@@ -360,7 +360,7 @@ namespace DuplicateFileFinder
         private System.Windows.Forms.Button listViewButton;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("Zoom1")]
-        private VYvPqLIc6nLQUBRustR.ImageZoomControl thumbnailZoom;
+        private QuantityInput.ImageZoomControl thumbnailZoom;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("mHidePreview")]
         private System.Windows.Forms.ToolStripMenuItem hidePreviewItem;
@@ -378,13 +378,13 @@ namespace DuplicateFileFinder
         private Yo1QWlIijYw8E8qjajf.IU3BI4IDKJe0STFERCO imageBrowser;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("PreviewPage1")]
-        private WO2iuIIuCJpCY2kErwB.PreviewPage previewPage;
+        private PhotoGallery.PreviewPage previewPage;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("ToolStripMenuItem1")]
         private System.Windows.Forms.ToolStripSeparator menuSeparator;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("vScans")]
-        private g4E1u2cEeQnUHgvOkm.FileScanner scanResults;
+        private FileScanning.FileScanner scanResults;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("ScanWorker")]
         private System.ComponentModel.BackgroundWorker scanWorker;
@@ -410,6 +410,8 @@ namespace DuplicateFileFinder
         private bool mSkipMarkWarning;
         private bool isPaused;
         private short similarityThreshold;
+        private int SbrarL1Dgq;
+        private bool itia55X9hH;
 
         public MainForm()
         {

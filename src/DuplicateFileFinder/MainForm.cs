@@ -1,4 +1,12 @@
 namespace DuplicateFileFinder {
+    using FileScanning;
+    using ListColumns;
+    using ListViewRendering;
+    using Nfx7AMy0SAsKCtnPU2o;
+    using PhotoGallery;
+    using QuantityInput;
+    using V6UZlXdgjvjiS2uanoi;
+    using Yo1QWlIijYw8E8qjajf;
     public partial class MainForm {
         /// <summary>
         /// Each control property here follows one pattern: the setter detaches the handler from the
@@ -233,7 +241,7 @@ namespace DuplicateFileFinder {
         /// Two handlers are swapped together here. Both must be removed before the field changes,
         /// or the old view keeps raising them into this form.
         /// </summary>
-        internal virtual ImageListView ImageListView1 {
+        internal virtual IU3BI4IDKJe0STFERCO ImageListView1 {
             get {
                 return this.imageBrowser;
             }
@@ -282,8 +290,8 @@ namespace DuplicateFileFinder {
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                FileScanner.ProgressReportHandler handler = new FileScanner.ProgressReportHandler(this.OnScanProgress);
-                FileScanner.ScanCompletedHandler completedHandler = new FileScanner.ScanCompletedHandler(this.OnScanCompleted);
+                FileScanner.ProgressReportHandler handler = new FileScanner.ProgressReportHandler(this.UpdateProgress);
+                FileScanner.ScanCompletedHandler completedHandler = new FileScanner.ScanCompletedHandler(this.v_ProgressUpdated);
                 if ((this.scanResults != null)) {
                     this.scanResults.ProgressReport -= handler;
                     this.scanResults.ScanCompleted -= completedHandler;
@@ -306,8 +314,8 @@ namespace DuplicateFileFinder {
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.ComponentModel.DoWorkEventHandler handler = new System.ComponentModel.DoWorkEventHandler(this.RunScan);
-                System.ComponentModel.RunWorkerCompletedEventHandler completedHandler = new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnScanWorkerCompleted);
+                System.ComponentModel.DoWorkEventHandler handler = new System.ComponentModel.DoWorkEventHandler(this.ScanWorker_DoWork);
+                System.ComponentModel.RunWorkerCompletedEventHandler completedHandler = new System.ComponentModel.RunWorkerCompletedEventHandler(this.ScanWorker_RunWorkerCompleted);
                 if ((this.scanWorker != null)) {
                     this.scanWorker.DoWork -= handler;
                     this.scanWorker.RunWorkerCompleted -= completedHandler;
@@ -343,12 +351,22 @@ namespace DuplicateFileFinder {
             }
         }
         /// <summary>
-        /// The timer has only a getter, so the field cannot be replaced through this property and
-        /// no handler swap is needed.
+        /// Each tick pushes the scan state into the progress controls through UpdateProgress.
         /// </summary>
         private System.Windows.Forms.Timer vTimer {
             get {
                 return this.refreshTimer;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                System.EventHandler handler = new System.EventHandler(this.UpdateProgress);
+                if ((this.refreshTimer != null)) {
+                    this.refreshTimer.Tick -= handler;
+                }
+                this.refreshTimer = value;
+                if ((this.refreshTimer != null)) {
+                    this.refreshTimer.Tick += handler;
+                }
             }
         }
 
@@ -356,21 +374,21 @@ namespace DuplicateFileFinder {
         /// Runs on FormClosing. Nothing is written unless the Check call passes.
         /// </summary>
         private void SaveSettingsOnClose(object sender, System.Windows.Forms.FormClosingEventArgs e) {
-            if (TextLookup.ResourceLookup.Check(192)) {
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(192)) {
                 // Each key here must match the resource id read back in InitializeForm: 1892,
                 // 1908, 1916, 1900, 1928, 2232, 2236 and 2240. Changing one side only makes the
                 // setting silently fall back to its default. Booleans are stored as text and read
                 // back with ToBoolean.
-                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.GetString(1892), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.optSamePics.Checked));
-                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.GetString(1908), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.optSimilarPics.Checked));
-                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.GetString(1916), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.chkRotate.Checked));
-                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.GetString(1900), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.chkFlipped.Checked));
-                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.GetString(1928), this.PathList.Paths);
-                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.GetString(2232), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.PathList.SubFolders));
-                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.GetString(2236), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.m_Thumbnail.Checked));
+                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(1892), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.optSamePics.Checked));
+                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(1908), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.optSimilarPics.Checked));
+                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(1916), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.chkRotate.Checked));
+                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(1900), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.chkFlipped.Checked));
+                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(1928), this.PathList.Paths);
+                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(2232), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.PathList.SubFolders));
+                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(2236), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.m_Thumbnail.Checked));
                 // The trackbar position is stored as its integer text, for example "2", and parsed
                 // back with ToInteger on load.
-                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.GetString(2240), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.Zoom1.TrackBar1.Value));
+                Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(2240), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.Zoom1.TrackBar1.Value));
                 // All values are set first and saved once, so the store is written a single time
                 // per close.
                 Diagnostics.Messages.AppConfig.Save();
@@ -382,25 +400,25 @@ namespace DuplicateFileFinder {
         /// check starts, then the list is built, and saved options are applied last.
         /// </summary>
         private void InitializeForm(object sender, System.EventArgs e) {
-            if (TextLookup.ResourceLookup.Check(196)) {
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(196)) {
                 // Settings must load before anything below reads them, including the update-check
                 // flag just after.
-                Diagnostics.Messages.AppConfig.Load(TextLookup.ResourceLookup.GetString(2244), false);
+                Diagnostics.Messages.AppConfig.Load(TextLookup.ResourceLookup.DfZGExqrKp(2244), false);
                 // The result is kept in IsValidated for other code to read. When it is true, all
                 // buy and activate entry points are hidden.
-                Diagnostics.Messages.IsValidated = Diagnostics.Messages.ValidateLicense();
+                Diagnostics.Messages.IsValidated = Diagnostics.Messages.IsLicenseValid();
                 if (Diagnostics.Messages.IsValidated) {
-                    this.lblTitle.Text = TextLookup.ResourceLookup.GetString(788);
+                    this.lblTitle.Text = TextLookup.ResourceLookup.DfZGExqrKp(788);
                     this.mBuyNow.Visible = false;
                     this.mActivatePro.Visible = false;
                     this.mSepBuy.Visible = false;
                     this.lnkActivatePro.Visible = false;
                 }
                 else {
-                    this.lblTitle.Text = TextLookup.ResourceLookup.GetString(2248);
+                    this.lblTitle.Text = TextLookup.ResourceLookup.DfZGExqrKp(2248);
                 }
                 // The update check defaults to on when the key is absent.
-                if (Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.GetString(148), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)))) {
+                if (Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(148), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)))) {
                     this.bkgUpdates.RunWorkerAsync();
                 }
                 // Columns are added in display order. Only the group column is given a caption,
@@ -413,7 +431,7 @@ namespace DuplicateFileFinder {
                 this.ImageListView1.Columns.Add(ColumnKeys.DateTaken, 140);
                 this.ImageListView1.Columns.Add(ColumnKeys.Dimensions, 100);
                 this.ImageListView1.Columns.Add(ColumnKeys.Resolution, 100);
-                this.ImageListView1.Columns.Add(ColumnKeys.GrpNo, TextLookup.ResourceLookup.GetString(2252), 50);
+                this.ImageListView1.Columns.Add(ColumnKeys.GrpNo, TextLookup.ResourceLookup.DfZGExqrKp(2252), 50);
                 // Details view is set first as a baseline. The saved view is applied further down
                 // through the button clicks.
                 this.ImageListView1.View = ImageListViewMode.Details;
@@ -425,17 +443,17 @@ namespace DuplicateFileFinder {
                 SettingsPersistence.SettingsStore settings = Diagnostics.Messages.AppConfig;
                 // Defaults when a key is missing: similar pictures on, same pictures off, rotation
                 // on, mirroring off, subfolders on, no paths, zoom step 2 and thumbnail view on.
-                this.optSamePics.Checked = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(settings.GetValue(TextLookup.ResourceLookup.GetString(1892), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false)));
-                this.optSimilarPics.Checked = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.GetString(1908), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)));
-                this.chkRotate.Checked = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.GetString(1916), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)));
-                this.chkFlipped.Checked = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.GetString(1900), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false)));
-                this.PathList.Paths = Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.GetString(1928), "");
-                this.PathList.SubFolders = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.GetString(2232), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)));
+                this.optSamePics.Checked = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(settings.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(1892), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false)));
+                this.optSimilarPics.Checked = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(1908), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)));
+                this.chkRotate.Checked = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(1916), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)));
+                this.chkFlipped.Checked = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(1900), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false)));
+                this.PathList.Paths = Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(1928), "");
+                this.PathList.SubFolders = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(2232), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)));
                 // TrackBar.Value throws ArgumentOutOfRangeException for a value outside Minimum to
                 // Maximum, so a stored zoom step must stay within the trackbar's range. A
                 // non-numeric stored value makes ToInteger throw.
-                this.Zoom1.TrackBar1.Value = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.GetString(2240), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(2)));
-                if (Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.GetString(2236), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)))) {
+                this.Zoom1.TrackBar1.Value = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(2240), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(2)));
+                if (Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(2236), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true)))) {
                     // PerformClick routes through the same Click handlers as the user. The view
                     // change and any state those handlers set happen exactly as if clicked,
                     // instead of being duplicated here.

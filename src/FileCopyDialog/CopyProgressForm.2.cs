@@ -14,7 +14,7 @@ using System.Text;
 using System.Windows.Forms;
 namespace FileCopyDialog
 {
-	public partial class CopyProgressForm : mdJmmamMo2H2T4lHFC.BaseForm
+	public partial class CopyProgressForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
 	{
 	private object selectedFiles;
 	private bool cancelRequested;
@@ -92,12 +92,12 @@ namespace FileCopyDialog
 	private void BackgroundWorker1_DoWork(object e, DoWorkEventArgs s)
 	{
 		IEnumerator enumerator = null;
-		string storedHash = this.DecryptSetting(Diagnostics.Messages.SettingsReader.GetValue("b", ""));
-		string licenseKey = this.DecryptSetting(Diagnostics.Messages.SettingsReader.GetValue("bxtBXp7", ""));
-		string licenseExtra = this.DecryptSetting(Diagnostics.Messages.SettingsReader.GetValue("bxtBXp5", ""));
+		string storedHash = this.DecryptSetting(Diagnostics.Messages.AppConfig.GetValue("b", ""));
+		string licenseKey = this.DecryptSetting(Diagnostics.Messages.AppConfig.GetValue("bxtBXp7", ""));
+		string licenseExtra = this.DecryptSetting(Diagnostics.Messages.AppConfig.GetValue("bxtBXp5", ""));
 		// The input is AppCode, key, MachineID2 and extra, joined with "-" in that order. It must
 		// match exactly how the stored hash was produced, or every comparison fails.
-		string expectedHash = this.ComputeMd5Hex(this.NullToEmpty(Diagnostics.Messages.ApplicationInfo.AppCode + "-" + licenseKey + "-" + Diagnostics.Messages.ApplicationInfo.MachineID2 + "-" + licenseExtra));
+		string expectedHash = this.ComputeMd5Hex(this.NullToEmpty(Diagnostics.Messages.License.AppCode + "-" + licenseKey + "-" + Diagnostics.Messages.License.MachineID2 + "-" + licenseExtra));
 		// If the hash does not match, the file list is cleared so that no file is handled.
 		if (!string.Equals(storedHash, expectedHash))
 		{
@@ -122,17 +122,17 @@ namespace FileCopyDialog
 					// The counter is raised before the copy is tried, so failed files still count
 					// toward the percentage.
 					this.processedCount = checked(this.processedCount + 1);
-					this.currentFilePath = Conversions.ToString(NewLateBinding.LateGet(item, null, "Path", new object[0], null, null, null));
+					this.currentFilePath = Conversions.ToString(NewLateBinding.LateGet(item, null, "FileName", new object[0], null, null, null));
 					string fileName = Conversions.ToString(NewLateBinding.LateGet(item, null, "FileName", new object[0], null, null, null));
 					// Keeps the text after the last slash or backslash. For example, "a/b\c.txt"
 					// gives "c.txt". With no separator, -1 + 1 = 0 keeps the whole name.
 					fileName = fileName.Substring(checked(fileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1));
-					string sourcePath = Conversions.ToString(NewLateBinding.LateGet(item, null, "Path", new object[0], null, null, null));
+					string sourcePath = Conversions.ToString(NewLateBinding.LateGet(item, null, "FileName", new object[0], null, null, null));
 					string targetDir;
 					string targetPath;
 					if (this.CreateSubfolderCheck.Checked)
 					{
-						targetDir = this.EnsureTargetDirectory(this.DestinationFolder, Conversions.ToString(NewLateBinding.LateGet(item, null, "VirtualPath", new object[0], null, null, null)));
+						targetDir = this.EnsureTargetDirectory(this.DestinationFolder, Conversions.ToString(NewLateBinding.LateGet(item, null, "FilePath", new object[0], null, null, null)));
 						targetPath = targetDir + "\\" + fileName;
 					}
 					else

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace FileCopyDialog
 {
 	[DesignerGenerated]
-	public partial class CopyProgressForm : mdJmmamMo2H2T4lHFC.BaseForm
+	public partial class CopyProgressForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
 	{
 		/// <summary>
 		/// The fields below back the designer properties and are set only through them.

@@ -598,7 +598,7 @@ namespace FileExportDialogs
 			}
 			// A missing setting falls back to 1. A stored value outside 1..3 matches no branch and
 			// leaves the designer default (ExWhat1) checked.
-			exportWhat = Conversions.ToShort(Diagnostics.Messages.AppConfig.Mm0vS32JrA(TextLookup.ResourceLookup.DfZGExqrKp(1108), Conversions.ToString(1)));
+			exportWhat = Conversions.ToShort(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(1108), Conversions.ToString(1)));
 			if (exportWhat == 1)
 			{
 				ExWhat1.Checked = true;
@@ -613,7 +613,7 @@ namespace FileExportDialogs
 			}
 			// Same fallback as above: a missing or unmatched value leaves HtmlOption, the designer
 			// default, checked.
-			exportFormat = Conversions.ToShort(Diagnostics.Messages.AppConfig.Mm0vS32JrA(TextLookup.ResourceLookup.DfZGExqrKp(1112), Conversions.ToString(1)));
+			exportFormat = Conversions.ToShort(Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(1112), Conversions.ToString(1)));
 			if (exportFormat == 1)
 			{
 				HtmlOption.Checked = true;
@@ -627,7 +627,7 @@ namespace FileExportDialogs
 				DelimitedOption.Checked = true;
 			}
 			// The separator falls back to the same text the designer puts in txt_sep.
-			txt_sep.Text = Diagnostics.Messages.AppConfig.Mm0vS32JrA(TextLookup.ResourceLookup.DfZGExqrKp(1116), TextLookup.ResourceLookup.DfZGExqrKp(984));
+			txt_sep.Text = Diagnostics.Messages.AppConfig.GetValue(TextLookup.ResourceLookup.DfZGExqrKp(1116), TextLookup.ResourceLookup.DfZGExqrKp(984));
 			// The base form's maximise and minimise buttons are hidden for this dialog.
 			btnMax.Visible = false;
 			btnMin.Visible = false;
@@ -672,11 +672,11 @@ namespace FileExportDialogs
 			{
 				exportFormat = 3;
 			}
-			Diagnostics.Messages.AppConfig.z9Ivaap1Ly(TextLookup.ResourceLookup.DfZGExqrKp(1108), Conversions.ToString(exportWhat));
-			Diagnostics.Messages.AppConfig.z9Ivaap1Ly(TextLookup.ResourceLookup.DfZGExqrKp(1112), Conversions.ToString(exportFormat));
-			Diagnostics.Messages.AppConfig.z9Ivaap1Ly(TextLookup.ResourceLookup.DfZGExqrKp(1116), txt_sep.Text);
+			Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(1108), Conversions.ToString(exportWhat));
+			Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(1112), Conversions.ToString(exportFormat));
+			Diagnostics.Messages.AppConfig.SetValue(TextLookup.ResourceLookup.DfZGExqrKp(1116), txt_sep.Text);
 			// This runs only after all three values are written.
-			Diagnostics.Messages.AppConfig.sD9vZaPwtE();
+			Diagnostics.Messages.AppConfig.Save();
 		}
 
 		private void ExportXml(string fileName)

@@ -10,7 +10,7 @@ using FileItem = n77bModT1800Krc8nlM.FileItem;
 
 namespace FileMarking
 {
-	public partial class MarkFilesDialog : mdJmmamMo2H2T4lHFC.FormBase
+	public partial class MarkFilesDialog : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
 	{
 
 		public MarkFilesDialog()
@@ -89,7 +89,7 @@ namespace FileMarking
 				foreach (FileItem ig in algo) {
 					// Mark is set by name at run time, so a renamed or removed Mark member fails
 					// only when this line runs.
-					NewLateBinding.LateSet(ig, null, "Mark", new object[] { mark }, null, null);
+					NewLateBinding.LateSet(ig, null, "Checked", new object[] { mark }, null, null);
 				}
 				// Repaints the list so the changed marks show at once.
 				ProjectHost.Forms.frmMain.ImageListView1.Refresh();

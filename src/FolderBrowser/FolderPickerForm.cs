@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace FolderBrowser {
     [Microsoft.VisualBasic.CompilerServices.DesignerGenerated]
-    public class FolderPickerForm : mdJmmamMo2H2T4lHFC.DialogFormBase {
+    public class FolderPickerForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY {
         private System.ComponentModel.IContainer components;
         [System.Runtime.CompilerServices.AccessedThroughProperty("Panel2")]
         private System.Windows.Forms.Panel _Panel2;
@@ -53,7 +53,7 @@ namespace FolderBrowser {
             Panel2.Controls.Add(TableLayoutPanel1);
             Panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             Panel2.Location = new System.Drawing.Point(4, 34);
-            Panel2.Name = TextLookup.ResourceLookup.GetString(116);
+            Panel2.Name = TextLookup.ResourceLookup.DfZGExqrKp(116);
             Panel2.Padding = new System.Windows.Forms.Padding(8);
             Panel2.Size = new System.Drawing.Size(392, 362);
             Panel2.TabIndex = 3;
@@ -69,7 +69,7 @@ namespace FolderBrowser {
             TableLayoutPanel1.Controls.Add(txtFolder, 0, 2);
             TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             TableLayoutPanel1.Location = new System.Drawing.Point(8, 8);
-            TableLayoutPanel1.Name = TextLookup.ResourceLookup.GetString(1300);
+            TableLayoutPanel1.Name = TextLookup.ResourceLookup.DfZGExqrKp(1300);
             TableLayoutPanel1.RowCount = 4;
             TableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
             TableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
@@ -82,47 +82,47 @@ namespace FolderBrowser {
             lstFolders.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
             lstFolders.FormattingEnabled = true;
             lstFolders.Location = new System.Drawing.Point(3, 3);
-            lstFolders.Name = TextLookup.ResourceLookup.GetString(1304);
+            lstFolders.Name = TextLookup.ResourceLookup.DfZGExqrKp(1304);
             lstFolders.Size = new System.Drawing.Size(370, 251);
             lstFolders.TabIndex = 0;
             btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             btnCancel.Location = new System.Drawing.Point(273, 311);
             btnCancel.Margin = new System.Windows.Forms.Padding(3, 10, 3, 3);
-            btnCancel.Name = TextLookup.ResourceLookup.GetString(1036);
+            btnCancel.Name = TextLookup.ResourceLookup.DfZGExqrKp(1036);
             btnCancel.Size = new System.Drawing.Size(100, 32);
             btnCancel.TabIndex = 2;
-            btnCancel.Text = TextLookup.ResourceLookup.GetString(184);
+            btnCancel.Text = TextLookup.ResourceLookup.DfZGExqrKp(184);
             btnCancel.UseVisualStyleBackColor = true;
             chkSubFolders.Anchor = System.Windows.Forms.AnchorStyles.Left;
             chkSubFolders.AutoSize = true;
             chkSubFolders.Checked = true;
             chkSubFolders.CheckState = System.Windows.Forms.CheckState.Checked;
             chkSubFolders.Location = new System.Drawing.Point(3, 314);
-            chkSubFolders.Name = TextLookup.ResourceLookup.GetString(1308);
+            chkSubFolders.Name = TextLookup.ResourceLookup.DfZGExqrKp(1308);
             chkSubFolders.Size = new System.Drawing.Size(131, 19);
             chkSubFolders.TabIndex = 3;
-            chkSubFolders.Text = TextLookup.ResourceLookup.GetString(1312);
+            chkSubFolders.Text = TextLookup.ResourceLookup.DfZGExqrKp(1312);
             chkSubFolders.UseVisualStyleBackColor = true;
             btnOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             btnOK.Location = new System.Drawing.Point(170, 311);
             btnOK.Margin = new System.Windows.Forms.Padding(3, 10, 0, 3);
-            btnOK.Name = TextLookup.ResourceLookup.GetString(140);
+            btnOK.Name = TextLookup.ResourceLookup.DfZGExqrKp(140);
             btnOK.Size = new System.Drawing.Size(100, 32);
             btnOK.TabIndex = 1;
-            btnOK.Text = TextLookup.ResourceLookup.GetString(924);
+            btnOK.Text = TextLookup.ResourceLookup.DfZGExqrKp(924);
             btnOK.UseVisualStyleBackColor = true;
             Label1.AutoSize = true;
             Label1.Location = new System.Drawing.Point(0, 257);
             Label1.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
-            Label1.Name = TextLookup.ResourceLookup.GetString(528);
+            Label1.Name = TextLookup.ResourceLookup.DfZGExqrKp(528);
             Label1.Size = new System.Drawing.Size(61, 15);
             Label1.TabIndex = 5;
-            Label1.Text = TextLookup.ResourceLookup.GetString(1316);
+            Label1.Text = TextLookup.ResourceLookup.DfZGExqrKp(1316);
             txtFolder.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             TableLayoutPanel1.SetColumnSpan(txtFolder, 3);
             txtFolder.Location = new System.Drawing.Point(3, 275);
-            txtFolder.Name = TextLookup.ResourceLookup.GetString(1320);
+            txtFolder.Name = TextLookup.ResourceLookup.DfZGExqrKp(1320);
             txtFolder.Size = new System.Drawing.Size(370, 23);
             txtFolder.TabIndex = 4;
             this.AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
@@ -130,9 +130,9 @@ namespace FolderBrowser {
             CancelButton = btnCancel;
             this.ClientSize = new System.Drawing.Size(400, 400);
             this.Controls.Add(Panel2);
-            this.Font = new System.Drawing.Font(TextLookup.ResourceLookup.GetString(84), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-            this.Name = TextLookup.ResourceLookup.GetString(1324);
-            Text = TextLookup.ResourceLookup.GetString(1328);
+            this.Font = new System.Drawing.Font(TextLookup.ResourceLookup.DfZGExqrKp(84), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.Name = TextLookup.ResourceLookup.DfZGExqrKp(1324);
+            Text = TextLookup.ResourceLookup.DfZGExqrKp(1328);
             this.Controls.SetChildIndex(Panel2, 0);
             Panel2.ResumeLayout(false);
             TableLayoutPanel1.ResumeLayout(false);
@@ -266,7 +266,7 @@ namespace FolderBrowser {
             // An empty box skips the check entirely, so OK then closes with whatever is ticked in
             // the list, including nothing.
             if (txtFolder.Text.Length > 0 && !System.IO.Directory.Exists(txtFolder.Text)) {
-                Diagnostics.Messages.ShowMessage(TextLookup.ResourceLookup.GetString(1332), Diagnostics.Messages.MessageOptions.Warning, "", "");
+                Diagnostics.Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(1332), Diagnostics.Messages.MessageOptions.Warning, "", "");
                 txtFolder.Focus();
                 return;
             }

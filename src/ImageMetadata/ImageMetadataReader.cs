@@ -26,24 +26,24 @@ namespace ImageMetadata
         private const int EXIF_FOCALLEN_PROP_ID = 0x920a;
         private const int EXIF_SOFTWARE_PROP_ID = 0x0131;
 
-        private static readonly string[] _EXIF_DESCRIPTION_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3528), TextLookup.ResourceLookup.GetString(3532) };
-        private static readonly string[] _EXIF_COPYRIGHT_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3536), TextLookup.ResourceLookup.GetString(3540), TextLookup.ResourceLookup.GetString(3544), TextLookup.ResourceLookup.GetString(3548) };
-        private static readonly string[] _EXIF_UCOMMENT_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3552), TextLookup.ResourceLookup.GetString(3556), TextLookup.ResourceLookup.GetString(3560) };
-        private static readonly string[] _EXIF_SOFTWARE_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3564), TextLookup.ResourceLookup.GetString(3568), TextLookup.ResourceLookup.GetString(3572), TextLookup.ResourceLookup.GetString(3576), TextLookup.ResourceLookup.GetString(3580), TextLookup.ResourceLookup.GetString(3584) };
-        private static readonly string[] _EXIF_RATING_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3588), TextLookup.ResourceLookup.GetString(3592) };
-        private static readonly string[] _EXIF_RATINGPERCENT_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3596), TextLookup.ResourceLookup.GetString(3600), TextLookup.ResourceLookup.GetString(3604) };
-        private static readonly string[] _EXIF_AUTHOR_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3608), TextLookup.ResourceLookup.GetString(3612), TextLookup.ResourceLookup.GetString(3616), TextLookup.ResourceLookup.GetString(3620) };
-        private static readonly string[] _EXIF_MAKER_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3624), TextLookup.ResourceLookup.GetString(3628), TextLookup.ResourceLookup.GetString(3632) };
-        private static readonly string[] _EXIF_MODEL_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3636), TextLookup.ResourceLookup.GetString(3640), TextLookup.ResourceLookup.GetString(3644) };
-        private static readonly string[] _EXIF_DATE_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3648), TextLookup.ResourceLookup.GetString(3652), TextLookup.ResourceLookup.GetString(3656), TextLookup.ResourceLookup.GetString(3660), TextLookup.ResourceLookup.GetString(3652), TextLookup.ResourceLookup.GetString(3664) };
-        private static readonly string[] _EXIF_EXPTIME_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3668), TextLookup.ResourceLookup.GetString(3672) };
-        private static readonly string[] _EXIF_FNUMBER_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3676), TextLookup.ResourceLookup.GetString(3680) };
+        private static readonly string[] _EXIF_DESCRIPTION_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3528), TextLookup.ResourceLookup.DfZGExqrKp(3532) };
+        private static readonly string[] _EXIF_COPYRIGHT_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3536), TextLookup.ResourceLookup.DfZGExqrKp(3540), TextLookup.ResourceLookup.DfZGExqrKp(3544), TextLookup.ResourceLookup.DfZGExqrKp(3548) };
+        private static readonly string[] _EXIF_UCOMMENT_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3552), TextLookup.ResourceLookup.DfZGExqrKp(3556), TextLookup.ResourceLookup.DfZGExqrKp(3560) };
+        private static readonly string[] _EXIF_SOFTWARE_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3564), TextLookup.ResourceLookup.DfZGExqrKp(3568), TextLookup.ResourceLookup.DfZGExqrKp(3572), TextLookup.ResourceLookup.DfZGExqrKp(3576), TextLookup.ResourceLookup.DfZGExqrKp(3580), TextLookup.ResourceLookup.DfZGExqrKp(3584) };
+        private static readonly string[] _EXIF_RATING_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3588), TextLookup.ResourceLookup.DfZGExqrKp(3592) };
+        private static readonly string[] _EXIF_RATINGPERCENT_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3596), TextLookup.ResourceLookup.DfZGExqrKp(3600), TextLookup.ResourceLookup.DfZGExqrKp(3604) };
+        private static readonly string[] _EXIF_AUTHOR_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3608), TextLookup.ResourceLookup.DfZGExqrKp(3612), TextLookup.ResourceLookup.DfZGExqrKp(3616), TextLookup.ResourceLookup.DfZGExqrKp(3620) };
+        private static readonly string[] _EXIF_MAKER_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3624), TextLookup.ResourceLookup.DfZGExqrKp(3628), TextLookup.ResourceLookup.DfZGExqrKp(3632) };
+        private static readonly string[] _EXIF_MODEL_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3636), TextLookup.ResourceLookup.DfZGExqrKp(3640), TextLookup.ResourceLookup.DfZGExqrKp(3644) };
+        private static readonly string[] _EXIF_DATE_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3648), TextLookup.ResourceLookup.DfZGExqrKp(3652), TextLookup.ResourceLookup.DfZGExqrKp(3656), TextLookup.ResourceLookup.DfZGExqrKp(3660), TextLookup.ResourceLookup.DfZGExqrKp(3652), TextLookup.ResourceLookup.DfZGExqrKp(3664) };
+        private static readonly string[] _EXIF_EXPTIME_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3668), TextLookup.ResourceLookup.DfZGExqrKp(3672) };
+        private static readonly string[] _EXIF_FNUMBER_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3676), TextLookup.ResourceLookup.DfZGExqrKp(3680) };
         /// <summary>
         /// This list is built from the same resource entries as the rating-percent list, so both
         /// lookups can hit the same metadata item.
         /// </summary>
-        private static readonly string[] _EXIF_ISOSPEED_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3596), TextLookup.ResourceLookup.GetString(3600), TextLookup.ResourceLookup.GetString(3604) };
-        private static readonly string[] _EXIF_FOCALLEN_QUERY = new string[] { TextLookup.ResourceLookup.GetString(3684), TextLookup.ResourceLookup.GetString(3688) };
+        private static readonly string[] _EXIF_ISOSPEED_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3596), TextLookup.ResourceLookup.DfZGExqrKp(3600), TextLookup.ResourceLookup.DfZGExqrKp(3604) };
+        private static readonly string[] _EXIF_FOCALLEN_QUERY = new string[] { TextLookup.ResourceLookup.DfZGExqrKp(3684), TextLookup.ResourceLookup.DfZGExqrKp(3688) };
 
         public Exception LastError;
 

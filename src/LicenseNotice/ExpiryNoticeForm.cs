@@ -91,7 +91,7 @@ namespace LicenseNotice
             {
                 return;
             }
-            global::System.ComponentModel.ComponentResourceManager val = new global::System.ComponentModel.ComponentResourceManager(global::System.Type.GetTypeFromHandle(global::ResourceTypeProvider.e53w34m968awCm9P85taUZe(33554499)));
+            global::System.ComponentModel.ComponentResourceManager val = new global::System.ComponentModel.ComponentResourceManager(typeof(ExpiryNoticeForm));
             this.Panel2 = new global::System.Windows.Forms.Panel();
             this.lblDiscount = new global::System.Windows.Forms.Label();
             this.lblMsg1 = new global::System.Windows.Forms.Label();

@@ -219,6 +219,51 @@ namespace Licensing
 			return Strings.UCase(ComputeMd5Hash(source));
 		}
 
+		private string GetHardwareIdPart1()
+		{
+			return ReadHardwareId("Win32_Processor", "ProcessorId");
+		}
+
+		private string GetHardwareIdPart2()
+		{
+			return ReadHardwareId("Win32_BaseBoard", "SerialNumber");
+		}
+
+		private string GetHardwareIdPart3()
+		{
+			return ReadHardwareId("Win32_BIOS", "SerialNumber");
+		}
+
+		/// <summary>
+		/// Where the platform has no WMI the part is empty, so the machine id rests on the others.
+		/// </summary>
+		private static string ReadHardwareId(string wmiClass, string property)
+		{
+			try
+			{
+				return QueryWmi(wmiClass, property);
+			}
+			catch (Exception ex)
+			{
+				ProjectData.SetProjectError(ex);
+				ProjectData.ClearProjectError();
+				return "";
+			}
+		}
+
+		private static string QueryWmi(string wmiClass, string property)
+		{
+			string result = "";
+			using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT " + property + " FROM " + wmiClass))
+			{
+				foreach (ManagementBaseObject item in searcher.Get())
+				{
+					result += Conversions.ToString(item[property]);
+				}
+			}
+			return result;
+		}
+
 		private string PostRequest(ref string body, ref string url)
 		{
 			System.Net.WebRequest.DefaultWebProxy = null;

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Columns2;
+using ListColumns;
 using HeaderStates;
 using Images;
-using Items;
+using n77bModT1800Krc8nlM;
 using ItemStates;
 using Microsoft.VisualBasic.CompilerServices;
 using TextLookup;
-using Views;
+using Nfx7AMy0SAsKCtnPU2o;
 using ColumnItem = Controls.ImageListView.ColumnItem;
 using ViewRenderer = Controls.ImageListView.ViewRenderer;
 
@@ -154,11 +154,11 @@ namespace ListViewRendering
 						{
 							e.DrawString(item.Text, ImageListView.Font, Brushes.DarkSlateGray, textBounds, stringFormat);
 							float y = textBounds.Y;
-							Size lineSize = TextRenderer.MeasureText(ResourceLookup.GetString(420), ImageListView.Font);
+							Size lineSize = TextRenderer.MeasureText(ResourceLookup.DfZGExqrKp(420), ImageListView.Font);
 							// The second line (size and access date) sits one measured text line
 							// plus 5 pixels below the name, inside the same trimmed bounds.
 							textBounds.Y = y + (float)(lineSize.Height + 5);
-							e.DrawString(FormatFileSize(item.FileSize) + ResourceLookup.GetString(424) + item.DateAccessed.ToString(ResourceLookup.GetString(428)), ImageListView.Font, Brushes.DarkSlateGray, textBounds, stringFormat);
+							e.DrawString(FormatFileSize(item.FileSize) + ResourceLookup.DfZGExqrKp(424) + item.DateAccessed.ToString(ResourceLookup.DfZGExqrKp(428)), ImageListView.Font, Brushes.DarkSlateGray, textBounds, stringFormat);
 						}
 					}
 				}
@@ -218,7 +218,7 @@ namespace ListViewRendering
 						{
 							brush = SystemBrushes.HighlightText;
 						}
-						Font font = new Font(ResourceLookup.GetString(84), 9f);
+						Font font = new Font(ResourceLookup.DfZGExqrKp(84), 9f);
 						e.DrawString(item.GetSubItemText(column.Type), font, brush, textBounds, stringFormat);
 						// The offset is removed again so that the next column starts exactly at
 						// this column's right edge.
@@ -355,7 +355,7 @@ namespace ListViewRendering
 					Graphics e2 = e;
 					// The header text joins the group name with the position value, which is
 					// converted through the Visual Basic runtime.
-					string str = ResourceLookup.GetString(432) + name + ResourceLookup.GetString(436) + Conversions.ToString(position);
+					string str = ResourceLookup.DfZGExqrKp(432) + name + ResourceLookup.DfZGExqrKp(436) + Conversions.ToString(position);
 					Font groupHeaderFont;
 					if (ImageListView.GroupHeaderFont != null)
 					{
@@ -376,12 +376,12 @@ namespace ListViewRendering
 			double size = bytes;
 			string[] units = new string[6]
 			{
-				ResourceLookup.GetString(440),
-				ResourceLookup.GetString(444),
-				ResourceLookup.GetString(448),
-				ResourceLookup.GetString(452),
-				ResourceLookup.GetString(456),
-				ResourceLookup.GetString(460)
+				ResourceLookup.DfZGExqrKp(440),
+				ResourceLookup.DfZGExqrKp(444),
+				ResourceLookup.DfZGExqrKp(448),
+				ResourceLookup.DfZGExqrKp(452),
+				ResourceLookup.DfZGExqrKp(456),
+				ResourceLookup.DfZGExqrKp(460)
 			};
 			int index = 0;
 			// The loop divides only while the value is strictly above 1024, so exactly 1024 stays
@@ -391,7 +391,7 @@ namespace ListViewRendering
 				size /= divisor;
 				index = checked(index + 1);
 			}
-			return string.Format(ResourceLookup.GetString(464), Math.Round(size, 2), units[index]);
+			return string.Format(ResourceLookup.DfZGExqrKp(464), Math.Round(size, 2), units[index]);
 		}
 
 		public static Rectangle GetThumbnailBounds(Image img, Rectangle r)
@@ -426,11 +426,11 @@ namespace ListViewRendering
 		{
 			if (x < 0f || x > 100f)
 			{
-				throw new ArgumentException(ResourceLookup.GetString(468), ResourceLookup.GetString(472));
+				throw new ArgumentException(ResourceLookup.DfZGExqrKp(468), ResourceLookup.DfZGExqrKp(472));
 			}
 			if (y < 0f || y > 100f)
 			{
-				throw new ArgumentException(ResourceLookup.GetString(476), ResourceLookup.GetString(480));
+				throw new ArgumentException(ResourceLookup.DfZGExqrKp(476), ResourceLookup.DfZGExqrKp(480));
 			}
 			Size size = GetFittedSize(img, r.Size);
 			checked

@@ -28,14 +28,14 @@ namespace SettingsPersistence
         /// </summary>
         public void Load(string fileName, bool flag = false)
         {
-            if (TextLookup.ResourceLookup.IsEnabled(96))
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(96))
             {
                 try
                 {
                     filePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                     // Subfolder text comes from the lookup table and is appended directly, so it
                     // must carry its own separators.
-                    filePath += TextLookup.ResourceLookup.GetText(484);
+                    filePath += TextLookup.ResourceLookup.DfZGExqrKp(484);
                     bool missing = !Directory.Exists(filePath);
                     if (missing)
                     {
@@ -73,7 +73,7 @@ namespace SettingsPersistence
                 {
                     ProjectData.SetProjectError(ex);
                     Exception ex2 = ex;
-                    Messages.ShowMessage(TextLookup.ResourceLookup.GetText(488) + filePath + TextLookup.ResourceLookup.GetText(492) + ex2.Message, default(Messages.MessageOptions), "", "");
+                    Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(488) + filePath + TextLookup.ResourceLookup.DfZGExqrKp(492) + ex2.Message, default(Messages.MessageOptions), "", "");
                     ProjectData.ClearProjectError();
                 }
             }
@@ -84,7 +84,7 @@ namespace SettingsPersistence
         /// </summary>
         public void Save()
         {
-            if (TextLookup.ResourceLookup.IsEnabled(100))
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(100))
             {
                 string text = Path.GetTempFileName();
                 try
@@ -111,7 +111,7 @@ namespace SettingsPersistence
                 {
                     ProjectData.SetProjectError(ex);
                     Exception ex2 = ex;
-                    Messages.ShowMessage(TextLookup.ResourceLookup.GetText(496) + text + TextLookup.ResourceLookup.GetText(492) + filePath, default(Messages.MessageOptions), "", "");
+                    Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(496) + text + TextLookup.ResourceLookup.DfZGExqrKp(492) + filePath, default(Messages.MessageOptions), "", "");
                     File.Delete(text);
                     ProjectData.ClearProjectError();
                 }
@@ -123,7 +123,7 @@ namespace SettingsPersistence
         /// </summary>
         public void SaveTo(string path)
         {
-            if (TextLookup.ResourceLookup.IsEnabled(104))
+            if (TextLookup.ResourceLookup.Q8oGaLLgLF(104))
             {
                 return;
             }
@@ -150,7 +150,7 @@ namespace SettingsPersistence
             {
                 ProjectData.SetProjectError(ex);
                 Exception ex2 = ex;
-                Messages.ShowMessage(TextLookup.ResourceLookup.GetText(496) + text + TextLookup.ResourceLookup.GetText(492) + path, default(Messages.MessageOptions), "", "");
+                Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(496) + text + TextLookup.ResourceLookup.DfZGExqrKp(492) + path, default(Messages.MessageOptions), "", "");
                 File.Delete(text);
                 ProjectData.ClearProjectError();
             }

@@ -14,7 +14,7 @@ namespace App.SystemInfo
     using Diagnostics;
 
     [DesignerGenerated]
-    public class AboutForm : BaseForm
+    public class AboutForm : ugKAUIOdpoCPufekBY
     {
         private System.ComponentModel.IContainer components;
         [AccessedThroughProperty("Panel2")]
@@ -295,7 +295,7 @@ namespace App.SystemInfo
             this.btnMin.Visible = false;
             // Only a registered copy shows the reference and expiry date. Both branches show the
             // computer name after the "CPU ID" caption, plus the machine identifier.
-            if (Messages.IsRegistered())
+            if (Messages.IsValidated)
             {
                 this.txtSysID.Text = "CPU ID: " + ProjectHost.Computer.Name + "\r\n";
                 TextBox box = this.txtSysID;

@@ -1,0 +1,55 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using mdJmmamMo2H2T4lHFC;
+using SettingsPersistence;
+using Xunit;
+
+namespace DuplicateFileFinder.Tests
+{
+    public class SettingsAndBaseFormTests
+    {
+        [Fact]
+        public void SettingsStoreSavesValuesThatANewStoreLoadsBack()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N");
+            try
+            {
+                SettingsStore store = new SettingsStore();
+                store.Load(name);
+                store.SetValue("folder", "/pictures");
+                store.SetValue("folder", "/photos");
+                store.Save();
+
+                SettingsStore reloaded = new SettingsStore();
+                reloaded.Load(name);
+                Assert.Equal("/photos", reloaded.GetValue("folder"));
+                Assert.Equal("none", reloaded.GetValue("missing", "none"));
+            }
+            finally
+            {
+                foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/"), "*" + name))
+                    File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void MaximiseButtonFillsTheWorkingAreaAndRestoresTheBoundsOnTheSecondClick()
+        {
+            using (ugKAUIOdpoCPufekBY form = new ugKAUIOdpoCPufekBY())
+            {
+                form.StartPosition = FormStartPosition.Manual;
+                form.Show();
+                Rectangle normal = new Rectangle(50, 60, 400, 300);
+                form.Bounds = normal;
+
+                TestUi.Click(form.btnMax);
+                Assert.Equal(Screen.FromRectangle(normal).WorkingArea, form.Bounds);
+
+                TestUi.Click(form.btnMax);
+                Assert.Equal(normal, form.Bounds);
+            }
+        }
+    }
+}
