@@ -95,6 +95,11 @@ namespace ActivationForms
                         Messages.IsValidated = true;
                         Close();
                     }
+                    else
+                    {
+                        Messages.ShowMessage("Aktivasi online gagal: No Seri tidak dapat divalidasi.", Messages.MessageOptions.Default, "", "");
+                        lblStatus.Text = "Aktivasi online gagal.";
+                    }
 
                     btnActivate.Enabled = true;
                 }

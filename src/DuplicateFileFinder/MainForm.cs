@@ -238,7 +238,7 @@ namespace DuplicateFileFinder {
             }
         }
         /// <summary>
-        /// Two handlers are swapped together here. Both must be removed before the field changes,
+        /// Three handlers are swapped together here. All must be removed before the field changes,
         /// or the old view keeps raising them into this form.
         /// </summary>
         internal virtual IU3BI4IDKJe0STFERCO ImageListView1 {
@@ -251,14 +251,17 @@ namespace DuplicateFileFinder {
                 // key is released.
                 System.Windows.Forms.KeyEventHandler handler = new System.Windows.Forms.KeyEventHandler(this.HandleNavigationKeyDown);
                 ItemClickHandler itemClickHandler = new ItemClickHandler(this.OnItemsSelectionChanged);
+                System.EventHandler<CRfSySdmGU96PZBGCF9.ItemEventArgs> checkHandler = new System.EventHandler<CRfSySdmGU96PZBGCF9.ItemEventArgs>(this.UpdateSelectionSummary);
                 if ((this.imageBrowser != null)) {
                     this.imageBrowser.KeyUp -= handler;
                     this.imageBrowser.ItemClick -= itemClickHandler;
+                    this.imageBrowser.ItemCheckBoxClick -= checkHandler;
                 }
                 this.imageBrowser = value;
                 if ((this.imageBrowser != null)) {
                     this.imageBrowser.KeyUp += handler;
                     this.imageBrowser.ItemClick += itemClickHandler;
+                    this.imageBrowser.ItemCheckBoxClick += checkHandler;
                 }
             }
         }

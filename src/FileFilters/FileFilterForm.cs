@@ -94,6 +94,7 @@ namespace FileFilters
 			AppBootstrap.AppStartup2.SLV0fFIsptsZtjvFft17();
 			base.Load += FileFilterForm_Load;
 			base.FormClosing += FileFilterForm_FormClosing;
+			base.VisibleChanged += FileFilterForm_VisibleChanged;
 			fileExtensions = new List<string> { ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff" };
 			InitializeComponent();
 		}
@@ -172,7 +173,7 @@ namespace FileFilters
 			Panel2.Dock = DockStyle.Fill;
 			Panel2.Location = new Point(3, 30);
 			Panel2.Name = "Panel2";
-			Panel2.Size = new Size(534, 567);
+			Panel2.Size = new Size(534, 582);
 			Panel2.TabIndex = 3;
 			lblSimilar.AutoSize = true;
 			lblSimilar.Font = new Font(TextLookup.ResourceLookup.DfZGExqrKp(84), 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -238,44 +239,44 @@ namespace FileFilters
 			lblExFolders.Size = new Size(80, 15);
 			lblExFolders.TabIndex = 8;
 			lblExFolders.Text = "Skip folders";
-			ExFolders.Location = new Point(140, 256);
+			ExFolders.Location = new Point(12, 278);
 			ExFolders.Name = "ExFolders";
-			ExFolders.Size = new Size(383, 160);
+			ExFolders.Size = new Size(511, 150);
 			ExFolders.StartBtnVisible = false;
 			ExFolders.SubDirVisible = false;
 			ExFolders.TabIndex = 9;
 			border3.BackColor = Color.FromArgb(208, 223, 244);
-			border3.Location = new Point(11, 428);
+			border3.Location = new Point(11, 438);
 			border3.Name = "border3";
 			border3.Size = new Size(512, 1);
 			border3.TabIndex = 10;
 			lblSize.AutoSize = true;
 			lblSize.Font = new Font(TextLookup.ResourceLookup.DfZGExqrKp(84), 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			lblSize.ForeColor = Color.FromArgb(192, 64, 0);
-			lblSize.Location = new Point(12, 443);
+			lblSize.Location = new Point(12, 453);
 			lblSize.Name = "lblSize";
 			lblSize.Size = new Size(55, 15);
 			lblSize.TabIndex = 11;
 			lblSize.Text = "File size";
 			chkSizeFilter.AutoSize = true;
-			chkSizeFilter.Location = new Point(140, 441);
+			chkSizeFilter.Location = new Point(140, 451);
 			chkSizeFilter.Name = "chkSizeFilter";
 			chkSizeFilter.Size = new Size(110, 19);
 			chkSizeFilter.TabIndex = 12;
 			chkSizeFilter.Text = "Only from";
 			chkSizeFilter.UseVisualStyleBackColor = true;
-			numMinSize.Location = new Point(246, 440);
+			numMinSize.Location = new Point(246, 450);
 			numMinSize.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
 			numMinSize.Name = "numMinSize";
 			numMinSize.Size = new Size(80, 23);
 			numMinSize.TabIndex = 13;
 			lblSizeTo.AutoSize = true;
-			lblSizeTo.Location = new Point(332, 443);
+			lblSizeTo.Location = new Point(332, 453);
 			lblSizeTo.Name = "lblSizeTo";
 			lblSizeTo.Size = new Size(18, 15);
 			lblSizeTo.TabIndex = 14;
 			lblSizeTo.Text = "to";
-			numMaxSize.Location = new Point(356, 440);
+			numMaxSize.Location = new Point(356, 450);
 			numMaxSize.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
 			numMaxSize.Name = "numMaxSize";
 			numMaxSize.Size = new Size(80, 23);
@@ -283,14 +284,14 @@ namespace FileFilters
 			cboSizeUnit.DropDownStyle = ComboBoxStyle.DropDownList;
 			cboSizeUnit.FormattingEnabled = true;
 			cboSizeUnit.Items.AddRange(new object[] { "KB", "MB", "GB" });
-			cboSizeUnit.Location = new Point(442, 440);
+			cboSizeUnit.Location = new Point(442, 450);
 			cboSizeUnit.Name = "cboSizeUnit";
 			cboSizeUnit.Size = new Size(60, 23);
 			cboSizeUnit.TabIndex = 16;
 			lblOther.AutoSize = true;
 			lblOther.Font = new Font(TextLookup.ResourceLookup.DfZGExqrKp(84), 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			lblOther.ForeColor = Color.FromArgb(192, 64, 0);
-			lblOther.Location = new Point(12, 478);
+			lblOther.Location = new Point(12, 488);
 			lblOther.Name = "lblOther";
 			lblOther.Size = new Size(40, 15);
 			lblOther.TabIndex = 17;
@@ -298,26 +299,26 @@ namespace FileFilters
 			chkUpdates.AutoSize = true;
 			chkUpdates.Checked = true;
 			chkUpdates.CheckState = CheckState.Checked;
-			chkUpdates.Location = new Point(140, 476);
+			chkUpdates.Location = new Point(140, 486);
 			chkUpdates.Name = "chkUpdates";
 			chkUpdates.Size = new Size(180, 19);
 			chkUpdates.TabIndex = 18;
 			chkUpdates.Text = "Check for updates at start";
 			chkUpdates.UseVisualStyleBackColor = true;
 			chkPaused.AutoSize = true;
-			chkPaused.Location = new Point(140, 500);
+			chkPaused.Location = new Point(140, 510);
 			chkPaused.Name = "chkPaused";
 			chkPaused.Size = new Size(60, 19);
 			chkPaused.TabIndex = 19;
 			chkPaused.Text = "Pause";
 			chkPaused.UseVisualStyleBackColor = true;
 			border4.BackColor = Color.FromArgb(208, 223, 244);
-			border4.Location = new Point(6, 524);
+			border4.Location = new Point(6, 536);
 			border4.Name = "border4";
 			border4.Size = new Size(522, 1);
 			border4.TabIndex = 20;
 			btnOK.BackColor = SystemColors.Control;
-			btnOK.Location = new Point(337, 532);
+			btnOK.Location = new Point(337, 546);
 			btnOK.Name = "btnOK";
 			btnOK.Size = new Size(90, 30);
 			btnOK.TabIndex = 21;
@@ -325,7 +326,7 @@ namespace FileFilters
 			btnOK.UseVisualStyleBackColor = true;
 			btnCancel.BackColor = SystemColors.Control;
 			btnCancel.DialogResult = DialogResult.Cancel;
-			btnCancel.Location = new Point(433, 532);
+			btnCancel.Location = new Point(433, 546);
 			btnCancel.Name = "btnCancel";
 			btnCancel.Size = new Size(90, 30);
 			btnCancel.TabIndex = 22;
@@ -335,7 +336,7 @@ namespace FileFilters
 			AutoScaleMode = AutoScaleMode.Dpi;
 			base.AcceptButton = btnOK;
 			base.CancelButton = btnCancel;
-			base.ClientSize = new Size(540, 600);
+			base.ClientSize = new Size(540, 615);
 			base.Controls.Add(Panel2);
 			base.Font = new Font(TextLookup.ResourceLookup.DfZGExqrKp(84), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			base.MaximizeBox = false;
@@ -685,6 +686,14 @@ namespace FileFilters
 		private void FileFilterForm_Load(object sender, EventArgs e)
 		{
 			LoadOptions();
+		}
+
+		private void FileFilterForm_VisibleChanged(object sender, EventArgs e)
+		{
+			if (Visible && Modal && !Enabled)
+			{
+				Enabled = true;
+			}
 		}
 
 		private void FileFilterForm_FormClosing(object sender, FormClosingEventArgs e)

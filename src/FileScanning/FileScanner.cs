@@ -27,16 +27,8 @@ namespace FileScanning
         private List<ImageRecord> results;
         private int fileCount;
 
-        /// <summary>
-        /// Captured by StartScan on the calling thread; both events are posted through it, so a
-        /// scan started from the UI thread reports on the UI thread.
-        /// </summary>
         private AsyncOperation operation;
 
-        /// <summary>
-        /// A new scanner has no folders, no exclusions, no size bounds and an empty mask, so it
-        /// keeps nothing until a mask is set.
-        /// </summary>
         public FileScanner()
         {
             locations = new List<string>();
@@ -73,10 +65,6 @@ namespace FileScanning
             }
         }
 
-        /// <summary>
-        /// A folder listed here is not entered, so neither its files nor those of its sub-folders
-        /// are kept.
-        /// </summary>
         public List<string> ExcludeFolders
         {
             get
@@ -89,9 +77,6 @@ namespace FileScanning
             }
         }
 
-        /// <summary>
-        /// Smallest size in bytes that is kept; 0 or less sets no lower bound.
-        /// </summary>
         public long SizeRange1
         {
             get
@@ -104,10 +89,6 @@ namespace FileScanning
             }
         }
 
-        /// <summary>
-        /// Largest size in bytes that is kept; 0 or less sets no upper bound, so a maximum left
-        /// empty in the options does not drop every file.
-        /// </summary>
         public long SizeRange2
         {
             get
@@ -120,10 +101,6 @@ namespace FileScanning
             }
         }
 
-        /// <summary>
-        /// The wanted extensions, dot included, joined by any separator. A file is kept when its
-        /// extension occurs in this text, whatever the case; the separator itself is never read.
-        /// </summary>
         public string FileMask
         {
             get
@@ -136,9 +113,6 @@ namespace FileScanning
             }
         }
 
-        /// <summary>
-        /// Filled by the background walk; read it only after ScanCompleted.
-        /// </summary>
         public List<ImageRecord> Results
         {
             get
@@ -155,10 +129,6 @@ namespace FileScanning
             }
         }
 
-        /// <summary>
-        /// Returns at once. The walk runs on a background thread, and ProgressReport and then
-        /// ScanCompleted are posted to the thread that called this method.
-        /// </summary>
         public void StartScan()
         {
             results = new List<ImageRecord>();
@@ -201,10 +171,6 @@ namespace FileScanning
             }
         }
 
-        /// <summary>
-        /// Visits the folders with a stack instead of recursion, so deep trees cannot overflow the
-        /// thread's stack. A folder that cannot be listed is skipped with what lies below it.
-        /// </summary>
         private void WalkFolder(string root, List<string> excluded)
         {
             Stack<string> pending = new Stack<string>();
@@ -263,8 +229,6 @@ namespace FileScanning
                     {
                         continue;
                     }
-                    // Pushed in reverse so the folders are visited in listing order. Linked
-                    // folders are not followed, so a link back to a parent cannot loop.
                     for (int i = children.Length - 1; i >= 0; i--)
                     {
                         try
@@ -284,9 +248,6 @@ namespace FileScanning
             }
         }
 
-        /// <summary>
-        /// An empty extension never matches, since the empty text occurs in every mask.
-        /// </summary>
         private bool MatchesMask(string file)
         {
             string extension = Path.GetExtension(file);
@@ -297,10 +258,6 @@ namespace FileScanning
             return fileMask.IndexOf(extension, StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
-        /// <summary>
-        /// Both sides end in a separator before the prefix test, so excluding "C:\A" leaves
-        /// "C:\AB" alone but drops "C:\A\B".
-        /// </summary>
         private static bool IsExcluded(string folder, List<string> excluded)
         {
             string path = WithSeparator(folder);

@@ -52,7 +52,7 @@ namespace Yo1QWlIijYw8E8qjajf
                 newItem.Owner = owner;
                 newItem.Index = items.Count;
                 items.Add(newItem);
-                owner.ItemsChanged();
+                owner.LayoutChanged();
             }
 
             public void Remove(FileItem item)
@@ -68,7 +68,7 @@ namespace Yo1QWlIijYw8E8qjajf
                 owner.ItemRemoved(item);
                 item.Owner = null;
                 item.Selected = false;
-                owner.ItemsChanged();
+                owner.LayoutChanged();
             }
 
             public void Clear()
@@ -80,7 +80,7 @@ namespace Yo1QWlIijYw8E8qjajf
                     item.Selected = false;
                 }
                 items.Clear();
-                owner.ItemsChanged();
+                owner.LayoutChanged();
             }
 
             public IEnumerator<FileItem> GetEnumerator()

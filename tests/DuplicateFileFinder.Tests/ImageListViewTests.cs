@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Controls.ImageListView;
 using HeaderStates;
@@ -20,7 +19,8 @@ namespace DuplicateFileFinder.Tests
     {
         /// <summary>
         /// The real list with the modifier keys of a click given by the test, and its protected
-        /// input and paint methods within reach.
+        /// input and paint methods within reach. Item and check-box bounds come from the list's
+        /// internal layout.
         /// </summary>
         private class TestList : IU3BI4IDKJe0STFERCO
         {
@@ -48,12 +48,6 @@ namespace DuplicateFileFinder.Tests
             public void PaintTo(Graphics g)
             {
                 OnPaint(new PaintEventArgs(g, ClientRectangle));
-            }
-
-            public Rectangle BoundsOf(string method, FileItem item)
-            {
-                MethodInfo info = typeof(IU3BI4IDKJe0STFERCO).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic);
-                return (Rectangle)info.Invoke(this, new object[] { item });
             }
         }
 
@@ -116,7 +110,7 @@ namespace DuplicateFileFinder.Tests
             FileItem item = list.Items[1];
             List<FileItem> reported = new List<FileItem>();
             list.ItemCheckBoxClick += (sender, e) => reported.Add(e.Item);
-            Point box = Centre(list.BoundsOf("GetCheckBoxBounds", item));
+            Point box = Centre(list.GetCheckBoxBounds(item));
 
             list.ClickAt(box, Keys.None);
             Assert.True(item.Checked);
@@ -134,8 +128,8 @@ namespace DuplicateFileFinder.Tests
             int clicks = 0;
             list.ItemClick += (sender, e) => clicks++;
 
-            list.ClickAt(Centre(list.BoundsOf("GetItemBounds", list.Items[1])), Keys.None);
-            list.ClickAt(Centre(list.BoundsOf("GetItemBounds", list.Items[3])), Keys.Shift);
+            list.ClickAt(Centre(list.GetItemBounds(list.Items[1])), Keys.None);
+            list.ClickAt(Centre(list.GetItemBounds(list.Items[3])), Keys.Shift);
 
             Assert.Equal(new[] { 1, 2, 3 }, list.SelectedItems.Select(item => item.Index).ToArray());
             Assert.Equal(2, clicks);

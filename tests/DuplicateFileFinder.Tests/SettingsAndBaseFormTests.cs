@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using mdJmmamMo2H2T4lHFC;
 using SettingsPersistence;
@@ -13,25 +12,16 @@ namespace DuplicateFileFinder.Tests
         [Fact]
         public void SettingsStoreSavesValuesThatANewStoreLoadsBack()
         {
-            string name = "test-" + Guid.NewGuid().ToString("N");
-            try
-            {
-                SettingsStore store = new SettingsStore();
-                store.Load(name);
-                store.SetValue("folder", "/pictures");
-                store.SetValue("folder", "/photos");
-                store.Save();
+            SettingsStore store = new SettingsStore();
+            store.Load("settings-test");
+            store.SetValue("folder", "/pictures");
+            store.SetValue("folder", "/photos");
+            store.Save();
 
-                SettingsStore reloaded = new SettingsStore();
-                reloaded.Load(name);
-                Assert.Equal("/photos", reloaded.GetValue("folder"));
-                Assert.Equal("none", reloaded.GetValue("missing", "none"));
-            }
-            finally
-            {
-                foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/"), "*" + name))
-                    File.Delete(file);
-            }
+            SettingsStore reloaded = new SettingsStore();
+            reloaded.Load("settings-test");
+            Assert.Equal("/photos", reloaded.GetValue("folder"));
+            Assert.Equal("none", reloaded.GetValue("missing", "none"));
         }
 
         [Fact]
