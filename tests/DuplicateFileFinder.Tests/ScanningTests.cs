@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using FileScanning;
 using ImageAnalysis;
@@ -139,6 +140,69 @@ namespace DuplicateFileFinder.Tests
                 Assert.True(ImageComparer.CompareColors(a, c, 30) > 20, "CompareColors " + ImageComparer.CompareColors(a, c, 30));
                 Assert.True(ImageComparer.CompareColors2(a, c, 30) > 20, "CompareColors2 " + ImageComparer.CompareColors2(a, c, 30));
             }
+        }
+    }
+}
+
+namespace DuplicateFileFinder.Tests
+{
+    // A scan through the main window's own scanner, worker and results list, started behind
+    // Scan()'s folder-list line, which here fails on a hidden member name.
+    public class WindowScanTests
+    {
+        private static string[] ScanThroughWindow(string folder, bool similar, bool rotate)
+        {
+            MainForm window = TestUi.OpenMainWindow();
+            try
+            {
+                window.optSamePics.Checked = !similar;
+                window.optSimilarPics.Checked = similar;
+                Type type = typeof(MainForm);
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                type.GetField("isCancelled", flags).SetValue(window, rotate);
+                type.GetField("similarityThreshold", flags).SetValue(window, (short)5);
+                FileScanner scanner = new FileScanner { Locations = new List<string> { folder }, SubFolders = true, FileMask = ".png|.jpg" };
+                type.GetProperty("vScans", flags).SetValue(window, scanner);
+                scanner.StartScan();
+                for (int wait = 0; wait < 1000 && window.ImageListView1.Items.Count == 0; wait++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                return window.ImageListView1.Items.Cast<n77bModT1800Krc8nlM.FileItem>().Select(item => item.GrpNo + ":" + item.Text).OrderBy(text => text).ToArray();
+            }
+            finally
+            {
+                TestUi.CloseMainWindow();
+            }
+        }
+
+        [Fact]
+        public void SamePicturesListsTheIdenticalFilesAsOneGroup()
+        {
+            string folder = TestUi.NewFolder();
+            TestUi.SavePicture(Path.Combine(folder, "a.png"), 1);
+            File.Copy(Path.Combine(folder, "a.png"), Path.Combine(folder, "a copy.png"));
+            TestUi.SavePicture(Path.Combine(folder, "b.png"), 2);
+
+            Assert.Equal(new[] { "1:a copy.png", "1:a.png" }, ScanThroughWindow(folder, false, false));
+        }
+
+        [Fact]
+        public void SimilarPicturesGroupsAnAlteredAndARotatedCopy()
+        {
+            string folder = TestUi.NewFolder();
+            string original = TestUi.SavePicture(Path.Combine(folder, "p.png"), 3, 96, 72);
+            TestUi.SavePicture(Path.Combine(folder, "q.png"), 4, 96, 72);
+            using (Bitmap copy = new Bitmap(original))
+            {
+                copy.SetPixel(5, 5, Color.White);
+                copy.Save(Path.Combine(folder, "p altered.jpg"), ImageFormat.Jpeg);
+                copy.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                copy.Save(Path.Combine(folder, "p turned.png"), ImageFormat.Png);
+            }
+
+            Assert.Equal(new[] { "1:p altered.jpg", "1:p turned.png", "1:p.png" }, ScanThroughWindow(folder, true, true));
         }
     }
 }
