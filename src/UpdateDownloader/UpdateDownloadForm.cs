@@ -1,12 +1,9 @@
 // Update dialog (My.Forms.frmChkUpdate). The main window fills the three reply fields of the
 // version check before ShowDialog: b8lJBLfrm6 = the newer version, zEPJtnBGfi = the download
-// address, qLSJ79SZ1K = the notes on the release. The dialog shows them; Download fetches the file
-// with WebClient into the user's Downloads folder (temp folder if there is none) with a progress
-// bar, then the button turns into Open (Process.Start). Close cancels a running download.
+// address, qLSJ79SZ1K = the notes on the release. The dialog shows them; Download opens the
+// address, as the program opens its other web pages.
 using System;
 using System.ComponentModel;
-using System.IO;
-using System.Net;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
@@ -26,11 +23,8 @@ namespace UpdateDownloader
         private TextBox _AddressText;
         private Label _NotesCaption;
         private TextBox _NotesText;
-        private ProgressBar _DownloadProgress;
-        private Label _StatusLabel;
         private Button _btnDownload;
         private Button _btnClose;
-        private WebClient _Client;
 
         /// <summary>The newer version (arr[0] of the reply).</summary>
         public string b8lJBLfrm6;
@@ -39,14 +33,9 @@ namespace UpdateDownloader
         /// <summary>The notes on the release (arr[2] of the reply).</summary>
         public string qLSJ79SZ1K;
 
-        /// <summary>The file being downloaded, then the finished file that Open starts.</summary>
-        private string targetFile;
-        private bool downloadDone;
-
         public UpdateDownloadForm()
         {
             Load += UpdateDownloadForm_Load;
-            FormClosing += UpdateDownloadForm_FormClosing;
             b8lJBLfrm6 = "";
             zEPJtnBGfi = "";
             qLSJ79SZ1K = "";
@@ -82,8 +71,6 @@ namespace UpdateDownloader
             AddressText = new TextBox();
             NotesCaption = new Label();
             NotesText = new TextBox();
-            DownloadProgress = new ProgressBar();
-            StatusLabel = new Label();
             btnDownload = new Button();
             btnClose = new Button();
             TableLayoutPanel1.SuspendLayout();
@@ -103,29 +90,23 @@ namespace UpdateDownloader
             TableLayoutPanel1.Controls.Add(AddressText, 1, 2);
             TableLayoutPanel1.Controls.Add(NotesCaption, 0, 3);
             TableLayoutPanel1.Controls.Add(NotesText, 0, 4);
-            TableLayoutPanel1.Controls.Add(DownloadProgress, 0, 5);
-            TableLayoutPanel1.Controls.Add(StatusLabel, 0, 6);
-            TableLayoutPanel1.Controls.Add(TableLayoutPanel2, 0, 7);
+            TableLayoutPanel1.Controls.Add(TableLayoutPanel2, 0, 5);
             TableLayoutPanel1.SetColumnSpan(MessageLabel, 2);
             TableLayoutPanel1.SetColumnSpan(NotesCaption, 2);
             TableLayoutPanel1.SetColumnSpan(NotesText, 2);
-            TableLayoutPanel1.SetColumnSpan(DownloadProgress, 2);
-            TableLayoutPanel1.SetColumnSpan(StatusLabel, 2);
             TableLayoutPanel1.SetColumnSpan(TableLayoutPanel2, 2);
             TableLayoutPanel1.Dock = DockStyle.Fill;
             TableLayoutPanel1.Location = new System.Drawing.Point(3, 30);
             TableLayoutPanel1.Margin = new Padding(0);
             TableLayoutPanel1.Name = "TableLayoutPanel1";
-            TableLayoutPanel1.RowCount = 8;
+            TableLayoutPanel1.RowCount = 6;
             TableLayoutPanel1.RowStyles.Add(new RowStyle());
             TableLayoutPanel1.RowStyles.Add(new RowStyle());
             TableLayoutPanel1.RowStyles.Add(new RowStyle());
             TableLayoutPanel1.RowStyles.Add(new RowStyle());
             TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
-            TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 28f));
-            TableLayoutPanel1.RowStyles.Add(new RowStyle());
             TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 55f));
-            TableLayoutPanel1.Size = new System.Drawing.Size(494, 337);
+            TableLayoutPanel1.Size = new System.Drawing.Size(494, 289);
             TableLayoutPanel1.TabIndex = 5;
             //
             // MessageLabel
@@ -211,30 +192,6 @@ namespace UpdateDownloader
             NotesText.Size = new System.Drawing.Size(470, 110);
             NotesText.TabIndex = 6;
             //
-            // DownloadProgress
-            //
-            DownloadProgress.Dock = DockStyle.Fill;
-            DownloadProgress.Location = new System.Drawing.Point(12, 240);
-            DownloadProgress.Margin = new Padding(12, 6, 12, 2);
-            DownloadProgress.Name = "DownloadProgress";
-            DownloadProgress.Size = new System.Drawing.Size(470, 20);
-            DownloadProgress.Style = ProgressBarStyle.Continuous;
-            DownloadProgress.TabIndex = 7;
-            DownloadProgress.Visible = false;
-            //
-            // StatusLabel
-            //
-            StatusLabel.AutoEllipsis = true;
-            StatusLabel.Dock = DockStyle.Fill;
-            StatusLabel.ForeColor = System.Drawing.Color.Gray;
-            StatusLabel.Location = new System.Drawing.Point(12, 262);
-            StatusLabel.Margin = new Padding(12, 0, 12, 0);
-            StatusLabel.Name = "StatusLabel";
-            StatusLabel.Size = new System.Drawing.Size(470, 20);
-            StatusLabel.TabIndex = 8;
-            StatusLabel.Text = "";
-            StatusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            //
             // TableLayoutPanel2
             //
             TableLayoutPanel2.BackColor = System.Drawing.Color.FromArgb(247, 247, 247);
@@ -245,7 +202,7 @@ namespace UpdateDownloader
             TableLayoutPanel2.Controls.Add(btnDownload, 1, 0);
             TableLayoutPanel2.Controls.Add(btnClose, 2, 0);
             TableLayoutPanel2.Dock = DockStyle.Fill;
-            TableLayoutPanel2.Location = new System.Drawing.Point(0, 282);
+            TableLayoutPanel2.Location = new System.Drawing.Point(0, 234);
             TableLayoutPanel2.Margin = new Padding(0);
             TableLayoutPanel2.Name = "TableLayoutPanel2";
             TableLayoutPanel2.Padding = new Padding(10, 5, 10, 5);
@@ -285,7 +242,7 @@ namespace UpdateDownloader
             AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
             AutoScaleMode = AutoScaleMode.Dpi;
             CancelButton = btnClose;
-            ClientSize = new System.Drawing.Size(500, 370);
+            ClientSize = new System.Drawing.Size(500, 322);
             Controls.Add(TableLayoutPanel1);
             Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             MaximizeBox = false;
@@ -363,20 +320,6 @@ namespace UpdateDownloader
             set { _NotesText = value; }
         }
 
-        internal virtual ProgressBar DownloadProgress
-        {
-            get { return _DownloadProgress; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set { _DownloadProgress = value; }
-        }
-
-        internal virtual Label StatusLabel
-        {
-            get { return _StatusLabel; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set { _StatusLabel = value; }
-        }
-
         internal virtual Button btnDownload
         {
             get { return _btnDownload; }
@@ -415,32 +358,6 @@ namespace UpdateDownloader
             }
         }
 
-        /// <summary>
-        /// The web client of the running download (Nothing when idle). Its progress and completion
-        /// handlers move with the instance, as the designer properties do.
-        /// </summary>
-        private WebClient Client
-        {
-            get { return _Client; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                DownloadProgressChangedEventHandler progress = Client_DownloadProgressChanged;
-                AsyncCompletedEventHandler completed = Client_DownloadFileCompleted;
-                if (_Client != null)
-                {
-                    _Client.DownloadProgressChanged -= progress;
-                    _Client.DownloadFileCompleted -= completed;
-                }
-                _Client = value;
-                if (_Client != null)
-                {
-                    _Client.DownloadProgressChanged += progress;
-                    _Client.DownloadFileCompleted += completed;
-                }
-            }
-        }
-
         private void UpdateDownloadForm_Load(object sender, EventArgs e)
         {
             // The fields are read on every showing: the main window sets them before ShowDialog.
@@ -450,178 +367,26 @@ namespace UpdateDownloader
             AddressText.Text = (zEPJtnBGfi ?? "").Trim();
             // Line breaks of the reply are made Windows-style so the text box shows them.
             NotesText.Text = (qLSJ79SZ1K ?? "").Replace("\r\n", "\n").Replace("\n", "\r\n");
-            DownloadProgress.Value = 0;
-            DownloadProgress.Visible = false;
-            StatusLabel.Text = "";
-            btnDownload.Text = "Download";
-            btnDownload.Enabled = true;
-            targetFile = null;
-            downloadDone = false;
             ActiveControl = btnDownload;
         }
 
         private void btnDownload_Click(object sender, EventArgs e)
         {
-            // After a finished download the same button opens the file.
-            if (downloadDone)
-            {
-                OpenDownloadedFile();
-                return;
-            }
-            if (Client != null)
-            {
-                return;
-            }
-            Uri address;
-            if (!Uri.TryCreate(AddressText.Text.Trim(), UriKind.Absolute, out address) || (address.Scheme != Uri.UriSchemeHttp && address.Scheme != Uri.UriSchemeHttps && address.Scheme != Uri.UriSchemeFtp))
-            {
-                Diagnostics.Messages.ShowMessage("The download address of the update is not valid, so the update cannot be downloaded.", Diagnostics.Messages.MessageOptions.Warning, "", "");
-                return;
-            }
             try
             {
-                targetFile = MakeTargetPath(address);
-                btnDownload.Enabled = false;
-                DownloadProgress.Value = 0;
-                DownloadProgress.Visible = true;
-                StatusLabel.Text = "Downloading to " + targetFile;
-                Client = new WebClient();
-                Client.DownloadFileAsync(address, targetFile);
+                System.Diagnostics.Process.Start(AddressText.Text);
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                ResetAfterFailure();
-                Diagnostics.Messages.ShowMessage("The update could not be downloaded: " + ex.Message, Diagnostics.Messages.MessageOptions.Warning, "", "");
+                Diagnostics.Messages.ShowMessage("The update could not be opened: " + ex.Message, Diagnostics.Messages.MessageOptions.Warning, "", "");
                 ProjectData.ClearProjectError();
             }
-        }
-
-        private void Client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
-        {
-            DownloadProgress.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
-            // A server that sends no length gives no percentage; the byte count still moves.
-            if (e.TotalBytesToReceive > 0)
-            {
-                StatusLabel.Text = string.Format("Downloading... {0}% ({1:N0} of {2:N0} KB)", e.ProgressPercentage, e.BytesReceived / 1024, e.TotalBytesToReceive / 1024);
-            }
-            else
-            {
-                StatusLabel.Text = string.Format("Downloading... {0:N0} KB", e.BytesReceived / 1024);
-            }
-        }
-
-        private void Client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
-        {
-            WebClient finished = Client;
-            Client = null;
-            if (finished != null)
-            {
-                finished.Dispose();
-            }
-            if (e.Cancelled)
-            {
-                // Cancelled by Close: the partial file goes, and nothing is shown.
-                ResetAfterFailure();
-                return;
-            }
-            if (e.Error != null)
-            {
-                ResetAfterFailure();
-                Diagnostics.Messages.ShowMessage("The update could not be downloaded: " + e.Error.Message, Diagnostics.Messages.MessageOptions.Warning, "", "");
-                return;
-            }
-            downloadDone = true;
-            DownloadProgress.Value = 100;
-            StatusLabel.Text = "Saved to " + targetFile;
-            btnDownload.Text = "Open";
-            btnDownload.Enabled = true;
-            btnDownload.Focus();
-        }
-
-        /// <summary>
-        /// Removes a partial file and puts the dialog back to its starting state, so Download can
-        /// be tried again.
-        /// </summary>
-        private void ResetAfterFailure()
-        {
-            try
-            {
-                if (!string.IsNullOrEmpty(targetFile) && File.Exists(targetFile))
-                {
-                    File.Delete(targetFile);
-                }
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
-            }
-            targetFile = null;
-            downloadDone = false;
-            DownloadProgress.Value = 0;
-            DownloadProgress.Visible = false;
-            StatusLabel.Text = "";
-            btnDownload.Text = "Download";
-            btnDownload.Enabled = true;
-        }
-
-        private void OpenDownloadedFile()
-        {
-            try
-            {
-                System.Diagnostics.Process.Start(targetFile);
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                Diagnostics.Messages.ShowMessage("The downloaded file could not be opened: " + ex.Message + Environment.NewLine + targetFile, Diagnostics.Messages.MessageOptions.Warning, "", "");
-                ProjectData.ClearProjectError();
-            }
-        }
-
-        /// <summary>
-        /// Picks the Downloads folder of the user (the temp folder when it does not exist) and the
-        /// file name of the address; an existing file is never overwritten: "setup (1).exe" etc.
-        /// </summary>
-        private string MakeTargetPath(Uri address)
-        {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads");
-            if (!Directory.Exists(folder))
-            {
-                folder = Path.GetTempPath();
-            }
-            string fileName = Path.GetFileName(Uri.UnescapeDataString(address.AbsolutePath));
-            if (string.IsNullOrEmpty(fileName))
-            {
-                fileName = "update-" + (b8lJBLfrm6 ?? "").Trim() + ".exe";
-            }
-            foreach (char c in Path.GetInvalidFileNameChars())
-            {
-                fileName = fileName.Replace(c, '_');
-            }
-            string target = Path.Combine(folder, fileName);
-            int number = 0;
-            while (File.Exists(target))
-            {
-                number = checked(number + 1);
-                target = Path.Combine(folder, Path.GetFileNameWithoutExtension(fileName) + " (" + Conversions.ToString(number) + ")" + Path.GetExtension(fileName));
-            }
-            return target;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
-        }
-
-        private void UpdateDownloadForm_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // A running download is stopped; its completion handler then removes the partial file.
-            if (Client != null)
-            {
-                Client.CancelAsync();
-            }
         }
     }
 }
