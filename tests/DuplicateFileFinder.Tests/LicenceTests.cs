@@ -101,7 +101,7 @@ namespace DuplicateFileFinder.Tests
             try
             {
                 TestUi.WhenDialogOpens<AboutForm>(about => { shown = about.txtSysID.Text; about.Close(); });
-                Console.Error.WriteLine("DBG disposed=" + window.IsDisposed + " handle=" + window.IsHandleCreated + " visible=" + window.Visible + " active=" + (Form.ActiveForm == null ? "null" : Form.ActiveForm.GetType().Name + Form.ActiveForm.IsDisposed)); try { TestUi.Call(window, "OnAboutClick", window, EventArgs.Empty); } catch (Exception ex) { Console.Error.WriteLine("DBG " + ex.InnerException); throw; }
+                TestUi.Call(window, "OnAboutClick", window, EventArgs.Empty);
             }
             finally
             {

@@ -111,12 +111,13 @@ namespace DuplicateFileFinder.Tests
             MainForm window = ProjectHost.Forms.frmMain;
             window.Show();
             Application.DoEvents();
+            window.m_action.HideDropDown();
             return window;
         }
 
         /// <summary>
-        /// The Action menu that the window opens at start is shut first: under Mono a drop-down
-        /// left open paints after its window is gone and fails.
+        /// The Action menu that the window opens at start is shut: under Mono painting that
+        /// drop-down can fail, and Mono then ends the whole run's forms.
         /// </summary>
         public static void CloseMainWindow()
         {
