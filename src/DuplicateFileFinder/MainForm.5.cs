@@ -203,7 +203,7 @@ namespace DuplicateFileFinder
                         row.Tag = r.Index;
                         row.Checked = true;
                     }
-                    fgrm.MarkedCount = gRow.GrpNo;
+                    fgrm.MarkedCount = j;
                     fgrm.ShowDialog(this);
                     // A matching Result ends the review at once, and this dialog is then not
                     // disposed; any other result disposes it and moves on to the next fully

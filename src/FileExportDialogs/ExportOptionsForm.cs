@@ -113,7 +113,7 @@ namespace FileExportDialogs
 		[DebuggerStepThrough]
 		private void InitializeComponent()
 		{
-			if (!TextLookup.ResourceLookup.Q8oGaLLgLF(156))
+			if (TextLookup.ResourceLookup.Q8oGaLLgLF(156))
 			{
 				ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(ExportOptionsForm));
 				Panel2 = new Panel();
@@ -871,10 +871,10 @@ namespace FileExportDialogs
 						line = line + quote + listView.Columns[column].Text + quote + txt_sep.Text;
 					}
 				}
-				// Drops the final character of the built line. With a one-character separator such
-				// as "," the header "a","b", becomes "a","b". If no column is visible, the line is
-				// empty and Substring throws ArgumentOutOfRangeException.
-				line = line.Substring(0, line.Length - 1);
+				// Drops the trailing separator of the built line: with "," the header "a","b",
+				// becomes "a","b". If no column is visible, the line is empty and Substring throws
+				// ArgumentOutOfRangeException for any separator but an empty one.
+				line = line.Substring(0, line.Length - txt_sep.Text.Length);
 				writer.WriteLine(line);
 				for (int index = 0; index < listView.Items.Count; index++)
 				{
@@ -926,9 +926,8 @@ namespace FileExportDialogs
 						}
 						line = line + quote + value + quote + txt_sep.Text;
 					}
-					// Drops the final character of the row, which is the trailing separator when
-					// the separator is one character long.
-					line = line.Substring(0, line.Length - 1);
+					// Drops the trailing separator of the row.
+					line = line.Substring(0, line.Length - txt_sep.Text.Length);
 					writer.WriteLine(line);
 				}
 			}

@@ -57,9 +57,10 @@ namespace FileMarking
 			if (Conversions.ToString(Strings.Trim(search)) != Conversions.ToString(""))
 			{
 				IEnumerable<FileItem> algo = null;
-				// When chk1 is checked, both the item text and the pattern are lower-cased, so
-				// matching ignores case. When unchecked, the Binary compare matches case exactly.
-				if (this.chk1.Checked)
+				// When chk1 (Match Case) is unchecked, both the item text and the pattern are
+				// lower-cased, so matching ignores case. When checked, the Binary compare matches
+				// case exactly.
+				if (!this.chk1.Checked)
 				{
 					switch (this.cmbColName.SelectedIndex)
 					{

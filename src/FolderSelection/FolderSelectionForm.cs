@@ -513,18 +513,19 @@ namespace FolderSelection
 				}
 				if (f.txtFolder.Text.Length > 0) {
 					// FilePathValidate compares against whole folder prefixes, so every entry must
-					// end in a backslash.
-					if (!f.txtFolder.Text.EndsWith("\\")) {
+					// end in a path separator.
+					if (!f.txtFolder.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) {
 						var _with1 = f.txtFolder;
-						_with1.Text = _with1.Text + "\\";
+						_with1.Text = _with1.Text + Path.DirectorySeparatorChar;
 					}
 					if (!lstFolders.Items.Contains(f.txtFolder.Text + Subfolders)) {
 						lstFolders.Items.Add(f.txtFolder.Text + Subfolders);
 					}
 				} else {
+					// The listed folders have no trailing separator; it is added as for a typed one.
 					foreach (var folder in f.lstFolders.CheckedItems) {
-						if (!lstFolders.Items.Contains(folder + Subfolders)) {
-							lstFolders.Items.Add(folder + Subfolders);
+						if (!lstFolders.Items.Contains(folder + Path.DirectorySeparatorChar.ToString() + Subfolders)) {
+							lstFolders.Items.Add(folder + Path.DirectorySeparatorChar.ToString() + Subfolders);
 						}
 					}
 				}
@@ -568,7 +569,7 @@ namespace FolderSelection
 					foreach (var g in item.Group) {
 						bool exec = true;
 						if (lstFolders.Items.Count > 0) {
-							exec = FilePathValidate(g.FilePath);
+							exec = FilePathValidate(g.FileName);
 						} else {
 							exec = false;
 						}
@@ -595,8 +596,8 @@ namespace FolderSelection
 		/// A list entry ending in "*" matches any path that starts with the folder, so files in
 		/// subfolders count too; e.g. "C:\Data\*" matches "C:\Data\A\x.jpg". Without "*", only the
 		/// file's own folder counts: "C:\Data\" matches "C:\Data\x.jpg" but not "C:\Data\A\x.jpg".
-		/// Comparison ignores case. Entries are expected to end in "\", which btnAdd_Click ensures,
-		/// so "C:\Data\" does not match "C:\Database\x.jpg".
+		/// Comparison ignores case. Entries are expected to end in a separator, which btnAdd_Click
+		/// ensures, so "C:\Data\" does not match "C:\Database\x.jpg".
 		/// </summary>
 		private bool FilePathValidate(string Path)
 		{
@@ -609,10 +610,10 @@ namespace FolderSelection
 						return true;
 					}
 				} else {
-					// Keeps everything up to and including the last backslash, e.g.
-					// "C:\Data\x.jpg" gives "C:\Data\". A path with no backslash gives an empty
-					// string, which matches no entry that ends in "\".
-					string target = Strings.LCase(Strings.Left(Path, Strings.InStrRev(Path, "\\")));
+					// Keeps everything up to and including the last separator, e.g.
+					// "C:\Data\x.jpg" gives "C:\Data\". A path with no separator gives an empty
+					// string, which matches no entry that ends in one.
+					string target = Strings.LCase(Strings.Left(Path, Strings.InStrRev(Path, System.IO.Path.DirectorySeparatorChar.ToString())));
 					if (Operators.CompareString(target, Strings.LCase(folder), false) == 0) {
 						return true;
 					}
