@@ -88,8 +88,8 @@ namespace FileMarking
 				}
 				//Loop to Images
 				foreach (FileItem ig in algo) {
-					// Mark is set by name at run time, so a renamed or removed Mark member fails
-					// only when this line runs.
+					// Checked is set by name at run time, so a renamed or removed Checked member
+					// fails only when this line runs.
 					NewLateBinding.LateSet(ig, null, "Checked", new object[] { mark }, null, null);
 				}
 				// Repaints the list so the changed marks show at once.
