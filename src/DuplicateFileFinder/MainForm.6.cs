@@ -99,9 +99,9 @@ namespace DuplicateFileFinder {
         /// Shows the first selected item's picture in the preview, with one row per list column.
         /// </summary>
         private void changeActiveImage() {
-            if (ImageListView1.SelectedItems.Count == 0)
+            FileItem item = SelectedFileItem();
+            if (item == null)
                 return;
-            FileItem item = ImageListView1.SelectedItems[0];
             global::System.Drawing.Image previous = PreviewPage1.PictureBox1.Image;
             PreviewPage1.PictureBox1.Image = LoadPreviewImage(item.FileName);
             if (previous != null)
