@@ -41,10 +41,9 @@ namespace DuplicateFileFinder
                 }
                 else if (Operators.CompareString(selectedScope, ResourceLookup.DfZGExqrKp(2420), false) == 0)
                 {
-                    // StartsWith is a plain prefix test on the path text, so this scope takes in
-                    // every item whose path begins with the selected item's path, subfolders
-                    // included.
-                    matchingItems = ImageListView1.Items.Where(item => item.FilePath.StartsWith(targetPath));
+                    // The selected item's folder and every folder below it; the separator keeps a
+                    // sibling folder whose name only begins the same out.
+                    matchingItems = ImageListView1.Items.Where(item => item.FilePath == targetPath || item.FilePath.StartsWith(targetPath + System.IO.Path.DirectorySeparatorChar));
                 }
 
                 // The property named by the looked-up string is set by late binding, so a wrong
@@ -57,6 +56,10 @@ namespace DuplicateFileFinder
 
         private void HideMarkMenuItems(object sender, EventArgs e)
         {
+            // The list's right-click menu is this same drop-down; only an opening from the menu
+            // bar, where the Action item is selected, hides the mark entries.
+            if (!m_action.Selected)
+                return;
 
             mMark.Visible = false;
             mUnMark.Visible = false;

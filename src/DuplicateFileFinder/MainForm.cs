@@ -443,6 +443,7 @@ namespace DuplicateFileFinder {
                 // WIC is never used, so the view does not use WIC for image loading.
                 this.ImageListView1.UseWIC = WicUsage.Never;
                 this.tsAction.Renderer = new ToolStripRendering.CustomToolStripRenderer();
+                this.TopMost = this.m_AlwaysOnTop.Checked;
                 SettingsPersistence.SettingsStore settings = Diagnostics.Messages.AppConfig;
                 // Defaults when a key is missing: similar pictures on, same pictures off, rotation
                 // on, mirroring off, subfolders on, no paths, zoom step 2 and thumbnail view on.

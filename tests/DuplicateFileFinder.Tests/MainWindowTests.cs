@@ -58,6 +58,22 @@ namespace DuplicateFileFinder.Tests
         }
 
         [Fact]
+        public void TheWindowStartsOnTopAsItsMenuTickSaysAndTheFirstClickTakesItOff()
+        {
+            MainForm window = TestUi.OpenMainWindow();
+            try
+            {
+                Assert.True(window.m_AlwaysOnTop.Checked && window.TopMost);
+                window.m_AlwaysOnTop.PerformClick();
+                Assert.False(window.m_AlwaysOnTop.Checked || window.TopMost);
+            }
+            finally
+            {
+                TestUi.CloseMainWindow();
+            }
+        }
+
+        [Fact]
         public void ThePreviewShowsTheClickedItemsNameAndDimensions()
         {
             string folder = TestUi.NewFolder();

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using BuyNowPrompt;
 using Diagnostics;
 using FileMarking;
@@ -88,6 +90,52 @@ namespace DuplicateFileFinder.Tests
                 // Marking the selected item's folder stops at the member set by its hidden name.
                 var error = Assert.Throws<TargetInvocationException>(() => Call(window, "ShowSizeColumn"));
                 Assert.IsType<MissingMemberException>(error.InnerException);
+            });
+        }
+
+        [Fact]
+        public void TheListsRightClickMenuShowsTheMarkEntriesForTheSelectionAndTheMenuBarNone()
+        {
+            WithResults((window, items) =>
+            {
+                string Shown() => string.Join(",", new[] { window.mMark, window.mUnMark, window.mMarkSel, window.mUnMarkSel }.Select(entry => entry.Available ? 1 : 0));
+                string RightClick(FileItem item)
+                {
+                    Rectangle bounds = window.ImageListView1.GetItemBounds(item);
+                    Point point = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+                    TestUi.Raise(window.ImageListView1, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, point.X, point.Y, 0));
+                    window.cMenuAction.Show(window.ImageListView1, point);
+                    string shown = Shown();
+                    window.cMenuAction.Close();
+                    return shown;
+                }
+                Assert.Equal("1,1,0,0", RightClick(items[0]));
+                items[1].Selected = true;
+                Assert.Equal("0,0,1,1", RightClick(items[0]));
+
+                Rectangle action = window.m_action.Bounds;
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, action.X + action.Width / 2, action.Y + action.Height / 2, 0);
+                TestUi.Raise(window.tMenu, "OnMouseMove", click);
+                TestUi.Raise(window.tMenu, "OnMouseDown", click);
+                Assert.Equal("0,0,0,0", Shown());
+                window.m_action.HideDropDown();
+            });
+        }
+
+        /// <summary>
+        /// Marking a folder with its sub-folders stops where the mark is set through its hidden
+        /// member name; behind that line, the scope's own test takes b and b/sub but not bb.
+        /// </summary>
+        [Fact]
+        public void TheSubFolderScopeLeavesASiblingFolderThatBeginsTheSame()
+        {
+            WithResults((window, items) =>
+            {
+                Type scope = typeof(MainForm).GetNestedTypes(BindingFlags.NonPublic).Single(type => type.GetField("targetPath") != null);
+                object closure = Activator.CreateInstance(scope);
+                scope.GetField("targetPath").SetValue(closure, items[1].FilePath);
+                MethodInfo inScope = scope.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).Where(method => method.Name.Contains("ApplyCheckState")).OrderBy(method => method.Name).Last();
+                Assert.Equal("0,1,1,0,0,0", string.Join(",", items.Select(item => (bool)inScope.Invoke(closure, new object[] { item }) ? 1 : 0)));
             });
         }
 
