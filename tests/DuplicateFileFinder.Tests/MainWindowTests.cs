@@ -1,14 +1,22 @@
+using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AppStartup;
+using BuyNowPrompt;
 using Diagnostics;
+using eg2eDWgxZBmwTWJkTG.QS5spUQtjK0u7m17c2;
+using FileFilters;
 using Nfx7AMy0SAsKCtnPU2o;
 using ProjectServices;
+using PathPicker;
 using SettingsPersistence;
+using UpdateDownloader;
 using Xunit;
+using static TextLookup.ResourceLookup;
 
 namespace DuplicateFileFinder.Tests
 {
@@ -94,6 +102,163 @@ namespace DuplicateFileFinder.Tests
                 Assert.Contains("beach.png", shown);
                 Assert.Contains("80 x 60", shown);
                 Assert.Equal(new Size(80, 60), window.PreviewPage1.PictureBox1.Image.Size);
+            }
+            finally
+            {
+                TestUi.CloseMainWindow();
+            }
+        }
+        [Fact]
+        public void TheFolderListAddsPastesAndTakesDroppedFoldersOnceRemovesAndClears()
+        {
+            string folder = TestUi.NewFolder(), pasted = TestUi.NewFolder(), dropped = TestUi.NewFolder();
+            string file = TestUi.SavePicture(Path.Combine(dropped, "a.png"), 1);
+            MainForm window = TestUi.OpenMainWindow();
+            try
+            {
+                PathListControl list = window.PathList;
+                list.ListBox1.Items.Clear();
+                for (int i = 0; i < 2; i++)
+                {
+                    TestUi.WhenDialogOpens<Form>(folders => { list.fb.SelectedPath = folder; folders.DialogResult = DialogResult.OK; });
+                    list.btn_lAddPath.PerformClick();
+                }
+                Clipboard.SetText(pasted);
+                list.btn_lPaste.PerformClick();
+                string message = null;
+                TestUi.WhenDialogOpens<BuyNowDialog>(dialog => { message = dialog.Message.Text; TestUi.Click(dialog.btnNo); });
+                Clipboard.SetText(Path.Combine(pasted, "missing"));
+                list.btn_lPaste.PerformClick();
+                Assert.Equal(DfZGExqrKp(3284), message);
+                // The closed windows of earlier tests are still on the shared drop event, and the
+                // first of them would throw; a run of the program has one main window.
+                FieldInfo dropEvent = typeof(y71JLdIjLq).GetField("ElevatedDragDrop", BindingFlags.Static | BindingFlags.NonPublic);
+                dropEvent.SetValue(null, Delegate.Combine(((Delegate)dropEvent.GetValue(null)).GetInvocationList().Where(handler => !((Control)handler.Target).IsDisposed).ToArray()));
+                DataObject drop = new DataObject(DataFormats.FileDrop, new[] { dropped, file });
+                TestUi.Raise(list.ListBox1, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Equal(new[] { folder, pasted, dropped }, list.ListBox1.Items.Cast<string>());
+
+                list.ListBox1.SelectedIndex = 1;
+                list.btn_lRemove.PerformClick();
+                Assert.Equal(new[] { folder, dropped }, list.ListBox1.Items.Cast<string>());
+                list.btn_ClearAll.PerformClick();
+                Assert.Empty(list.ListBox1.Items);
+            }
+            finally
+            {
+                TestUi.CloseMainWindow();
+            }
+        }
+
+        [Fact]
+        public void TheOptionsKeptOnOkComeBackInTheDialogAndCancelBringsBackTheEarlierOnes()
+        {
+            string excluded = TestUi.NewFolder();
+            MainForm window = TestUi.OpenMainWindow();
+            try
+            {
+                string Options(FileFilterForm dialog) => string.Join(" ", dialog.optLoosely.Checked, dialog.lstFileTypes.GetItemChecked(2), string.Join("|", dialog.ExFolders.ListBox1.Items.Cast<string>()), dialog.chkSizeFilter.Checked, dialog.numMinSize.Value, dialog.numMaxSize.Value, dialog.cboSizeUnit.SelectedIndex);
+                string Open(Action<FileFilterForm> change, Func<FileFilterForm, Button> button)
+                {
+                    string shown = null;
+                    TestUi.WhenDialogOpens<FileFilterForm>(dialog => { shown = Options(dialog); change(dialog); TestUi.Click(button(dialog)); });
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window.lnkMore, new object[] { new LinkLabelLinkClickedEventArgs(window.lnkMore.Links[0]) });
+                    return shown;
+                }
+                Open(dialog =>
+                {
+                    dialog.optLoosely.Checked = true;
+                    dialog.lstFileTypes.SetItemChecked(2, false);
+                    dialog.ExFolders.ListBox1.Items.Add(excluded);
+                    dialog.chkSizeFilter.Checked = true;
+                    dialog.numMinSize.Value = 10;
+                    dialog.numMaxSize.Value = 500;
+                    dialog.cboSizeUnit.SelectedIndex = 1;
+                }, dialog => dialog.btnOK);
+                string kept = "True False " + excluded + " True 10 500 1";
+                Assert.Equal(kept, Open(dialog =>
+                {
+                    dialog.optGood.Checked = true;
+                    dialog.ExFolders.ListBox1.Items.Clear();
+                    dialog.chkSizeFilter.Checked = false;
+                }, dialog => dialog.btnCancel));
+                Assert.Equal(kept, Open(dialog => { }, dialog => dialog.btnCancel));
+            }
+            finally
+            {
+                TestUi.CloseMainWindow();
+            }
+        }
+
+        [Fact]
+        public void AResultsContextMenuCopiesItsPathAndFolderAndShowsItsProperties()
+        {
+            string folder = TestUi.NewFolder();
+            MainForm window = TestUi.OpenMainWindow();
+            try
+            {
+                window.ImageListView1.Items.AddItem(TestUi.SavePicture(Path.Combine(folder, "first.png"), 1), null, 1);
+                window.ImageListView1.Items.AddItem(TestUi.SavePicture(Path.Combine(folder, "beach.png"), 2, 80, 60), null, 1);
+                window.ImageListView1.Items[1].Selected = true;
+                window.mCopyFilePath.PerformClick();
+                Assert.Equal(Path.Combine(folder, "beach.png"), Clipboard.GetText());
+                window.mCopyFolderPath.PerformClick();
+                Assert.Equal(folder, Clipboard.GetText());
+
+                string message = null;
+                TestUi.WhenDialogOpens<BuyNowDialog>(dialog => { message = dialog.Message.Text; TestUi.Click(dialog.btnNo); });
+                window.mFileProperties.PerformClick();
+                Assert.StartsWith("beach.png", message);
+                Assert.Contains("80 x 60", message);
+            }
+            finally
+            {
+                TestUi.CloseMainWindow();
+            }
+        }
+
+        [Fact]
+        public void TheViewMenuHidesAndShowsTheSearchOptionsAndThePreview()
+        {
+            MainForm window = TestUi.OpenMainWindow();
+            try
+            {
+                string View() => string.Join(" ", window.SplitContainer1.Panel1Collapsed, window.mHideSearchOptions.Text, window.SplitContainer2.Panel2Collapsed, window.mHidePreview.Text);
+                window.mHideSearchOptions.PerformClick();
+                window.mHidePreview.PerformClick();
+                Assert.Equal("True 2356 True 2360", View());
+                window.mHideSearchOptions.PerformClick();
+                window.mHidePreview.PerformClick();
+                Assert.Equal("False 2100 False 2108", View());
+            }
+            finally
+            {
+                TestUi.CloseMainWindow();
+            }
+        }
+
+        /// <summary>
+        /// The update address is a hidden string, so the download fails here; behind it, the
+        /// window's own completion handler is given a reply of the form it reads.
+        /// </summary>
+        [Fact]
+        public void ANewerVersionOpensTheUpdateDialogAndTheSameOneAskedForSaysUpToDate()
+        {
+            MainForm window = TestUi.OpenMainWindow();
+            try
+            {
+                void Reply(string version, string caller) => TestUi.Call(window, "OnVersionInfoDownloaded", null, new RunWorkerCompletedEventArgs(string.Join(DfZGExqrKp(256), version, "https://example.org/update", "Faster scans", caller), null, false));
+                string shown = null;
+                TestUi.WhenDialogOpens<UpdateDownloadForm>(dialog => { shown = string.Join(" ", dialog.VersionLabel.Text, dialog.AddressText.Text, dialog.NotesText.Text); TestUi.Click(dialog.btnClose); });
+                Reply("999", "");
+                Assert.Equal("999 https://example.org/update Faster scans", shown);
+
+                string message = null;
+                TestUi.WhenDialogOpens<BuyNowDialog>(dialog => { message = dialog.Message.Text; TestUi.Click(dialog.btnNo); });
+                // The text stripped from a version (300) is hidden, so a dotted version is not a
+                // number here: the same version is given as the comparison reads it.
+                Reply(Microsoft.VisualBasic.Conversion.Val(Application.ProductVersion).ToString(), DfZGExqrKp(2524));
+                Assert.Equal(DfZGExqrKp(2544), message);
             }
             finally
             {
