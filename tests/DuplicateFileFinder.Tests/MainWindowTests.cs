@@ -162,7 +162,7 @@ namespace DuplicateFileFinder.Tests
                 {
                     string shown = null;
                     TestUi.WhenDialogOpens<FileFilterForm>(dialog => { shown = Options(dialog); change(dialog); TestUi.Click(button(dialog)); });
-                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window.lnkMore, new object[] { new LinkLabelLinkClickedEventArgs(window.lnkMore.Links[0]) });
+                    TestUi.Raise(window.lnkMore, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(window.lnkMore.Links[0]));
                     return shown;
                 }
                 Open(dialog =>

@@ -39,7 +39,7 @@ namespace DuplicateFileFinder.Tests
 
         public static void Raise(Control control, string method, EventArgs args)
         {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
                 .Invoke(control, new object[] { args });
         }
 
