@@ -246,7 +246,7 @@ namespace DiskCache
         }
 
         /// <summary>
-        /// The list is sorted oldest first and emptied from its end, so the newest files are
+        /// The list is sorted oldest first and emptied from its start, so the oldest files are
         /// deleted first. Deletion stops at or below half of maxSize, or when no files remain.
         /// </summary>
         private void Trim()
@@ -274,7 +274,7 @@ namespace DiskCache
                             list.Sort(creationTimeComparison);
                             while (list.Count > 0 & this.currentSize > this.maxSize / 2L)
                             {
-                                int index = list.Count - 1;
+                                int index = 0;
                                 this.currentSize = this.currentSize - list[index].Length;
                                 File.Delete(list[index].FullName);
                                 list.RemoveAt(index);
@@ -319,7 +319,7 @@ namespace DiskCache
 
         private long currentSize;
 
-        private readonly object syncRoot;
+        private readonly object syncRoot = new object();
 
         /// <summary>
         /// Built on first use and shared by all instances.

@@ -831,7 +831,7 @@ namespace DuplicateFileFinder
 				this.mCopy.ForeColor = global::System.Drawing.Color.FromArgb(64, 64, 64);
 				this.mCopy.Image = (global::System.Drawing.Image)(resources.GetObject(TextLookup.ResourceLookup.DfZGExqrKp(1772)));
 				this.mCopy.Name = TextLookup.ResourceLookup.DfZGExqrKp(1776);
-				this.mCopy.ShortcutKeys = (global::System.Windows.Forms.Keys)(global::System.Windows.Forms.Keys.X | global::System.Windows.Forms.Keys.Control);
+				this.mCopy.ShortcutKeys = (global::System.Windows.Forms.Keys)(global::System.Windows.Forms.Keys.C | global::System.Windows.Forms.Keys.Control);
 				this.mCopy.Size = new global::System.Drawing.Size(232, 22);
 				this.mCopy.Text = TextLookup.ResourceLookup.DfZGExqrKp(1780);
 				//

@@ -18,10 +18,10 @@ namespace DuplicateFileFinder
             InfoLabel2.Text = detailText;
             global::System.Windows.Forms.Label timeLabel = ElapsedTimeLabel;
             string format = global::TextLookup.ResourceLookup.DfZGExqrKp(2352);
-            // Hours come from TotalHours so runs longer than a day keep counting up; minutes and
-            // seconds use the component values, which wrap at 60.
+            // Hours come from TotalHours, cut to whole hours, so runs longer than a day keep
+            // counting up; minutes and seconds use the component values, which wrap at 60.
             global::System.TimeSpan elapsed = elapsedTimer.Elapsed;
-            object hours = elapsed.TotalHours;
+            object hours = (int)elapsed.TotalHours;
             elapsed = elapsedTimer.Elapsed;
             object minutes = elapsed.Minutes;
             elapsed = elapsedTimer.Elapsed;

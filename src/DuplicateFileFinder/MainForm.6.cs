@@ -81,9 +81,10 @@ namespace DuplicateFileFinder {
         private void OnCheckUpdateClick(object sender, EventArgs e) {
             // Starts the version check on a background worker and passes a resource string as the
             // argument. That argument comes back as arr[3] in OnVersionInfoDownloaded, which tells
-            // a user-started check apart from others. RunWorkerAsync throws if the worker is still
-            // busy.
-            bkgUpdates.RunWorkerAsync(TextLookup.ResourceLookup.DfZGExqrKp(2524));
+            // a user-started check apart from others. A click while a check is still running is
+            // left to that check.
+            if (!bkgUpdates.IsBusy)
+                bkgUpdates.RunWorkerAsync(TextLookup.ResourceLookup.DfZGExqrKp(2524));
         }
 
         private void OnDonateClick(object sender, EventArgs e) {

@@ -163,8 +163,10 @@ namespace FileCopyDialog
 					{
 						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
+						// A file that could not be copied or moved stays ticked.
+						continue;
 					}
-					// The item is unticked whether or not the copy or move worked.
+					// The item is unticked once the copy or move worked.
 					NewLateBinding.LateSet(item, null, "Checked", new object[]
 					{
 						false

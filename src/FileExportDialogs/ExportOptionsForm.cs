@@ -748,7 +748,7 @@ namespace FileExportDialogs
 						// The column header text serves as the tag name on both sides of the
 						// value.
 						string columnText = listView.Columns[column].Text;
-						writer.WriteLine(TextLookup.ResourceLookup.DfZGExqrKp(1132) + columnText + TextLookup.ResourceLookup.DfZGExqrKp(1136) + value + TextLookup.ResourceLookup.DfZGExqrKp(1140) + columnText + TextLookup.ResourceLookup.DfZGExqrKp(1136));
+						writer.WriteLine(TextLookup.ResourceLookup.DfZGExqrKp(1132) + columnText + TextLookup.ResourceLookup.DfZGExqrKp(1136) + System.Net.WebUtility.HtmlEncode(value) + TextLookup.ResourceLookup.DfZGExqrKp(1140) + columnText + TextLookup.ResourceLookup.DfZGExqrKp(1136));
 					}
 					writer.WriteLine(TextLookup.ResourceLookup.DfZGExqrKp(1144));
 				}
@@ -804,7 +804,8 @@ namespace FileExportDialogs
 					string rowStyle = item.GrpNo % 2 == 0 ? TextLookup.ResourceLookup.DfZGExqrKp(1268) : TextLookup.ResourceLookup.DfZGExqrKp(1272);
 					for (int column = 0; column < listView.Columns.Count; column++)
 					{
-						if (column > 8)
+						// Hidden columns have no header, so they get no value either.
+						if (column > 8 || !listView.Columns[column].Visible)
 						{
 							continue;
 						}
@@ -839,7 +840,7 @@ namespace FileExportDialogs
 							value = Conversions.ToString(item.GrpNo);
 							break;
 						}
-						writer.WriteLine(TextLookup.ResourceLookup.DfZGExqrKp(1276) + rowStyle + TextLookup.ResourceLookup.DfZGExqrKp(1280) + value + TextLookup.ResourceLookup.DfZGExqrKp(1248));
+						writer.WriteLine(TextLookup.ResourceLookup.DfZGExqrKp(1276) + rowStyle + TextLookup.ResourceLookup.DfZGExqrKp(1280) + System.Net.WebUtility.HtmlEncode(value) + TextLookup.ResourceLookup.DfZGExqrKp(1248));
 					}
 					writer.WriteLine(TextLookup.ResourceLookup.DfZGExqrKp(1236));
 				}
@@ -889,7 +890,8 @@ namespace FileExportDialogs
 					line = "";
 					for (int column = 0; column < listView.Columns.Count; column++)
 					{
-						if (column > 8)
+						// Hidden columns have no header, so they get no value either.
+						if (column > 8 || !listView.Columns[column].Visible)
 						{
 							continue;
 						}

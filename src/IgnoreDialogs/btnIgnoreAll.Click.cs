@@ -269,7 +269,8 @@ namespace IgnoreDialogs
 
         private void btnUnmark_Click(object sender, EventArgs e)
         {
-            ListView1.Items[0].Checked = false;
+            foreach (ListViewItem item in ListView1.Items)
+                item.Checked = false;
             ListView1.Refresh();
         }
 

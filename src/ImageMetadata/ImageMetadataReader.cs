@@ -467,7 +467,11 @@ namespace ImageMetadata
 
                         case EXIF_UCOMMENT_PROP_ID:
                             {
-                                string tmpStr = RawDateTimeFormat(imgProp.Value);
+                                // The first 8 bytes name the character code of the text after
+                                // them; a Unicode comment is UTF-16.
+                                byte[] comment = imgProp.Value;
+                                string tmpStr = comment.Length < 8 ? RawDateTimeFormat(comment)
+                                    : (System.Text.Encoding.ASCII.GetString(comment, 0, 8).StartsWith("UNICODE") ? System.Text.Encoding.Unicode : System.Text.Encoding.ASCII).GetString(comment, 8, comment.Length - 8).Trim('\0');
 
 
                                 if (tmpStr != string.Empty)

@@ -233,7 +233,17 @@ namespace ImageThumbnails
             // Int32Rect.Empty copies the whole image. The buffer size is computed with checked
             // arithmetic, so height times stride overflowing int throws instead of
             // underallocating.
-            converted.CopyPixels(Int32Rect.Empty, data.Scan0, checked(data.Height * data.Stride), data.Stride);
+            // A source that fails to decode while its pixels are copied releases the new bitmap.
+            try
+            {
+                converted.CopyPixels(Int32Rect.Empty, data.Scan0, checked(data.Height * data.Stride), data.Stride);
+            }
+            catch
+            {
+                bitmap.UnlockBits(data);
+                bitmap.Dispose();
+                throw;
+            }
             bitmap.UnlockBits(data);
             return bitmap;
         }

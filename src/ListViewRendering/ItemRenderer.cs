@@ -139,9 +139,11 @@ namespace ListViewRendering
 							// unchecked grey ones.
 							if (item.Checked)
 							{
+								brush.Dispose();
 								brush = new SolidBrush(Color.FromArgb(241, 169, 160));
 							}
 							e.FillRectangle(brush, textBounds);
+							brush.Dispose();
 						}
 						textBounds.Inflate(-3f, -3f);
 						// Items in the error state show only the name, in grey, and get no size or
@@ -218,8 +220,10 @@ namespace ListViewRendering
 						{
 							brush = SystemBrushes.HighlightText;
 						}
-						Font font = new Font(ResourceLookup.DfZGExqrKp(84), 9f);
-						e.DrawString(item.GetSubItemText(column.Type), font, brush, textBounds, stringFormat);
+						using (Font font = new Font(ResourceLookup.DfZGExqrKp(84), 9f))
+						{
+							e.DrawString(item.GetSubItemText(column.Type), font, brush, textBounds, stringFormat);
+						}
 						// The offset is removed again so that the next column starts exactly at
 						// this column's right edge.
 						textBounds.X -= (float)offset;
@@ -341,6 +345,8 @@ namespace ListViewRendering
 			// area, not just its edges.
 			Pen pen = new Pen(brush, (float)bounds.Width);
 			e.DrawRectangle(pen, bounds);
+			pen.Dispose();
+			brush.Dispose();
 			// The text area is inset 4 pixels top and bottom and, later, 5 pixels left and right.
 			bounds.Inflate(0, -4);
 			if (bounds.Width > 4)

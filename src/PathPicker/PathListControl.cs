@@ -62,6 +62,8 @@ namespace PathPicker
 				{
 					components.Dispose();
 				}
+				// The drop event is shared and static, so a disposed list leaves it here.
+				eg2eDWgxZBmwTWJkTG.QS5spUQtjK0u7m17c2.y71JLdIjLq.ElevatedDragDrop -= OnElevatedDragDrop;
 			}
 			finally
 			{
@@ -642,11 +644,11 @@ namespace PathPicker
 						ProjectData.ClearProjectError();
 					}
 				}
-				// After sorting, a first entry equal to that bare suffix empties the whole result,
-				// so a blank item yields no paths rather than a meaningless root.
+				// After sorting, a first entry equal to that bare suffix is a blank item and is
+				// dropped, so it yields no meaningless root and the other paths stay.
 				if (paths.Count > 0 && Operators.CompareString(paths[0], TextLookup.ResourceLookup.DfZGExqrKp(288), false) == 0)
 				{
-					paths.Clear();
+					paths.RemoveAt(0);
 				}
 				return paths;
 			}

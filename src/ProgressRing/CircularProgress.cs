@@ -133,7 +133,7 @@ namespace ProgressRing
                 Font font = new Font(this.Font.FontFamily, 24f);
                 try
                 {
-                    string s = value.ToString() + "<span class=\"cid\">%</span>";
+                    string s = value.ToString() + "%";
                     SizeF ef = g.MeasureString(s, font);
                     Point point = new Point((int) Math.Round((double) (area.Left + (area.Width / 2.0) - (((double) ef.Width) / 2.0))) + 10, (int) Math.Round((double) (area.Top + (area.Height / 2.0) - (((double) ef.Height) / 2.0))));
                     g.DrawString(s, font, Brushes.Gray, point);

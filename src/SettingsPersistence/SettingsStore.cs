@@ -51,22 +51,28 @@ namespace SettingsPersistence
                         // Decompresses to a temp file first so ReadTable works on a plain seekable
                         // stream.
                         string path = Path.GetTempFileName();
-                        using (FileStream fileStream = File.Open(filePath, FileMode.Open))
+                        try
                         {
-                            using (FileStream fileStream2 = File.Create(path))
+                            using (FileStream fileStream = File.Open(filePath, FileMode.Open))
                             {
-                                using (GZipStream gZipStream = new GZipStream(fileStream, CompressionMode.Decompress))
+                                using (FileStream fileStream2 = File.Create(path))
                                 {
-                                    gZipStream.CopyTo(fileStream2);
+                                    using (GZipStream gZipStream = new GZipStream(fileStream, CompressionMode.Decompress))
+                                    {
+                                        gZipStream.CopyTo(fileStream2);
+                                    }
                                 }
                             }
+                            // A read failure still closes this stream and deletes the temp file.
+                            using (FileStream serializationStream = new FileStream(path, FileMode.Open))
+                            {
+                                settings = ReadTable(serializationStream);
+                            }
                         }
-                        // Not in a using block, so a read failure leaves this stream open and the
-                        // temp file undeleted.
-                        FileStream serializationStream = new FileStream(path, FileMode.Open);
-                        settings = ReadTable(serializationStream);
-                        serializationStream.Close();
-                        File.Delete(path);
+                        finally
+                        {
+                            File.Delete(path);
+                        }
                     }
                 }
                 catch (Exception ex)

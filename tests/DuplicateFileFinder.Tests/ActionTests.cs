@@ -49,7 +49,7 @@ namespace DuplicateFileFinder.Tests
 
                 Assert.Equal(new[] { items[0].FileName, items[1].FileName, items[2].FileName, items[5].FileName }, rows);
                 Assert.StartsWith("4 ", message);
-                Assert.Equal("0,1,1,0,0,1", MarkingTests.Marks(window));
+                Assert.Equal("0,0,0,0,0,0", MarkingTests.Marks(window));
                 Assert.All(items, item => Assert.True(File.Exists(item.FileName)));
             });
         }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using AppStartup;
 using BuyNowPrompt;
 using Diagnostics;
-using eg2eDWgxZBmwTWJkTG.QS5spUQtjK0u7m17c2;
 using FileFilters;
 using Nfx7AMy0SAsKCtnPU2o;
 using ProjectServices;
@@ -109,6 +108,42 @@ namespace DuplicateFileFinder.Tests
             }
         }
         [Fact]
+        public void AUnicodeUserCommentIsReadWithoutItsCharacterCodeHeader()
+        {
+            // An Exif segment (little-endian TIFF: IFD0 points to the Exif IFD, whose one entry is
+            // the user comment at offset 44) put after the start marker of a saved JPEG.
+            byte[] comment = System.Text.Encoding.ASCII.GetBytes("UNICODE\0").Concat(System.Text.Encoding.Unicode.GetBytes("Beach, été")).ToArray();
+            MemoryStream tiff = new MemoryStream();
+            BinaryWriter writer = new BinaryWriter(tiff);
+            writer.Write(new byte[] { 0x49, 0x49, 0x2A, 0 });
+            writer.Write(8);
+            foreach (var (tag, type, count, value) in new[] { ((ushort)0x8769, (ushort)4, 1, 26), ((ushort)0x9286, (ushort)7, comment.Length, 44) })
+            {
+                writer.Write((ushort)1);
+                writer.Write(tag);
+                writer.Write(type);
+                writer.Write(count);
+                writer.Write(value);
+                writer.Write(0);
+            }
+            writer.Write(comment);
+            byte[] exif = System.Text.Encoding.ASCII.GetBytes("Exif\0\0").Concat(tiff.ToArray()).ToArray();
+            MemoryStream jpeg = new MemoryStream();
+            using (Bitmap picture = new Bitmap(16, 16))
+                picture.Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            byte[] saved = jpeg.ToArray();
+            string path = Path.Combine(TestUi.NewFolder(), "beach.jpg");
+            File.WriteAllBytes(path, saved.Take(2).Concat(new byte[] { 0xFF, 0xE1, (byte)((exif.Length + 2) >> 8), (byte)(exif.Length + 2) }).Concat(exif).Concat(saved.Skip(2)).ToArray());
+
+            // Mono's GDI+ gives no properties for a picture read from a stream, as LoadFile reads
+            // it, so the picture is opened from its file and handed to the reader's property pass.
+            ImageMetadata.ImageMetadataReader reader = new ImageMetadata.ImageMetadataReader();
+            using (Image picture = Image.FromFile(path))
+                TestUi.Call(reader, "LoadGDIBitmap", picture);
+            Assert.Equal("Beach, été", reader.UserComment);
+        }
+
+        [Fact]
         public void TheFolderListAddsPastesAndTakesDroppedFoldersOnceRemovesAndClears()
         {
             string folder = TestUi.NewFolder(), pasted = TestUi.NewFolder(), dropped = TestUi.NewFolder();
@@ -130,10 +165,12 @@ namespace DuplicateFileFinder.Tests
                 Clipboard.SetText(Path.Combine(pasted, "missing"));
                 list.btn_lPaste.PerformClick();
                 Assert.Equal(DfZGExqrKp(3284), message);
-                // The closed windows of earlier tests are still on the shared drop event, and the
-                // first of them would throw; a run of the program has one main window.
-                FieldInfo dropEvent = typeof(y71JLdIjLq).GetField("ElevatedDragDrop", BindingFlags.Static | BindingFlags.NonPublic);
-                dropEvent.SetValue(null, Delegate.Combine(((Delegate)dropEvent.GetValue(null)).GetInvocationList().Where(handler => !((Control)handler.Target).IsDisposed).ToArray()));
+                // A folder list that was shown and closed leaves the shared drop event.
+                using (Form closed = new Form())
+                {
+                    closed.Controls.Add(new PathListControl());
+                    closed.Show();
+                }
                 DataObject drop = new DataObject(DataFormats.FileDrop, new[] { dropped, file });
                 TestUi.Raise(list.ListBox1, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.Equal(new[] { folder, pasted, dropped }, list.ListBox1.Items.Cast<string>());
@@ -259,6 +296,22 @@ namespace DuplicateFileFinder.Tests
                 // number here: the same version is given as the comparison reads it.
                 Reply(Microsoft.VisualBasic.Conversion.Val(Application.ProductVersion).ToString(), DfZGExqrKp(2524));
                 Assert.Equal(DfZGExqrKp(2544), message);
+
+                // A second click while a check is still running leaves it to that check.
+                BackgroundWorker updates = (BackgroundWorker)typeof(MainForm).GetProperty("bkgUpdates", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                System.Threading.ManualResetEventSlim release = new System.Threading.ManualResetEventSlim();
+                updates.DoWork += (sender, e) => { release.Wait(); e.Result = string.Join(DfZGExqrKp(256), "0", "", "", ""); };
+                updates.RunWorkerAsync();
+                try
+                {
+                    window.m_CheckUpdate.PerformClick();
+                }
+                finally
+                {
+                    release.Set();
+                }
+                while (updates.IsBusy)
+                    Application.DoEvents();
             }
             finally
             {

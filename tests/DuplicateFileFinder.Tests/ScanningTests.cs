@@ -184,8 +184,31 @@ namespace DuplicateFileFinder.Tests
             TestUi.SavePicture(Path.Combine(folder, "a.png"), 1);
             File.Copy(Path.Combine(folder, "a.png"), Path.Combine(folder, "a copy.png"));
             TestUi.SavePicture(Path.Combine(folder, "b.png"), 2);
+            // Two files of one size that another program holds open cannot be read: no group.
+            File.WriteAllBytes(Path.Combine(folder, "c.png"), new byte[100]);
+            File.WriteAllBytes(Path.Combine(folder, "d.png"), Enumerable.Repeat((byte)1, 100).ToArray());
+            using (File.Open(Path.Combine(folder, "c.png"), FileMode.Open, FileAccess.Read, FileShare.None))
+            using (File.Open(Path.Combine(folder, "d.png"), FileMode.Open, FileAccess.Read, FileShare.None))
+                Assert.Equal(new[] { "1:a copy.png", "1:a.png" }, ScanThroughWindow(folder, false, false));
+        }
 
-            Assert.Equal(new[] { "1:a copy.png", "1:a.png" }, ScanThroughWindow(folder, false, false));
+        [Fact]
+        public void TheProgressRingsLabelIsTheValueWithAPercentSignInsideTheRing()
+        {
+            using (ProgressRing.CircularProgress ring = new ProgressRing.CircularProgress { Size = new Size(200, 200) })
+            using (Bitmap drawn = new Bitmap(200, 200))
+            {
+                ring.pValue = 50;
+                ring.DrawToBitmap(drawn, new Rectangle(0, 0, 200, 200));
+                List<int> text = new List<int>();
+                for (int y = 0; y < 200; y++)
+                    for (int x = 0; x < 200; x++)
+                        if (drawn.GetPixel(x, y).ToArgb() == Color.Gray.ToArgb())
+                            text.Add(x);
+                Assert.NotEmpty(text);
+                Assert.InRange(text.Min(), 40, 100);
+                Assert.InRange(text.Max(), 100, 160);
+            }
         }
 
         [Fact]

@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Linq;
+using DiskCache;
 using System.Drawing;
 using System.Windows.Forms;
 using mdJmmamMo2H2T4lHFC;
@@ -22,6 +25,19 @@ namespace DuplicateFileFinder.Tests
             reloaded.Load("settings-test");
             Assert.Equal("/photos", reloaded.GetValue("folder"));
             Assert.Equal("none", reloaded.GetValue("missing", "none"));
+        }
+
+        [Fact]
+        public void TheDiskCacheDeletesItsOldestEntryWhenAWriteTakesItPastHalfItsSize()
+        {
+            string folder = TestUi.NewFolder();
+            SizeLimitedCache cache = new SizeLimitedCache { DirectoryName = folder, Size = 300 };
+            cache.WriteEntry("old", new MemoryStream(new byte[100]));
+            File.SetLastWriteTime(Directory.GetFiles(folder).Single(), DateTime.Now.AddHours(-1));
+            cache.WriteEntry("new", new MemoryStream(new byte[100]));
+
+            Assert.Equal(0, cache.ReadEntry("old").Length);
+            Assert.Equal(100, cache.ReadEntry("new").Length);
         }
 
         [Fact]
