@@ -15,7 +15,7 @@ namespace DuplicateFileFinder.Tests
     // Checks the folder scanner's filters and completion event, and the two picture difference scores.
     public class ScanningTests : IDisposable
     {
-        private readonly string root = Path.Combine(Path.GetTempPath(), "scan-" + Guid.NewGuid().ToString("N"));
+        private readonly string root = TestUi.NewFolder();
 
         public ScanningTests()
         {

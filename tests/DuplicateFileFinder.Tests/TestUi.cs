@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DuplicateFileFinder;
@@ -74,9 +75,14 @@ namespace DuplicateFileFinder.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// A new folder whose name holds no digit: here a hidden separator is its id's number,
+        /// which a name must not hold.
+        /// </summary>
         public static string NewFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "dff-" + Guid.NewGuid().ToString("N"));
+            string name = string.Concat(Guid.NewGuid().ToString("N").Select(c => char.IsDigit(c) ? (char)('g' + c - '0') : c));
+            string folder = Path.Combine(Path.GetTempPath(), "dff-" + name);
             Directory.CreateDirectory(folder);
             return folder;
         }
