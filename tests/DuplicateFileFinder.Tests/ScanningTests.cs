@@ -53,6 +53,9 @@ namespace DuplicateFileFinder.Tests
             using (ManualResetEventSlim completed = new ManualResetEventSlim())
             {
                 scanner.ScanCompleted += () => completed.Set();
+                // With no window, the scanner raises its events on the thread pool; this
+                // thread waits for them.
+                SynchronizationContext.SetSynchronizationContext(null);
                 scanner.StartScan();
                 Assert.True(completed.Wait(10000), "ScanCompleted was not raised");
             }

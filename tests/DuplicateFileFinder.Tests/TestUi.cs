@@ -8,8 +8,10 @@ using DuplicateFileFinder;
 using ProjectServices;
 using Xunit;
 
-// The forms share one UI thread and the program's shared form instances.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+// The forms share the program's shared form instances, and one UI thread: Mono runs the work
+// that a window posts on the thread that made the first control. The tests run one at a time,
+// and xunit.runner.json keeps them on one thread of their own.
+[assembly: CollectionBehavior(CollectionBehavior.CollectionPerAssembly)]
 
 namespace System.Runtime.CompilerServices
 {
