@@ -208,14 +208,11 @@ namespace DuplicateFileFinder
                     }
                     fgrm.MarkedCount = j;
                     fgrm.ShowDialog(this);
-                    // A matching Result disposes this dialog and ends the review at once; any other
-                    // result disposes it and moves on to the next fully checked group.
-                    if (Operators.CompareString(fgrm.Result, ResourceLookup.DfZGExqrKp(2448), false) == 0)
-                    {
-                        fgrm.Dispose();
-                        break;
-                    }
                     fgrm.Dispose();
+                    // A matching Result ends the review at once; any other result moves on to the
+                    // next fully checked group.
+                    if (Operators.CompareString(fgrm.Result, ResourceLookup.DfZGExqrKp(2448), false) == 0)
+                        break;
                 }
             }
             ImageListView1.Refresh();
