@@ -9,7 +9,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace ActivationForms
 {
     [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-    public partial class ActivationForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+    public partial class ActivationForm : BaseForms.BaseForm
     {
 
         // Form overrides dispose to clean up the component list.

@@ -8,7 +8,7 @@ using TextLookup;
 
 namespace ActivationForms
 {
-    public partial class ActivationForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+    public partial class ActivationForm : BaseForms.BaseForm
     {
         public ActivationForm()
         {

@@ -9,7 +9,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace BuyNowPrompt
 {
 	[DesignerGenerated()]
-	public partial class BuyNowDialog : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+	public partial class BuyNowDialog : BaseForms.BaseForm
 	{
 		//Form overrides dispose to clean up the component list.
 		[DebuggerNonUserCode()]

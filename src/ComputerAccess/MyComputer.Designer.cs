@@ -92,7 +92,7 @@ namespace ProjectServices {
             private static System.Collections.Hashtable m_FormBeingCreated;
 
             [EditorBrowsable(EditorBrowsableState.Never)]
-            public mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY BaseFormInstance;
+            public BaseForms.BaseForm BaseFormInstance;
 
             [EditorBrowsable(EditorBrowsableState.Never)]
             public App.SystemInfo.AboutForm AboutFormInstance;
@@ -107,7 +107,7 @@ namespace ProjectServices {
             public UpdateDownloader.UpdateDownloadForm UpdateCheckFormInstance;
 
             [EditorBrowsable(EditorBrowsableState.Never)]
-            public okfLg1Coduqu24rZA7.DeleteWindow DeleteFormInstance;
+            public FileDeleteDialog.DeleteWindow DeleteFormInstance;
 
             [EditorBrowsable(EditorBrowsableState.Never)]
             public FileExportDialogs.ExportOptionsForm ExportFormInstance;
@@ -197,7 +197,7 @@ namespace ProjectServices {
                 return base.ToString();
             }
 
-            public mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY BaseFrm {
+            public BaseForms.BaseForm BaseFrm {
                 get {
                     this.BaseFormInstance = Create__Instance__(this.BaseFormInstance);
                     return this.BaseFormInstance;
@@ -272,7 +272,7 @@ namespace ProjectServices {
                 }
             }
 
-            public okfLg1Coduqu24rZA7.DeleteWindow frmDelete {
+            public FileDeleteDialog.DeleteWindow frmDelete {
                 get {
                     this.DeleteFormInstance = Create__Instance__(this.DeleteFormInstance);
                     return this.DeleteFormInstance;

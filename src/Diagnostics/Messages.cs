@@ -22,8 +22,8 @@ namespace Diagnostics {
             Default = 0,
             Information = 0,
             Warning = 0,
-            POlJclCH0x = 0,
-            KJxmmxohy6 = 1,
+            OkOnly = 0,
+            BuyNow = 1,
             YesNo = 2
         }
 

@@ -1,7 +1,7 @@
 namespace DuplicateFileFinder
 {
     [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-    public partial class MainForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+    public partial class MainForm : BaseForms.BaseForm
     {
         private System.ComponentModel.IContainer components;
 
@@ -375,7 +375,7 @@ namespace DuplicateFileFinder
         private System.Windows.Forms.SplitContainer previewSplit;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("ImageListView1")]
-        private Yo1QWlIijYw8E8qjajf.IU3BI4IDKJe0STFERCO imageBrowser;
+        private Controls.ImageListView.ImageListView imageBrowser;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("PreviewPage1")]
         private PhotoGallery.PreviewPage previewPage;
@@ -406,12 +406,12 @@ namespace DuplicateFileFinder
         private System.Collections.Generic.List<ImageRecords.ImageRecord> foundImages;
         private System.Collections.Generic.List<ImageRecords.ImageRecord> pendingImages;
         private int groupCounter;
-        private bool isCancelled;
+        private bool includeRotated;
         private bool mSkipMarkWarning;
         private bool isPaused;
         private short similarityThreshold;
-        private int SbrarL1Dgq;
-        private bool itia55X9hH;
+        private int progressPercent;
+        private bool includeFlipped;
 
         public MainForm()
         {
@@ -424,7 +424,7 @@ namespace DuplicateFileFinder
             elapsedTimer = new System.Diagnostics.Stopwatch();
             cancelRequested = false;
             pendingImages = new System.Collections.Generic.List<ImageRecords.ImageRecord>();
-            isCancelled = false;
+            includeRotated = false;
             mSkipMarkWarning = false;
             InitializeComponent();
         }

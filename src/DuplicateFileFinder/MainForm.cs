@@ -2,11 +2,11 @@ namespace DuplicateFileFinder {
     using FileScanning;
     using ListColumns;
     using ListViewRendering;
-    using Nfx7AMy0SAsKCtnPU2o;
+    using ViewModes;
     using PhotoGallery;
     using QuantityInput;
-    using V6UZlXdgjvjiS2uanoi;
-    using Yo1QWlIijYw8E8qjajf;
+    using SelectionEvents;
+    using Controls.ImageListView;
     public partial class MainForm {
         /// <summary>
         /// Each control property here follows one pattern: the setter detaches the handler from the
@@ -22,7 +22,7 @@ namespace DuplicateFileFinder {
             // interleave the detach, assign and attach steps.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler handler = new System.EventHandler(this.ShowNameColumn);
+                System.EventHandler handler = new System.EventHandler(this.MarkSelectedFolder1);
                 if ((this.markFolder1MenuItem != null)) {
                     this.markFolder1MenuItem.Click -= handler;
                 }
@@ -38,7 +38,7 @@ namespace DuplicateFileFinder {
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler handler = new System.EventHandler(this.ShowSizeColumn);
+                System.EventHandler handler = new System.EventHandler(this.MarkSelectedFolder2);
                 if ((this.markFolder2MenuItem != null)) {
                     this.markFolder2MenuItem.Click -= handler;
                 }
@@ -74,7 +74,7 @@ namespace DuplicateFileFinder {
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler handler = new System.EventHandler(this.HideNameColumn);
+                System.EventHandler handler = new System.EventHandler(this.UnmarkSelectedFolder1);
                 if ((this.unmarkFolder1MenuItem != null)) {
                     this.unmarkFolder1MenuItem.Click -= handler;
                 }
@@ -90,7 +90,7 @@ namespace DuplicateFileFinder {
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler handler = new System.EventHandler(this.HideSizeColumn);
+                System.EventHandler handler = new System.EventHandler(this.UnmarkSelectedFolder2);
                 if ((this.unmarkFolder2MenuItem != null)) {
                     this.unmarkFolder2MenuItem.Click -= handler;
                 }
@@ -241,7 +241,7 @@ namespace DuplicateFileFinder {
         /// Three handlers are swapped together here. All must be removed before the field changes,
         /// or the old view keeps raising them into this form.
         /// </summary>
-        internal virtual IU3BI4IDKJe0STFERCO ImageListView1 {
+        internal virtual ImageListView ImageListView1 {
             get {
                 return this.imageBrowser;
             }
@@ -251,7 +251,7 @@ namespace DuplicateFileFinder {
                 // key is released.
                 System.Windows.Forms.KeyEventHandler handler = new System.Windows.Forms.KeyEventHandler(this.HandleNavigationKeyDown);
                 ItemClickHandler itemClickHandler = new ItemClickHandler(this.OnItemsSelectionChanged);
-                System.EventHandler<CRfSySdmGU96PZBGCF9.ItemEventArgs> checkHandler = new System.EventHandler<CRfSySdmGU96PZBGCF9.ItemEventArgs>(this.UpdateSelectionSummary);
+                System.EventHandler<ItemEvents.ItemEventArgs> checkHandler = new System.EventHandler<ItemEvents.ItemEventArgs>(this.UpdateSelectionSummary);
                 if ((this.imageBrowser != null)) {
                     this.imageBrowser.KeyUp -= handler;
                     this.imageBrowser.ItemClick -= itemClickHandler;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Globalization;
 using System.Reflection;
-using n77bModT1800Krc8nlM;
+using FileItems;
 
 namespace FileConverters {
     internal class FileReferenceConverter : TypeConverter {

@@ -1,368 +1,366 @@
+using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic.FileIO;
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
-
-
 namespace FileCopyDialog
 {
-	[DesignerGenerated]
-	public partial class CopyProgressForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+	public partial class CopyProgressForm : BaseForms.BaseForm
 	{
-		/// <summary>
-		/// The fields below back the designer properties and are set only through them.
-		/// </summary>
-		private IContainer components;
-		private System.Windows.Forms.Panel _Panel2;
-		private System.Windows.Forms.CheckBox _LaunchAfterCheck;
-		private System.Windows.Forms.CheckBox _CreateSubfolderCheck;
-		private System.Windows.Forms.Panel _border2;
-		private System.Windows.Forms.Label _lblPercent;
-		private System.Windows.Forms.Label _DetailLabel;
-		private System.Windows.Forms.ProgressBar _CopyProgress;
-		private System.Windows.Forms.Label _MessageLabel;
-		private System.Windows.Forms.PictureBox _PictureBox1;
-		private System.Windows.Forms.Button _btnNo;
-		private System.Windows.Forms.Button _btnYes;
-		private System.Windows.Forms.Timer _Timer1;
-		private System.ComponentModel.BackgroundWorker _BackgroundWorker1;
-		private System.Windows.Forms.Label _lnkFree;
-
-		public CopyProgressForm()
+	private object selectedFiles;
+	private bool cancelRequested;
+	private string currentFilePath;
+	private string statusText;
+	private int processedCount;
+	private int totalCount;
+	public bool MoveFiles;
+	public string DestinationFolder;
+	private void CopyProgressForm_Load(object e, EventArgs s)
+	{
+		if (this.MoveFiles)
 		{
-			// Load is hooked before InitializeComponent. The defaults below must be in place
-			// before Load reads MoveFiles, which callers can set after construction.
-			this.Load += new System.EventHandler(this.CopyProgressForm_Load);
-			this.cancelRequested = false;
-			this.currentFilePath = "";
-			this.MoveFiles = false;
-			this.InitializeComponent();
+			this.lblTitle.Text = "Restore Deleted Files";
 		}
-
-		[DebuggerNonUserCode()]
-		protected override void Dispose(bool e)
+		else
 		{
-			try
+			this.lblTitle.Text = "Undelete Files";
+		}
+		this.btnMin.Visible = false;
+		this.btnMax.Visible = false;
+		// Snapshot of the items ticked when the dialog loads. Ticks changed in the main list
+		// afterwards are not picked up, and the loop below unticks only these items.
+		this.selectedFiles = ((IEnumerable<FileItems.FileItem>)ProjectServices.ProjectHost.Forms.frmMain.ImageListView1.Items).Where((FileItems.FileItem x) => x.Checked).ToList<FileItems.FileItem>();
+		// The list is held as object, so Count is read through late binding. With zero items the
+		// dialog turns into a notice: no start button, and the cancel button becomes "Ok", which
+		// only closes.
+		if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(this.selectedFiles, null, "Count", new object[0], null, null, null), 0, false))
+		{
+			// InitialImage and ErrorImage are reused as alternative icons for the empty case and
+			// the move case.
+			this.PictureBox1.Image = this.PictureBox1.InitialImage;
+			this.MessageLabel.Text = "No Files Selected. Please Select Files To Continue.";
+			this.btnYes.Visible = false;
+			this.btnNo.Text = "Ok";
+			this.CreateSubfolderCheck.Visible = false;
+			this.LaunchAfterCheck.Visible = false;
+			return;
+		}
+		if (this.MoveFiles)
+		{
+			this.PictureBox1.Image = this.PictureBox1.ErrorImage;
+			this.MessageLabel.Text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("Restore Deleted Files on your PC? Number of Files to Restore: <font color='red'>\"", NewLateBinding.LateGet(this.selectedFiles, null, "Count", new object[0], null, null, null)), "\", Restore to PC Folder:<br><font color='blue'>"), this.DestinationFolder), "</font>"));
+			return;
+		}
+		this.MessageLabel.Text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("Are you sure you want to Undelete <b><font color='red'>", NewLateBinding.LateGet(this.selectedFiles, null, "Count", new object[0], null, null, null)), "</font></b> Selected Files to your PC Folder:<br> <font color='blue'>"), this.DestinationFolder), "</font>"));
+	}
+	private void btnYes_Click(object e, EventArgs s)
+	{
+		this.btnYes.Visible = false;
+		// The button text now drives btnNo_Click. While it reads "Pause", a click sets the stop
+		// flag instead of closing.
+		this.btnNo.Text = "Pause";
+		if (this.MoveFiles)
+		{
+			this.statusText = "Restoring files to ... " + this.DestinationFolder;
+		}
+		else
+		{
+			this.statusText = "Undeleting files to ... " + this.DestinationFolder;
+		}
+		this.CreateSubfolderCheck.Visible = false;
+		this.LaunchAfterCheck.Visible = false;
+		this.cancelRequested = false;
+		this.CopyProgress.Visible = true;
+		this.DetailLabel.Visible = true;
+		this.lblPercent.Visible = true;
+		this.Timer1.Enabled = true;
+		this.processedCount = 0;
+		// The total is fixed here and used as the divisor in Timer1_Tick. It cannot be zero,
+		// because the start button is hidden when nothing is ticked.
+		this.totalCount = Conversions.ToInteger(NewLateBinding.LateGet(this.selectedFiles, null, "Count", new object[0], null, null, null));
+		this.BackgroundWorker1.RunWorkerAsync();
+	}
+	private void BackgroundWorker1_DoWork(object e, DoWorkEventArgs s)
+	{
+		IEnumerator enumerator = null;
+		string storedHash = this.DecryptSetting(Diagnostics.Messages.AppConfig.GetValue("b", ""));
+		string licenseKey = this.DecryptSetting(Diagnostics.Messages.AppConfig.GetValue("bxtBXp7", ""));
+		string licenseExtra = this.DecryptSetting(Diagnostics.Messages.AppConfig.GetValue("bxtBXp5", ""));
+		// The input is AppCode, key, MachineID2 and extra, joined with "-" in that order. It must
+		// match exactly how the stored hash was produced, or every comparison fails.
+		string expectedHash = this.ComputeMd5Hex(this.NullToEmpty(Diagnostics.Messages.License.AppCode + "-" + licenseKey + "-" + Diagnostics.Messages.License.MachineID2 + "-" + licenseExtra));
+		// If the hash does not match, the file list is cleared so that no file is handled.
+		if (!string.Equals(storedHash, expectedHash))
+		{
+			this.selectedFiles = null;
+		}
+		try
+		{
+			enumerator = ((IEnumerable)this.selectedFiles).GetEnumerator();
+			while (enumerator.MoveNext())
 			{
-				// Only the components container is disposed here. It owns Timer1, while the
-				// background worker is not added to it.
-				if (e && (this.components != null))
-					this.components.Dispose();
-			}
-			finally
-			{
-				base.Dispose(e);
+				object item = RuntimeHelpers.GetObjectValue(enumerator.Current);
+				// A file is copied or moved only when the licence key is exactly 20 characters and
+				// not blank. Otherwise every item is skipped and processedCount stays at 0.
+				if (Strings.Trim(licenseKey) != "" && Strings.Len(licenseKey) == 20)
+				{
+					// The stop flag is checked only between files, so a copy that has already
+					// started runs to the end.
+					if (this.cancelRequested)
+					{
+						break;
+					}
+					// The counter is raised before the copy is tried, so failed files still count
+					// toward the percentage.
+					this.processedCount = checked(this.processedCount + 1);
+					this.currentFilePath = Conversions.ToString(NewLateBinding.LateGet(item, null, "FileName", new object[0], null, null, null));
+					string fileName = Conversions.ToString(NewLateBinding.LateGet(item, null, "FileName", new object[0], null, null, null));
+					// Keeps the text after the last slash or backslash. For example, "a/b\c.txt"
+					// gives "c.txt". With no separator, -1 + 1 = 0 keeps the whole name.
+					fileName = fileName.Substring(checked(fileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1));
+					string sourcePath = Conversions.ToString(NewLateBinding.LateGet(item, null, "FileName", new object[0], null, null, null));
+					string targetDir;
+					string targetPath;
+					if (this.CreateSubfolderCheck.Checked)
+					{
+						targetDir = this.EnsureTargetDirectory(this.DestinationFolder, Conversions.ToString(NewLateBinding.LateGet(item, null, "FilePath", new object[0], null, null, null)));
+						targetPath = targetDir + "\\" + fileName;
+					}
+					else
+					{
+						targetDir = this.DestinationFolder;
+						targetPath = targetDir + "\\" + fileName;
+					}
+					// Existing files are never overwritten; a number is put in front instead. If
+					// report.txt exists, the next try is 1-report.txt, then 2-report.txt.
+					int suffix = 0;
+					while (File.Exists(targetPath))
+					{
+						suffix = checked(suffix + 1);
+						targetPath = targetDir + "\\" + Conversions.ToString(suffix) + "-" + fileName;
+					}
+					try
+					{
+						if (this.MoveFiles)
+						{
+							ProjectServices.ProjectHost.Computer.FileSystem.MoveFile(sourcePath, targetPath, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						}
+						else
+						{
+							ProjectServices.ProjectHost.Computer.FileSystem.CopyFile(sourcePath, targetPath, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						}
+					}
+					catch (Exception ex)
+					{
+						ProjectData.SetProjectError(ex);
+						ProjectData.ClearProjectError();
+						// A file that could not be copied or moved stays ticked.
+						continue;
+					}
+					// The item is unticked once the copy or move worked.
+					NewLateBinding.LateSet(item, null, "Checked", new object[]
+					{
+						false
+					}, null, null);
+					if (!File.Exists(sourcePath))
+					{
+						NewLateBinding.LateSet(item, null, "Checked", new object[]
+						{
+							false
+						}, null, null);
+					}
+				}
 			}
 		}
-
-		[DebuggerStepThrough()]
-		private void InitializeComponent()
+		finally
 		{
-			this.components = new Container();
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(CopyProgressForm));
-			this.Panel2 = new System.Windows.Forms.Panel();
-			this.lnkFree = new System.Windows.Forms.Label();
-			this.LaunchAfterCheck = new System.Windows.Forms.CheckBox();
-			this.CreateSubfolderCheck = new System.Windows.Forms.CheckBox();
-			this.border2 = new System.Windows.Forms.Panel();
-			this.lblPercent = new System.Windows.Forms.Label();
-			this.DetailLabel = new System.Windows.Forms.Label();
-			this.CopyProgress = new System.Windows.Forms.ProgressBar();
-			this.MessageLabel = new System.Windows.Forms.Label();
-			this.PictureBox1 = new System.Windows.Forms.PictureBox();
-			this.btnNo = new System.Windows.Forms.Button();
-			this.btnYes = new System.Windows.Forms.Button();
-			this.Timer1 = new System.Windows.Forms.Timer(this.components);
-			this.BackgroundWorker1 = new System.ComponentModel.BackgroundWorker();
-			this.Panel2.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)this.PictureBox1).BeginInit();
-			SuspendLayout();
-			//
-			//Panel2
-			//
-			this.Panel2.BackColor = System.Drawing.Color.White;
-			this.Panel2.Controls.Add(this.btnYes);
-			this.Panel2.Controls.Add(this.LaunchAfterCheck);
-			this.Panel2.Controls.Add(this.CreateSubfolderCheck);
-			this.Panel2.Controls.Add(this.border2);
-			this.Panel2.Controls.Add(this.lblPercent);
-			this.Panel2.Controls.Add(this.DetailLabel);
-			this.Panel2.Controls.Add(this.CopyProgress);
-			this.Panel2.Controls.Add(this.MessageLabel);
-			this.Panel2.Controls.Add(this.PictureBox1);
-			this.Panel2.Controls.Add(this.btnNo);
-			this.Panel2.Controls.Add(this.lnkFree);
-			this.Panel2.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Panel2.Location = new System.Drawing.Point(4, 34);
-			this.Panel2.Name = "Panel2";
-			this.Panel2.Size = new System.Drawing.Size(492, 202);
-			this.Panel2.TabIndex = 3;
-			//
-			//lnkFree
-			//
-			this.lnkFree.Image = (System.Drawing.Image)componentResourceManager.GetObject("lnkFree.Image");
-			this.lnkFree.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.lnkFree.Location = new System.Drawing.Point(12, 166);
-			this.lnkFree.Name = "lnkFree";
-			this.lnkFree.Size = new System.Drawing.Size(178, 18);
-			this.lnkFree.TabIndex = 105;
-			this.lnkFree.Text = "Ad Removal Blocked";
-			this.lnkFree.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.lnkFree.Visible = false;
-			//
-			//LaunchAfterCheck
-			//
-			this.LaunchAfterCheck.AutoSize = true;
-			this.LaunchAfterCheck.Checked = true;
-			this.LaunchAfterCheck.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.LaunchAfterCheck.Location = new System.Drawing.Point(22, 110);
-			this.LaunchAfterCheck.Name = "chk2";
-			this.LaunchAfterCheck.Size = new System.Drawing.Size(222, 19);
-			this.LaunchAfterCheck.TabIndex = 104;
-			this.LaunchAfterCheck.Text = "Start Downloading Files Now!?";
-			this.LaunchAfterCheck.UseVisualStyleBackColor = true;
-			//
-			//CreateSubfolderCheck
-			//
-			this.CreateSubfolderCheck.AutoSize = true;
-			this.CreateSubfolderCheck.Checked = true;
-			this.CreateSubfolderCheck.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.CreateSubfolderCheck.Location = new System.Drawing.Point(22, 86);
-			this.CreateSubfolderCheck.Name = "chk1";
-			this.CreateSubfolderCheck.Size = new System.Drawing.Size(180, 19);
-			this.CreateSubfolderCheck.TabIndex = 103;
-			this.CreateSubfolderCheck.Text = "Maintain Directory Structure";
-			this.CreateSubfolderCheck.UseVisualStyleBackColor = true;
-			//
-			//border2
-			//
-			this.border2.BackColor = System.Drawing.Color.FromArgb(208, 223, 244);
-			this.border2.Location = new System.Drawing.Point(5, 147);
-			this.border2.Name = "border2";
-			this.border2.Size = new System.Drawing.Size(483, 1);
-			this.border2.TabIndex = 102;
-			//
-			//lblPercent
-			//
-			this.lblPercent.AutoSize = true;
-			this.lblPercent.Location = new System.Drawing.Point(443, 110);
-			this.lblPercent.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
-			this.lblPercent.Name = "lblPercent";
-			this.lblPercent.Size = new System.Drawing.Size(16, 15);
-			this.lblPercent.TabIndex = 101;
-			this.lblPercent.Text = "%";
-			this.lblPercent.Visible = false;
-			//
-			//DetailLabel
-			//
-			this.DetailLabel.AutoEllipsis = true;
-			this.DetailLabel.Location = new System.Drawing.Point(20, 87);
-			this.DetailLabel.Name = "lbl2";
-			this.DetailLabel.Size = new System.Drawing.Size(403, 18);
-			this.DetailLabel.TabIndex = 100;
+			if (enumerator is IDisposable)
+			{
+				(enumerator as IDisposable).Dispose();
+			}
+		}
+	}
+	private void BackgroundWorker1_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
+	{
+		// The timer stops here, so the last progress shown may be below 100%.
+		this.Timer1.Enabled = false;
+		this.lblPercent.Visible = false;
+		// Redraws the main list so the cleared ticks become visible.
+		ProjectServices.ProjectHost.Forms.frmMain.ImageListView1.Refresh();
+		if (this.cancelRequested)
+		{
+			if (this.MoveFiles)
+			{
+				this.MessageLabel.Text = "Restore operation cancelled for individual or more files!";
+			}
+			else
+			{
+				this.MessageLabel.Text = "Undelete operation cancelled for individual or more files!";
+			}
 			this.DetailLabel.Text = "";
-			this.DetailLabel.Visible = false;
-			//
-			//CopyProgress
-			//
-			this.CopyProgress.Location = new System.Drawing.Point(22, 109);
-			this.CopyProgress.Name = "pbar";
-			this.CopyProgress.Size = new System.Drawing.Size(410, 20);
-			this.CopyProgress.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
-			this.CopyProgress.TabIndex = 99;
 			this.CopyProgress.Visible = false;
-			//
-			//MessageLabel
-			//
-			this.MessageLabel.AutoEllipsis = true;
-			this.MessageLabel.Location = new System.Drawing.Point(76, 15);
-			this.MessageLabel.Name = "lbl1";
-			this.MessageLabel.Size = new System.Drawing.Size(403, 48);
-			this.MessageLabel.TabIndex = 98;
-			this.MessageLabel.Text = "Are you want to start downloading files?";
-			//
-			//PictureBox1
-			//
-			this.PictureBox1.ErrorImage = (System.Drawing.Image)componentResourceManager.GetObject("PictureBox1.ErrorImage");
-			this.PictureBox1.Image = (System.Drawing.Image)componentResourceManager.GetObject("PictureBox1.Image");
-			this.PictureBox1.InitialImage = (System.Drawing.Image)componentResourceManager.GetObject("PictureBox1.InitialImage");
-			this.PictureBox1.Location = new System.Drawing.Point(22, 15);
-			this.PictureBox1.Name = "PictureBox1";
-			this.PictureBox1.Size = new System.Drawing.Size(48, 48);
-			this.PictureBox1.TabIndex = 97;
-			this.PictureBox1.TabStop = false;
-			//
-			//btnNo
-			//
-			this.btnNo.BackColor = System.Drawing.SystemColors.Control;
-			this.btnNo.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnNo.ForeColor = System.Drawing.Color.Black;
-			this.btnNo.Location = new System.Drawing.Point(379, 160);
-			this.btnNo.Name = "btnNo";
-			this.btnNo.Size = new System.Drawing.Size(100, 30);
-			this.btnNo.TabIndex = 95;
-			this.btnNo.Text = "Cancel";
-			this.btnNo.UseVisualStyleBackColor = true;
-			//
-			//btnYes
-			//
-			this.btnYes.BackColor = System.Drawing.SystemColors.Control;
-			this.btnYes.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
-			this.btnYes.Location = new System.Drawing.Point(276, 160);
-			this.btnYes.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
-			this.btnYes.Name = "btnYes";
-			this.btnYes.Size = new System.Drawing.Size(100, 30);
-			this.btnYes.TabIndex = 96;
-			this.btnYes.Text = "Download";
-			this.btnYes.UseVisualStyleBackColor = true;
-			//
-			//form
-			//
-			this.AutoScaleDimensions = new System.Drawing.SizeF(96.0f, 96.0f);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-			this.ClientSize = new System.Drawing.Size(500, 240);
-			this.Controls.Add(this.Panel2);
-			this.Font = new System.Drawing.Font("Tahoma", 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.Name = "frmSaveAs";
-			this.ShowInTaskbar = false;
-			this.Text = "Confirm";
-			this.Controls.SetChildIndex(this.Panel2, 0);
-			this.Panel2.ResumeLayout(false);
-			this.Panel2.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)this.PictureBox1).EndInit();
-			ResumeLayout(false);
+			this.btnNo.Text = "Ok";
+			return;
 		}
-
-		internal virtual System.Windows.Forms.Panel Panel2 {
-			get { return this._Panel2; }
-			// Setters are synchronized, so a swap of a control and its handler happens under the
-			// instance lock.
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._Panel2 = value; }
+		// The folder is opened in Explorer only on a run that was not stopped. The path is quoted
+		// so that spaces survive.
+		if (this.LaunchAfterCheck.Checked)
+		{
+			Process process = new Process();
+			process.StartInfo.UseShellExecute = true;
+			process.StartInfo.Arguments = "\"" + this.DestinationFolder + "\"";
+			process.StartInfo.FileName = "explorer.exe";
+			process.Start();
 		}
-
-		internal virtual System.Windows.Forms.CheckBox LaunchAfterCheck {
-			get { return this._LaunchAfterCheck; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._LaunchAfterCheck = value; }
+		base.Close();
+	}
+	private void Timer1_Tick(object e, EventArgs s)
+	{
+		this.MessageLabel.Text = this.statusText;
+		this.DetailLabel.Text = this.currentFilePath;
+		try
+		{
+			// Example: 3 of 8 files gives 37.5, so the bar shows 37 and the label shows "37.5%".
+			// Any failure just leaves the previous display in place.
+			this.CopyProgress.Value = checked((int)Math.Round(Conversion.Int((double)this.processedCount / (double)this.totalCount * 100.0)));
+			this.lblPercent.Text = string.Format("{0}%", (double)this.processedCount / (double)this.totalCount * 100.0);
 		}
-
-		internal virtual System.Windows.Forms.CheckBox CreateSubfolderCheck {
-			get { return this._CreateSubfolderCheck; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._CreateSubfolderCheck = value; }
+		catch (Exception ex)
+		{
+			ProjectData.SetProjectError(ex);
+			ProjectData.ClearProjectError();
 		}
-
-		internal virtual System.Windows.Forms.Panel border2 {
-			get { return this._border2; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._border2 = value; }
+	}
+	private void btnNo_Click(object e, EventArgs s)
+	{
+		// "Cancel" and "Ok" close the form. Any other text, which means "Pause" while the worker
+		// runs, only asks the loop to stop.
+		if (Operators.CompareString(this.btnNo.Text, "Cancel", false) == 0 | Operators.CompareString(this.btnNo.Text, "Ok", false) == 0)
+		{
+			base.Close();
+			return;
 		}
-
-		internal virtual System.Windows.Forms.Label lblPercent {
-			get { return this._lblPercent; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._lblPercent = value; }
-		}
-
-		internal virtual System.Windows.Forms.Label DetailLabel {
-			get { return this._DetailLabel; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._DetailLabel = value; }
-		}
-
-		internal virtual System.Windows.Forms.ProgressBar CopyProgress {
-			get { return this._CopyProgress; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._CopyProgress = value; }
-		}
-
-		internal virtual System.Windows.Forms.Label MessageLabel {
-			get { return this._MessageLabel; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._MessageLabel = value; }
-		}
-
-		internal virtual System.Windows.Forms.PictureBox PictureBox1 {
-			get { return this._PictureBox1; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._PictureBox1 = value; }
-		}
-
-		internal virtual System.Windows.Forms.Button btnNo {
-			get { return this._btnNo; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set {
-				// The handler is taken off the old control and put on the new one. Replacing the
-				// control moves the Click wiring with it, so no handler is left on a discarded
-				// control.
-				System.EventHandler handler = this.btnNo_Click;
-				if (this._btnNo != null) {
-					this._btnNo.Click -= handler;
-				}
-				this._btnNo = value;
-				if (this._btnNo != null) {
-					this._btnNo.Click += handler;
-				}
+		this.cancelRequested = true;
+	}
+	/// <summary>
+	/// Builds the target folder for a file's relative path under the base folder e, and creates it
+	/// if it does not exist. For example, base C:\Out with path docs\a.txt gives C:\Out\docs.
+	/// </summary>
+	private string EnsureTargetDirectory(string e, string s)
+	{
+		string result;
+		try
+		{
+			string directoryPath = "";
+			if (!e.EndsWith("\\"))
+			{
+				e += "\\";
 			}
-		}
-
-		internal virtual System.Windows.Forms.Button btnYes {
-			get { return this._btnYes; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set {
-				System.EventHandler handler = this.btnYes_Click;
-				if (this._btnYes != null) {
-					this._btnYes.Click -= handler;
-				}
-				this._btnYes = value;
-				if (this._btnYes != null) {
-					this._btnYes.Click += handler;
-				}
+			// Forward slashes are dropped, not turned into separators, so only backslashes add
+			// folder levels.
+			s = s.Replace("/", "");
+			string basePath = Path.GetFullPath(e);
+			FileInfo fileInfo = new FileInfo(e + s);
+			DirectoryInfo directory = fileInfo.Directory;
+			// A trailing backslash goes on both sides of the check, so C:\Output does not count as
+			// inside C:\Out\. A path that resolves outside the base, for example through "..",
+			// falls back to the base itself.
+			if (!(directory.FullName.TrimEnd('\\') + "\\").StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
+			{
+				directory = new DirectoryInfo(basePath);
 			}
-		}
-
-		internal virtual System.Windows.Forms.Timer Timer1 {
-			get { return this._Timer1; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set {
-				System.EventHandler handler = this.Timer1_Tick;
-				if (this._Timer1 != null) {
-					this._Timer1.Tick -= handler;
-				}
-				this._Timer1 = value;
-				if (this._Timer1 != null) {
-					this._Timer1.Tick += handler;
-				}
+			if (!directory.Exists)
+			{
+				directoryPath = directory.FullName;
+				Directory.CreateDirectory(directoryPath);
 			}
-		}
-
-		internal virtual System.ComponentModel.BackgroundWorker BackgroundWorker1 {
-			get { return this._BackgroundWorker1; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set {
-				// Both worker events move together with the instance. Setting the property to null
-				// leaves no handlers attached.
-				System.ComponentModel.DoWorkEventHandler handler = this.BackgroundWorker1_DoWork;
-				System.ComponentModel.RunWorkerCompletedEventHandler handler2 = this.BackgroundWorker1_RunWorkerCompleted;
-				if (this._BackgroundWorker1 != null) {
-					this._BackgroundWorker1.DoWork -= handler;
-					this._BackgroundWorker1.RunWorkerCompleted -= handler2;
-				}
-				this._BackgroundWorker1 = value;
-				if (this._BackgroundWorker1 != null) {
-					this._BackgroundWorker1.DoWork += handler;
-					this._BackgroundWorker1.RunWorkerCompleted += handler2;
-				}
+			else
+			{
+				directoryPath = directory.FullName;
 			}
+			result = directoryPath;
 		}
-
-		internal virtual System.Windows.Forms.Label lnkFree {
-			get { return this._lnkFree; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set { this._lnkFree = value; }
+		catch (Exception ex)
+		{
+			ProjectData.SetProjectError(ex);
+			// On any error the relative path "Restore\" is returned. It resolves against the
+			// process's current directory.
+			result = "Restore" + "\\";
+			ProjectData.ClearProjectError();
 		}
+		return result;
+	}
+	private string DecryptSetting(string e)
+	{
+		ICryptoTransform cryptoTransform;
+		byte[] array;
+		// Missing or empty settings decrypt to an empty string, which never satisfies the key
+		// length rule above.
+		if (string.IsNullOrEmpty(e))
+			return string.Empty;
+		if (Strings.Len(e) == 0)
+			return "";
+		string s = e;
+		RijndaelManaged rijndaelManaged = new RijndaelManaged();
+		// Rijndael with a 256-bit block and zero padding. The trailing zero bytes are stripped
+		// from the result further down.
+		rijndaelManaged.Padding = PaddingMode.Zeros;
+		rijndaelManaged.Mode = CipherMode.CBC;
+		rijndaelManaged.KeySize = 256;
+		rijndaelManaged.BlockSize = 256;
+		byte[] rgbKey = Encoding.ASCII.GetBytes("KEY_PLACEHOLDER");
+		byte[] rgbIV = Encoding.ASCII.GetBytes("IV_PLACEHOLDER");
+		cryptoTransform = rijndaelManaged.CreateDecryptor(rgbKey, rgbIV);
+		array = Convert.FromBase64String(s);
+		// The buffer is one byte longer than the cipher text, and the spare zero byte is removed
+		// with the other NULs.
+		byte[] array2 = new byte[checked(array.Length + 1)];
+		MemoryStream stream = new MemoryStream(array);
+		new CryptoStream(stream, cryptoTransform, CryptoStreamMode.Read).Read(array2, 0, array2.Length);
+		return Encoding.ASCII.GetString(array2).Replace("\0", "");
+	}
+	/// <summary>
+	/// Returns a 32-character lowercase hex MD5 of the UTF-8 bytes. It is compared with an ordinal,
+	/// case-sensitive equality check.
+	/// </summary>
+	private string ComputeMd5Hex(string e)
+	{
+		MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
+		byte[] bytes = Encoding.UTF8.GetBytes(e);
+		bytes = mD5CryptoServiceProvider.ComputeHash(bytes);
+		StringBuilder stringBuilder = new StringBuilder();
+		byte[] array = bytes;
+		checked
+		{
+			for (int i = 0; i < array.Length; i++)
+			{
+				byte b = array[i];
+				stringBuilder.Append(b.ToString("x2").ToLower());
+			}
+			return stringBuilder.ToString();
+		}
+	}
+	private string NullToEmpty(string e)
+	{
+		string result;
+		if (string.IsNullOrEmpty(e))
+		{
+			result = string.Empty;
+		}
+		else
+		{
+			result = e;
+		}
+		return result;
+	}
 	}
 }

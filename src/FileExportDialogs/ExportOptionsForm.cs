@@ -11,7 +11,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace FileExportDialogs
 {
 	[DesignerGenerated]
-	public class ExportOptionsForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+	public class ExportOptionsForm : BaseForms.BaseForm
 	{
 		private IContainer components;
 

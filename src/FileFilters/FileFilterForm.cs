@@ -12,7 +12,7 @@ namespace FileFilters
 {
 	// The options dialog: similarity level, picture types, skipped folders, size filter and start-up choices, kept in the settings.
 	[DesignerGenerated]
-	public class FileFilterForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+	public class FileFilterForm : BaseForms.BaseForm
 	{
 		private IContainer components;
 

@@ -11,7 +11,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace FileMarking
 {
 	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-	public partial class MarkFilesDialog : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+	public partial class MarkFilesDialog : BaseForms.BaseForm
 	{
 
 		// Required by the Windows Form Designer

@@ -6,11 +6,11 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using ProjectServices;
 using SettingsPersistence;
-using FileItem = n77bModT1800Krc8nlM.FileItem;
+using FileItem = FileItems.FileItem;
 
 namespace FileMarking
 {
-	public partial class MarkFilesDialog : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+	public partial class MarkFilesDialog : BaseForms.BaseForm
 	{
 
 		public MarkFilesDialog()

@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace FolderBrowser {
     [Microsoft.VisualBasic.CompilerServices.DesignerGenerated]
-    public class FolderPickerForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY {
+    public class FolderPickerForm : BaseForms.BaseForm {
         private System.ComponentModel.IContainer components;
         [System.Runtime.CompilerServices.AccessedThroughProperty("Panel2")]
         private System.Windows.Forms.Panel _Panel2;

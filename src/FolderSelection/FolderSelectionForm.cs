@@ -10,11 +10,11 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using n77bModT1800Krc8nlM;
+using FileItems;
 namespace FolderSelection
 {
 	[DesignerGenerated()]
-	public class FolderSelectionForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+	public class FolderSelectionForm : BaseForms.BaseForm
 	{
 		[AccessedThroughProperty("Panel2")]
 		private System.Windows.Forms.Panel _Panel2;

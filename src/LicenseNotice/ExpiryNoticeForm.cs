@@ -12,7 +12,7 @@ namespace LicenseNotice
     /// to the backing fields directly would skip that.
     /// </summary>
     [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-    public class ExpiryNoticeForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+    public class ExpiryNoticeForm : BaseForms.BaseForm
     {
         #region Fields
 

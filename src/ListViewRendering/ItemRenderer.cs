@@ -6,11 +6,11 @@ using System.Windows.Forms;
 using ListColumns;
 using HeaderStates;
 using Images;
-using n77bModT1800Krc8nlM;
+using FileItems;
 using ItemStates;
 using Microsoft.VisualBasic.CompilerServices;
 using TextLookup;
-using Nfx7AMy0SAsKCtnPU2o;
+using ViewModes;
 using ColumnItem = Controls.ImageListView.ColumnItem;
 using ViewRenderer = Controls.ImageListView.ViewRenderer;
 

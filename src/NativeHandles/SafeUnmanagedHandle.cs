@@ -18,7 +18,7 @@ namespace NativeHandles
         /// </summary>
         protected override bool ReleaseHandle()
         {
-            return qQ0xBnBvFhxRGjcRb7.NativeMethods.CloseHandle(handle);
+            return NativeHandles.NativeMethods.CloseHandle(handle);
         }
     }
 }

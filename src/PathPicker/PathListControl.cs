@@ -63,7 +63,7 @@ namespace PathPicker
 					components.Dispose();
 				}
 				// The drop event is shared and static, so a disposed list leaves it here.
-				eg2eDWgxZBmwTWJkTG.QS5spUQtjK0u7m17c2.y71JLdIjLq.ElevatedDragDrop -= OnElevatedDragDrop;
+				DropHandling.FileDropTarget.ElevatedDragDrop -= OnElevatedDragDrop;
 			}
 			finally
 			{
@@ -773,11 +773,11 @@ namespace PathPicker
 		{
         	// Registers this window handle and needs it to exist, which is why this runs on Load
         	// and not in the constructor.
-        	eg2eDWgxZBmwTWJkTG.QS5spUQtjK0u7m17c2.y71JLdIjLq.SGNJ8wPGHc(this.Handle);
-            eg2eDWgxZBmwTWJkTG.QS5spUQtjK0u7m17c2.y71JLdIjLq.ElevatedDragDrop += OnElevatedDragDrop;
+        	DropHandling.FileDropTarget.Enable(this.Handle);
+            DropHandling.FileDropTarget.ElevatedDragDrop += OnElevatedDragDrop;
 		}
 
-		private void OnElevatedDragDrop(object e, QNfkrr70X3fbF52gZu.uSUVs7Z9L1AvgHL9Ac s)
+		private void OnElevatedDragDrop(object e, DropEvents.ElevatedDragDropEventArgs s)
 		{
 			// The drop event is shared, so only drops aimed at this control's window handle are
 			// taken; other instances ignore them.

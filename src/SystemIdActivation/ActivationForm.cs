@@ -10,7 +10,7 @@ namespace SystemIdActivation
     using ProjectServices;
 
     [Microsoft.VisualBasic.CompilerServices.DesignerGenerated]
-    public class ActivationForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+    public class ActivationForm : BaseForms.BaseForm
     {
         private IContainer components;
         [AccessedThroughProperty("Panel2")]

@@ -1,6 +1,6 @@
 // Update dialog (My.Forms.frmChkUpdate). The main window fills the three reply fields of the
-// version check before ShowDialog: b8lJBLfrm6 = the newer version, zEPJtnBGfi = the download
-// address, qLSJ79SZ1K = the notes on the release. The dialog shows them; Download opens the
+// version check before ShowDialog: NewVersion = the newer version, DownloadAddress = the download
+// address, ReleaseNotes = the notes on the release. The dialog shows them; Download opens the
 // address, as the program opens its other web pages.
 using System;
 using System.ComponentModel;
@@ -11,7 +11,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace UpdateDownloader
 {
     [DesignerGenerated]
-    public class UpdateDownloadForm : mdJmmamMo2H2T4lHFC.ugKAUIOdpoCPufekBY
+    public class UpdateDownloadForm : BaseForms.BaseForm
     {
         private IContainer components;
         private TableLayoutPanel _TableLayoutPanel1;
@@ -27,18 +27,18 @@ namespace UpdateDownloader
         private Button _btnClose;
 
         /// <summary>The newer version (arr[0] of the reply).</summary>
-        public string b8lJBLfrm6;
+        public string NewVersion;
         /// <summary>The download address of the update (arr[1] of the reply).</summary>
-        public string zEPJtnBGfi;
+        public string DownloadAddress;
         /// <summary>The notes on the release (arr[2] of the reply).</summary>
-        public string qLSJ79SZ1K;
+        public string ReleaseNotes;
 
         public UpdateDownloadForm()
         {
             Load += UpdateDownloadForm_Load;
-            b8lJBLfrm6 = "";
-            zEPJtnBGfi = "";
-            qLSJ79SZ1K = "";
+            NewVersion = "";
+            DownloadAddress = "";
+            ReleaseNotes = "";
             InitializeComponent();
         }
 
@@ -363,10 +363,10 @@ namespace UpdateDownloader
             // The fields are read on every showing: the main window sets them before ShowDialog.
             btnMin.Visible = false;
             btnMax.Visible = false;
-            VersionLabel.Text = b8lJBLfrm6 ?? "";
-            AddressText.Text = (zEPJtnBGfi ?? "").Trim();
+            VersionLabel.Text = NewVersion ?? "";
+            AddressText.Text = (DownloadAddress ?? "").Trim();
             // Line breaks of the reply are made Windows-style so the text box shows them.
-            NotesText.Text = (qLSJ79SZ1K ?? "").Replace("\r\n", "\n").Replace("\n", "\r\n");
+            NotesText.Text = (ReleaseNotes ?? "").Replace("\r\n", "\n").Replace("\n", "\r\n");
             ActiveControl = btnDownload;
         }
 

@@ -8,7 +8,7 @@ using Diagnostics;
 using FileCopyDialog;
 using FileExportDialogs;
 using IgnoreDialogs;
-using okfLg1Coduqu24rZA7;
+using FileDeleteDialog;
 using Xunit;
 using static TextLookup.ResourceLookup;
 

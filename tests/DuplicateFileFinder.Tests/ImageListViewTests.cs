@@ -8,10 +8,10 @@ using HeaderStates;
 using ListColumns;
 using ListSorting;
 using ListViewRendering;
-using n77bModT1800Krc8nlM;
-using Nfx7AMy0SAsKCtnPU2o;
+using FileItems;
+using ViewModes;
 using Xunit;
-using Yo1QWlIijYw8E8qjajf;
+using Controls.ImageListView;
 
 namespace DuplicateFileFinder.Tests
 {
@@ -22,7 +22,7 @@ namespace DuplicateFileFinder.Tests
         /// input and paint methods within reach. Item and check-box bounds come from the list's
         /// internal layout.
         /// </summary>
-        private class TestList : IU3BI4IDKJe0STFERCO
+        private class TestList : ImageListView
         {
             public Keys Modifiers;
 

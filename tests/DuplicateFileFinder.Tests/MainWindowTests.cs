@@ -9,7 +9,7 @@ using AppStartup;
 using BuyNowPrompt;
 using Diagnostics;
 using FileFilters;
-using Nfx7AMy0SAsKCtnPU2o;
+using ViewModes;
 using ProjectServices;
 using PathPicker;
 using SettingsPersistence;

@@ -10,7 +10,7 @@ using Diagnostics;
 using FileMarking;
 using FolderBrowser;
 using FolderSelection;
-using n77bModT1800Krc8nlM;
+using FileItems;
 using Xunit;
 
 namespace DuplicateFileFinder.Tests
@@ -88,7 +88,7 @@ namespace DuplicateFileFinder.Tests
                 Assert.Equal("0,0,0,0,0,0", Marks(window));
 
                 // Marking the selected item's folder stops at the member set by its hidden name.
-                var error = Assert.Throws<TargetInvocationException>(() => Call(window, "ShowSizeColumn"));
+                var error = Assert.Throws<TargetInvocationException>(() => Call(window, "MarkSelectedFolder2"));
                 Assert.IsType<MissingMemberException>(error.InnerException);
             });
         }
@@ -149,15 +149,15 @@ namespace DuplicateFileFinder.Tests
             var d = MainForm.DelegateCache.Instance;
             var rules = new List<(string, Func<IEnumerable<FileItem>, IEnumerable<FileItem>>, string)>
             {
-                ("SortByName", q => q.OrderByDescending(d.GetItemSize).ThenByDescending(d.GetItemModifiedDate), "2,4"),
-                ("SortBySize", q => q.OrderBy(d.GetItemModified), "1,3"),
-                ("SortByDate", q => q.OrderByDescending(d.GetItemModifiedTime), "5,4"),
-                ("SortByType", q => q.OrderBy(d.GetItemSizeValue), "5,3"),
-                ("SortByRating", q => q.OrderByDescending(d.GetItemByteSize), "2,3"),
-                ("SortByTags", q => q.OrderByDescending(d.GetItemTextLength), "1,3"),
-                ("SortByPath", q => q.OrderBy(d.GetItemTextLengthValue), "0,3"),
-                ("SortByDimensions", q => q.OrderByDescending(d.GetItemPathLength), "2,4"),
-                ("SortByResolution", q => q.OrderBy(d.GetPathLength), "0,3"),
+                ("MarkAllDupes", q => q.OrderByDescending(d.GetItemSize).ThenByDescending(d.GetItemModifiedDate), "2,4"),
+                ("MarkNewer", q => q.OrderBy(d.GetItemModified), "1,3"),
+                ("MarkOlder", q => q.OrderByDescending(d.GetItemModifiedTime), "5,4"),
+                ("MarkBigFiles", q => q.OrderBy(d.GetItemSizeValue), "5,3"),
+                ("MarkSmallFiles", q => q.OrderByDescending(d.GetItemByteSize), "2,3"),
+                ("MarkShortFiles", q => q.OrderByDescending(d.GetItemTextLength), "1,3"),
+                ("MarkLongFiles", q => q.OrderBy(d.GetItemTextLengthValue), "0,3"),
+                ("MarkShortPaths", q => q.OrderByDescending(d.GetItemPathLength), "2,4"),
+                ("MarkLongPaths", q => q.OrderBy(d.GetPathLength), "0,3"),
             };
             WithResults((window, items) =>
             {

@@ -172,7 +172,7 @@ namespace DuplicateFileFinder.Tests
                     System.Windows.Forms.Application.DoEvents();
                     Thread.Sleep(20);
                 }
-                return window.ImageListView1.Items.Cast<n77bModT1800Krc8nlM.FileItem>().Select(item => item.GrpNo + ":" + item.Text).OrderBy(text => text).ToArray();
+                return window.ImageListView1.Items.Cast<FileItems.FileItem>().Select(item => item.GrpNo + ":" + item.Text).OrderBy(text => text).ToArray();
             }
             finally
             {

@@ -4,7 +4,7 @@ using System.Linq;
 using DiskCache;
 using System.Drawing;
 using System.Windows.Forms;
-using mdJmmamMo2H2T4lHFC;
+using BaseForms;
 using SettingsPersistence;
 using Xunit;
 
@@ -43,7 +43,7 @@ namespace DuplicateFileFinder.Tests
         [Fact]
         public void MaximiseButtonFillsTheWorkingAreaAndRestoresTheBoundsOnTheSecondClick()
         {
-            using (ugKAUIOdpoCPufekBY form = new ugKAUIOdpoCPufekBY())
+            using (BaseForm form = new BaseForm())
             {
                 form.StartPosition = FormStartPosition.Manual;
                 form.Show();

@@ -1,6 +1,6 @@
 namespace App.SystemInfo
 {
-    using mdJmmamMo2H2T4lHFC;
+    using BaseForms;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using System;
@@ -14,7 +14,7 @@ namespace App.SystemInfo
     using Diagnostics;
 
     [DesignerGenerated]
-    public class AboutForm : ugKAUIOdpoCPufekBY
+    public class AboutForm : BaseForm
     {
         private System.ComponentModel.IContainer components;
         [AccessedThroughProperty("Panel2")]

@@ -5,7 +5,7 @@ namespace App.TypeConversion
     using System.ComponentModel.Design.Serialization;
     using System.Globalization;
     using System.Reflection;
-    using n16XXR3aJQ2mlUqgDvf;
+    using ColorSchemes;
 
     /// <summary>
     /// String conversion in both directions lets property editors show and accept schemes as text,

@@ -1,9 +1,8 @@
 using System.Drawing;
 using HeaderStates;
 using ItemStates;
-using n77bModT1800Krc8nlM;
-using Nfx7AMy0SAsKCtnPU2o;
-using Yo1QWlIijYw8E8qjajf;
+using FileItems;
+using ViewModes;
 
 namespace Controls.ImageListView
 {
@@ -17,7 +16,7 @@ namespace Controls.ImageListView
         /// <summary>
         /// The list that this renderer draws; set by the list's SetRenderer.
         /// </summary>
-        public IU3BI4IDKJe0STFERCO ImageListView { get; internal set; }
+        public ImageListView ImageListView { get; internal set; }
 
         /// <summary>
         /// Whether the renderer draws with the list's colour scheme.
