@@ -162,7 +162,7 @@ namespace DuplicateFileFinder.Tests
                 window.optSimilarPics.Checked = similar;
                 Type type = typeof(MainForm);
                 BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                type.GetField("isCancelled", flags).SetValue(window, rotate);
+                type.GetField("includeRotated", flags).SetValue(window, rotate);
                 type.GetField("similarityThreshold", flags).SetValue(window, (short)5);
                 FileScanner scanner = new FileScanner { Locations = new List<string> { folder }, SubFolders = true, FileMask = ".png|.jpg" };
                 type.GetProperty("vScans", flags).SetValue(window, scanner);
