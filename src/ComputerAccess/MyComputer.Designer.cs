@@ -167,9 +167,9 @@ namespace ProjectServices {
             }
 
             [DebuggerHidden()]
-            private void Dispose__Instance__<T>(ref T e) where T : Form {
-                e.Dispose();
-                e = null;
+            private void Dispose__Instance__<T>(ref T instance) where T : Form {
+                instance.Dispose();
+                instance = null;
             }
 
             [DebuggerHidden()]
