@@ -395,11 +395,11 @@ namespace DuplicateFileFinder
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("vTimer")]
         private System.Windows.Forms.Timer refreshTimer;
 
-        private string folderPath;
+        private string progressText;
         private string detailText;
         private int SlideShowEvery;
         private int duplicateCount;
-        private long elapsedTicks;
+        private long wastedBytes;
         private int duplicateTotal;
         private System.Diagnostics.Stopwatch elapsedTimer;
         private bool cancelRequested;

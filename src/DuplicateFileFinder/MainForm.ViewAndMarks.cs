@@ -14,7 +14,7 @@ namespace DuplicateFileFinder
         )
         {
             CircleProgress1.pValue = progressPercent;
-            InfoLabel1.Text = folderPath;
+            InfoLabel1.Text = progressText;
             InfoLabel2.Text = detailText;
             global::System.Windows.Forms.Label timeLabel = ElapsedTimeLabel;
             string format = global::TextLookup.ResourceLookup.DfZGExqrKp(2352);
