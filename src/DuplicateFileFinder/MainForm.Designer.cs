@@ -384,7 +384,7 @@ namespace DuplicateFileFinder
         private System.Windows.Forms.ToolStripSeparator menuSeparator;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("vScans")]
-        private FileScanning.FileScanner scanResults;
+        private FileScanning.FileScanner scanner;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("ScanWorker")]
         private System.ComponentModel.BackgroundWorker scanWorker;

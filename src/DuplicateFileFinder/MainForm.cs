@@ -289,20 +289,20 @@ namespace DuplicateFileFinder {
         /// </summary>
         private FileScanner vScans {
             get {
-                return this.scanResults;
+                return this.scanner;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
                 FileScanner.ProgressReportHandler handler = new FileScanner.ProgressReportHandler(this.UpdateProgress);
-                FileScanner.ScanCompletedHandler completedHandler = new FileScanner.ScanCompletedHandler(this.v_ProgressUpdated);
-                if ((this.scanResults != null)) {
-                    this.scanResults.ProgressReport -= handler;
-                    this.scanResults.ScanCompleted -= completedHandler;
+                FileScanner.ScanCompletedHandler completedHandler = new FileScanner.ScanCompletedHandler(this.OnScanCompleted);
+                if ((this.scanner != null)) {
+                    this.scanner.ProgressReport -= handler;
+                    this.scanner.ScanCompleted -= completedHandler;
                 }
-                this.scanResults = value;
-                if ((this.scanResults != null)) {
-                    this.scanResults.ProgressReport += handler;
-                    this.scanResults.ScanCompleted += completedHandler;
+                this.scanner = value;
+                if ((this.scanner != null)) {
+                    this.scanner.ProgressReport += handler;
+                    this.scanner.ScanCompleted += completedHandler;
                 }
             }
         }
