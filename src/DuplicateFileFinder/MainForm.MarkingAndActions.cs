@@ -48,8 +48,8 @@ namespace DuplicateFileFinder
 
                 // The property named by the looked-up string is set by late binding, so a wrong
                 // name only fails at run time on the first matching item.
-                foreach (FileItem j in matchingItems)
-                    NewLateBinding.LateSet(j, null, ResourceLookup.DfZGExqrKp(2428), new object[] { isChecked }, null, null);
+                foreach (FileItem match in matchingItems)
+                    NewLateBinding.LateSet(match, null, ResourceLookup.DfZGExqrKp(2428), new object[] { isChecked }, null, null);
                 ImageListView1.Refresh();
             }
         }
@@ -75,8 +75,8 @@ namespace DuplicateFileFinder
 
             // Zero selected hides all mark entries; one shows the single-item pair; more than one
             // shows the selection pair. The separator shows whenever any entry does.
-            int sc = ImageListView1.SelectedItems.Count;
-            if (sc == 0)
+            int selectedCount = ImageListView1.SelectedItems.Count;
+            if (selectedCount == 0)
             {
                 mMark.Visible = false;
                 mUnMark.Visible = false;
@@ -84,7 +84,7 @@ namespace DuplicateFileFinder
                 mUnMarkSel.Visible = false;
                 MarkSeparator.Visible = false;
             }
-            else if (sc == 1)
+            else if (selectedCount == 1)
             {
                 mMark.Visible = true;
                 mUnMark.Visible = true;
@@ -92,7 +92,7 @@ namespace DuplicateFileFinder
                 mUnMarkSel.Visible = false;
                 MarkSeparator.Visible = true;
             }
-            else if (sc > 1)
+            else if (selectedCount > 1)
             {
                 mMark.Visible = false;
                 mUnMark.Visible = false;
@@ -181,37 +181,37 @@ namespace DuplicateFileFinder
                 return;
             // Items are grouped by GrpNo, so each group holds the copies of one duplicate set; a
             // group with every copy checked would leave no copy of that file behind.
-            var T = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group });
-            int j = 0;
-            foreach (var gRow in T)
+            var groups = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group });
+            int checkedCount = 0;
+            foreach (var fileGroup in groups)
             {
-                j = 0;
-                foreach (FileItem i in gRow.Group)
+                checkedCount = 0;
+                foreach (FileItem member in fileGroup.Group)
                 {
-                    if (i.Checked)
-                        j = j + 1;
+                    if (member.Checked)
+                        checkedCount = checkedCount + 1;
                 }
                 // A group is reviewed when every item in it is checked; the second clause is
                 // already covered by the first, since a single checked item also makes the counts
                 // equal.
-                if (j == gRow.Group.Count() | (j == 1 & gRow.Group.Count() == 1))
+                if (checkedCount == fileGroup.Group.Count() | (checkedCount == 1 & fileGroup.Group.Count() == 1))
                 {
-                    var fgrm = new IgnoreListForm();
-                    foreach (FileItem r in gRow.Group)
+                    var reviewDialog = new IgnoreListForm();
+                    foreach (FileItem member in fileGroup.Group)
                     {
-                        var row = fgrm.ListView1.Items.Add(r.FileName);
-                        row.SubItems.Add(r.FilePath);
+                        var row = reviewDialog.ListView1.Items.Add(member.FileName);
+                        row.SubItems.Add(member.FilePath);
                         // The tag keeps the item's Index so the dialog can refer back to the list
                         // entry, whatever order its rows end up in.
-                        row.Tag = r.Index;
+                        row.Tag = member.Index;
                         row.Checked = true;
                     }
-                    fgrm.MarkedCount = j;
-                    fgrm.ShowDialog(this);
-                    fgrm.Dispose();
+                    reviewDialog.MarkedCount = checkedCount;
+                    reviewDialog.ShowDialog(this);
+                    reviewDialog.Dispose();
                     // A matching Result ends the review at once; any other result moves on to the
                     // next fully checked group.
-                    if (Operators.CompareString(fgrm.Result, ResourceLookup.DfZGExqrKp(2448), false) == 0)
+                    if (Operators.CompareString(reviewDialog.Result, ResourceLookup.DfZGExqrKp(2448), false) == 0)
                         break;
                 }
             }
@@ -293,10 +293,10 @@ namespace DuplicateFileFinder
                     }
                     // After the checked items are gone, any group left with one item no longer
                     // holds a duplicate, so that lone item is dropped from the list too.
-                    var T = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group }).Where(gg => gg.Group.Count() == 1);
-                    foreach (var gRow in T)
+                    var loneGroups = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group }).Where(gg => gg.Group.Count() == 1);
+                    foreach (var fileGroup in loneGroups)
                     {
-                        foreach (FileItem i in gRow.Group)
+                        foreach (FileItem i in fileGroup.Group)
                         {
                             ImageListView1.Items.Remove(i);
                         }
@@ -348,10 +348,10 @@ namespace DuplicateFileFinder
                 }
                 // Same cleanup as after deleting: a group reduced to a single entry is no longer a
                 // duplicate set and leaves the view.
-                var T = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group }).Where(gg => gg.Group.Count() == 1);
-                foreach (var gRow in T)
+                var loneGroups = ImageListView1.Items.GroupBy(item => item.GrpNo, (key, group) => new { GrpNo = key, Group = group }).Where(gg => gg.Group.Count() == 1);
+                foreach (var fileGroup in loneGroups)
                 {
-                    foreach (FileItem i in gRow.Group)
+                    foreach (FileItem i in fileGroup.Group)
                     {
                         ImageListView1.Items.Remove(i);
                     }
