@@ -16,7 +16,6 @@ namespace DuplicateFileFinder
             CircleProgress1.pValue = progressPercent;
             InfoLabel1.Text = progressText;
             InfoLabel2.Text = detailText;
-            global::System.Windows.Forms.Label timeLabel = ElapsedTimeLabel;
             string format = global::TextLookup.ResourceLookup.DfZGExqrKp(2352);
             // Hours come from TotalHours, cut to whole hours, so runs longer than a day keep
             // counting up; minutes and seconds use the component values, which wrap at 60.
@@ -25,7 +24,7 @@ namespace DuplicateFileFinder
             elapsed = elapsedTimer.Elapsed;
             object minutes = elapsed.Minutes;
             elapsed = elapsedTimer.Elapsed;
-            timeLabel.Text = string.Format(format, hours, minutes, (object)elapsed.Seconds);
+            ElapsedTimeLabel.Text = string.Format(format, hours, minutes, elapsed.Seconds);
         }
 
         /// <summary>
@@ -193,8 +192,8 @@ namespace DuplicateFileFinder
             // value rounded to 1.46.
             return string.Format(
                 global::TextLookup.ResourceLookup.DfZGExqrKp(464),
-                (object)global::System.Math.Round(size, 2),
-                (object)units[index]
+                global::System.Math.Round(size, 2),
+                units[index]
             );
         }
 
@@ -229,8 +228,8 @@ namespace DuplicateFileFinder
             };
             lblStatus.Text = string.Format(
                 global::TextLookup.ResourceLookup.DfZGExqrKp(2368),
-                (object)summary.Count,
-                (object)FormatFileSize(summary.Sum)
+                summary.Count,
+                FormatFileSize(summary.Sum)
             );
         }
 
