@@ -190,15 +190,15 @@ namespace DuplicateFileFinder {
         /// </summary>
         private void DownloadVersionInfo(object sender, DoWorkEventArgs e) {
             try {
-                global::System.Net.WebClient webb = new global::System.Net.WebClient();
-                string appdata;
+                global::System.Net.WebClient client = new global::System.Net.WebClient();
+                string reply;
                 // The request text is a resource string followed by the license AppCode.
-                appdata = webb.DownloadString(TextLookup.ResourceLookup.DfZGExqrKp(2532) + Diagnostics.Messages.License.AppCode);
+                reply = client.DownloadString(TextLookup.ResourceLookup.DfZGExqrKp(2532) + Diagnostics.Messages.License.AppCode);
                 // Appends a separator resource and the caller's argument (e.Argument) to the
                 // downloaded text, so the completion handler can tell which request started the
                 // check by reading it back as the fourth field (arr[3]).
-                appdata = Conversions.ToString(Operators.AddObject(appdata, Operators.ConcatenateObject(TextLookup.ResourceLookup.DfZGExqrKp(256), e.Argument)));
-                e.Result = appdata;
+                reply = Conversions.ToString(Operators.AddObject(reply, Operators.ConcatenateObject(TextLookup.ResourceLookup.DfZGExqrKp(256), e.Argument)));
+                e.Result = reply;
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
                 // On any download failure the result becomes a fixed resource string instead of
@@ -217,19 +217,19 @@ namespace DuplicateFileFinder {
                 // reads of arr[0] through arr[3] below assume at least four fields, so a reply
                 // with fewer fields throws IndexOutOfRangeException here on the UI thread.
                 arr = Strings.Split(Conversions.ToString(e.Result), TextLookup.ResourceLookup.DfZGExqrKp(256), -1, CompareMethod.Binary);
-                string vers;
+                string remoteVersion;
                 // Strips one resource-defined substring from both the remote and the local version
                 // before comparing them. Both sides must be stripped the same way or Val will
                 // compare differently shaped text.
-                vers = arr[0].Replace(TextLookup.ResourceLookup.DfZGExqrKp(300), "");
-                string vers1;
-                vers1 = Application.ProductVersion.Replace(TextLookup.ResourceLookup.DfZGExqrKp(300), "");
+                remoteVersion = arr[0].Replace(TextLookup.ResourceLookup.DfZGExqrKp(300), "");
+                string localVersion;
+                localVersion = Application.ProductVersion.Replace(TextLookup.ResourceLookup.DfZGExqrKp(300), "");
                 // A non-numeric remote version is reported only when arr[3] matches the argument
                 // passed by OnCheckUpdateClick. A check started some other way falls through to
                 // the Val comparison, where non-numeric text counts as 0.
-                if (Operators.CompareString(arr[3], TextLookup.ResourceLookup.DfZGExqrKp(2524), false) == 0 && !Versioned.IsNumeric(vers))
+                if (Operators.CompareString(arr[3], TextLookup.ResourceLookup.DfZGExqrKp(2524), false) == 0 && !Versioned.IsNumeric(remoteVersion))
                     Diagnostics.Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(2540), Diagnostics.Messages.MessageOptions.OkOnly, "", "");
-                else if (Conversion.Val(vers) > Conversion.Val(vers1)) {
+                else if (Conversion.Val(remoteVersion) > Conversion.Val(localVersion)) {
                     // The three fields are handed to the update form before ShowDialog, so it can
                     // read them while it loads.
                     ProjectServices.ProjectHost.Forms.frmChkUpdate.NewVersion = arr[0];
