@@ -384,7 +384,7 @@ namespace DuplicateFileFinder
         private System.Windows.Forms.ToolStripSeparator menuSeparator;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("vScans")]
-        private FileScanning.FileScanner scanResults;
+        private FileScanning.FileScanner scanner;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("ScanWorker")]
         private System.ComponentModel.BackgroundWorker scanWorker;
@@ -395,11 +395,11 @@ namespace DuplicateFileFinder
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("vTimer")]
         private System.Windows.Forms.Timer refreshTimer;
 
-        private string folderPath;
+        private string progressText;
         private string detailText;
         private int SlideShowEvery;
         private int duplicateCount;
-        private long elapsedTicks;
+        private long wastedBytes;
         private int duplicateTotal;
         private System.Diagnostics.Stopwatch elapsedTimer;
         private bool cancelRequested;
