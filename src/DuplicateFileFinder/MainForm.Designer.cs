@@ -213,13 +213,13 @@ namespace DuplicateFileFinder
         private System.Windows.Forms.Button cancelButton;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("InfoLabel1")]
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label infoLabel1;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("InfoLabel2")]
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label infoLabel2;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("ElapsedTimeLabel")]
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label elapsedTimeLabel;
 
         [global::System.Runtime.CompilerServices.AccessedThroughProperty("lnkMore")]
         private System.Windows.Forms.LinkLabel moreLink;

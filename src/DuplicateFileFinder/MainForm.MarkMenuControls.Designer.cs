@@ -91,7 +91,7 @@ namespace DuplicateFileFinder
 			get { return cancelButton; }
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				global::System.EventHandler handler = new global::System.EventHandler(OnLoadCompleted);
+				global::System.EventHandler handler = new global::System.EventHandler(OnCancelClick);
 				global::System.Windows.Forms.Button s = cancelButton;
 				if (s != null) {
 					s.Click -= handler;
@@ -107,21 +107,21 @@ namespace DuplicateFileFinder
 		}
 
 		internal virtual global::System.Windows.Forms.Label InfoLabel1 {
-			get { return label1; }
+			get { return infoLabel1; }
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			set { label1 = value; }
+			set { infoLabel1 = value; }
 		}
 
 		internal virtual global::System.Windows.Forms.Label InfoLabel2 {
-			get { return label2; }
+			get { return infoLabel2; }
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			set { label2 = value; }
+			set { infoLabel2 = value; }
 		}
 
 		internal virtual global::System.Windows.Forms.Label ElapsedTimeLabel {
-			get { return label3; }
+			get { return elapsedTimeLabel; }
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			set { label3 = value; }
+			set { elapsedTimeLabel = value; }
 		}
 
 		internal virtual global::System.Windows.Forms.LinkLabel lnkMore {

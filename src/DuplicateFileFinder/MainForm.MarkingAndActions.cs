@@ -230,10 +230,9 @@ namespace DuplicateFileFinder
             ProjectHost.Forms.frmMarkPattern.Close();
         }
 
-        private void OnLoadCompleted(object sender, EventArgs e)
+        private void OnCancelClick(object sender, EventArgs e)
         {
-            // Finishing a load sets the cancel flag, so later work reading cancelRequested sees
-            // the load as over.
+            // The cancel button sets the cancel flag, which the scan loops read as they go.
             cancelRequested = true;
         }
 

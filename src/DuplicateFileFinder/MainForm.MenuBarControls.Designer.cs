@@ -121,7 +121,7 @@ namespace DuplicateFileFinder
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler handler = OnOptionStateChanged;
+                System.EventHandler handler = OnSimilarPicsChanged;
                 var withBlock = similarPicsOption;
                 if (withBlock is not null)
                 {
@@ -160,7 +160,7 @@ namespace DuplicateFileFinder
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler handler = OnSimilarPicsChanged;
+                System.EventHandler handler = OnSamePicsChanged;
                 var withBlock = samePicsOption;
                 if (withBlock is not null)
                 {
@@ -556,7 +556,7 @@ namespace DuplicateFileFinder
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler handler = OnWebsiteClick;
+                System.EventHandler handler = OnBuyNowClick;
                 var withBlock = buyNowItem;
                 if (withBlock is not null)
                 {
@@ -645,7 +645,7 @@ namespace DuplicateFileFinder
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler handler = OnForumClick;
+                System.EventHandler handler = OnFaqClick;
                 var withBlock = faqItem;
                 if (withBlock is not null)
                 {
@@ -709,7 +709,7 @@ namespace DuplicateFileFinder
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler handler = OnDonateClick;
+                System.EventHandler handler = OnCreateTicketClick;
                 var withBlock = createTicketItem;
                 if (withBlock is not null)
                 {

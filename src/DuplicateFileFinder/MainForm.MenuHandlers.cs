@@ -43,7 +43,7 @@ namespace DuplicateFileFinder {
             this.TopMost = m_AlwaysOnTop.Checked;
         }
 
-        private void OnWebsiteClick(object sender, EventArgs e) {
+        private void OnBuyNowClick(object sender, EventArgs e) {
             global::System.Diagnostics.Process.Start(TextLookup.ResourceLookup.DfZGExqrKp(2512));
         }
 
@@ -54,14 +54,14 @@ namespace DuplicateFileFinder {
 
         /// <summary>
         /// Rotate and flip options apply only to the similar-pictures mode. This handler and
-        /// OnOptionStateChanged both keep them enabled exactly when optSimilarPics is checked.
+        /// OnSimilarPicsChanged both keep them enabled exactly when optSimilarPics is checked.
         /// </summary>
-        private void OnSimilarPicsChanged(object sender, EventArgs e) {
+        private void OnSamePicsChanged(object sender, EventArgs e) {
             chkRotate.Enabled = optSimilarPics.Checked;
             chkFlipped.Enabled = optSimilarPics.Checked;
         }
 
-        private void OnOptionStateChanged(object sender, EventArgs e) {
+        private void OnSimilarPicsChanged(object sender, EventArgs e) {
             chkRotate.Enabled = optSimilarPics.Checked;
             chkFlipped.Enabled = optSimilarPics.Checked;
         }
@@ -74,7 +74,7 @@ namespace DuplicateFileFinder {
             global::System.Diagnostics.Process.Start(TextLookup.ResourceLookup.DfZGExqrKp(2516));
         }
 
-        private void OnForumClick(object sender, EventArgs e) {
+        private void OnFaqClick(object sender, EventArgs e) {
             global::System.Diagnostics.Process.Start(TextLookup.ResourceLookup.DfZGExqrKp(2520));
         }
 
@@ -87,7 +87,7 @@ namespace DuplicateFileFinder {
                 bkgUpdates.RunWorkerAsync(TextLookup.ResourceLookup.DfZGExqrKp(2524));
         }
 
-        private void OnDonateClick(object sender, EventArgs e) {
+        private void OnCreateTicketClick(object sender, EventArgs e) {
             global::System.Diagnostics.Process.Start(TextLookup.ResourceLookup.DfZGExqrKp(2528));
         }
 
