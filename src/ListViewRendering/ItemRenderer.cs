@@ -46,28 +46,28 @@ namespace ListViewRendering
 			}
 		}
 
-		public override void DrawBackground(Graphics e, Rectangle bounds)
+		public override void DrawBackground(Graphics g, Rectangle bounds)
 		{
 			// A disabled control is painted in the control colour instead of the window colour.
 			if (ImageListView.Enabled)
 			{
-				e.Clear(SystemColors.Window);
+				g.Clear(SystemColors.Window);
 			}
 			else
 			{
-				e.Clear(SystemColors.Control);
+				g.Clear(SystemColors.Control);
 			}
 		}
 
-		public override void DrawItem(Graphics e, FileItem item, ItemState state, Rectangle bounds)
+		public override void DrawItem(Graphics g, FileItem item, ItemState state, Rectangle bounds)
 		{
 			if (!ImageListView.Enabled && item.Enabled)
 			{
-				e.FillRectangle(SystemBrushes.Control, bounds);
+				g.FillRectangle(SystemBrushes.Control, bounds);
 			}
 			else
 			{
-				e.FillRectangle(SystemBrushes.Window, bounds);
+				g.FillRectangle(SystemBrushes.Window, bounds);
 			}
 			if (ImageListView.View != ImageListViewMode.Details)
 			{
@@ -75,37 +75,37 @@ namespace ListViewRendering
 				Image image = item.GetCachedImage(ImageKind.Thumbnail);
 				if (image != null)
 				{
-					Rectangle rectangle = new Rectangle(bounds.Location + size, ImageListView.ThumbnailSize);
-					Rectangle r = GetThumbnailBounds(image, rectangle);
+					Rectangle frame = new Rectangle(bounds.Location + size, ImageListView.ThumbnailSize);
+					Rectangle imageBounds = GetThumbnailBounds(image, frame);
 					// This keeps a 3-pixel margin between the image and the frame drawn around it.
-					r.Inflate(-3, -3);
-					e.DrawImage(image, r);
+					imageBounds.Inflate(-3, -3);
+					g.DrawImage(image, imageBounds);
 					// The frame is stretched 48 pixels below the thumbnail so that the border also
 					// encloses the caption block drawn underneath.
-					rectangle.Height = checked(rectangle.Height + 48);
+					frame.Height = checked(frame.Height + 48);
 					if (ImageListView.Focused && (state & ItemState.Selected) != 0)
 					{
 						using (Pen pen = new Pen(SystemColors.Highlight, 2f))
 						{
-							e.DrawRectangle(pen, rectangle);
+							g.DrawRectangle(pen, frame);
 						}
 					}
 					else if (!ImageListView.Focused && (state & ItemState.Selected) != 0)
 					{
 						using (Pen selectedPen = new Pen(SystemColors.Highlight, 2f))
 						{
-							e.DrawRectangle(selectedPen, rectangle);
+							g.DrawRectangle(selectedPen, frame);
 						}
 					}
 					else
 					{
 						using (Pen borderPen = new Pen(Color.FromArgb(128, SystemColors.GrayText)))
 						{
-							e.DrawRectangle(borderPen, rectangle);
+							g.DrawRectangle(borderPen, frame);
 						}
 					}
 				}
-				SizeF textSize = TextRenderer.MeasureText(e, item.Text, ImageListView.Font);
+				SizeF textSize = TextRenderer.MeasureText(g, item.Text, ImageListView.Font);
 				using (StringFormat stringFormat = new StringFormat())
 				{
 					checked
@@ -126,11 +126,11 @@ namespace ListViewRendering
 						textBounds.Inflate(-1f, -1f);
 						if (ImageListView.Focused && (state & ItemState.Selected) != 0)
 						{
-							e.FillRectangle(SystemBrushes.Highlight, textBounds);
+							g.FillRectangle(SystemBrushes.Highlight, textBounds);
 						}
 						else if (!ImageListView.Focused && (state & ItemState.Selected) != 0)
 						{
-							e.FillRectangle(SystemBrushes.Highlight, textBounds);
+							g.FillRectangle(SystemBrushes.Highlight, textBounds);
 						}
 						else
 						{
@@ -142,7 +142,7 @@ namespace ListViewRendering
 								brush.Dispose();
 								brush = new SolidBrush(Color.FromArgb(241, 169, 160));
 							}
-							e.FillRectangle(brush, textBounds);
+							g.FillRectangle(brush, textBounds);
 							brush.Dispose();
 						}
 						textBounds.Inflate(-3f, -3f);
@@ -150,17 +150,17 @@ namespace ListViewRendering
 						// date line.
 						if ((state & ItemState.Error) != 0)
 						{
-							e.DrawString(item.Text, ImageListView.Font, SystemBrushes.GrayText, textBounds, stringFormat);
+							g.DrawString(item.Text, ImageListView.Font, SystemBrushes.GrayText, textBounds, stringFormat);
 						}
 						else
 						{
-							e.DrawString(item.Text, ImageListView.Font, Brushes.DarkSlateGray, textBounds, stringFormat);
+							g.DrawString(item.Text, ImageListView.Font, Brushes.DarkSlateGray, textBounds, stringFormat);
 							float y = textBounds.Y;
 							Size lineSize = TextRenderer.MeasureText(ResourceLookup.DfZGExqrKp(420), ImageListView.Font);
 							// The second line (size and access date) sits one measured text line
 							// plus 5 pixels below the name, inside the same trimmed bounds.
 							textBounds.Y = y + (float)(lineSize.Height + 5);
-							e.DrawString(FormatFileSize(item.FileSize) + ResourceLookup.DfZGExqrKp(424) + item.DateAccessed.ToString(ResourceLookup.DfZGExqrKp(428)), ImageListView.Font, Brushes.DarkSlateGray, textBounds, stringFormat);
+							g.DrawString(FormatFileSize(item.FileSize) + ResourceLookup.DfZGExqrKp(424) + item.DateAccessed.ToString(ResourceLookup.DfZGExqrKp(428)), ImageListView.Font, Brushes.DarkSlateGray, textBounds, stringFormat);
 						}
 					}
 				}
@@ -170,11 +170,11 @@ namespace ListViewRendering
 			{
 				if (ImageListView.Focused && (state & ItemState.Selected) != 0)
 				{
-					e.FillRectangle(SystemBrushes.Highlight, bounds);
+					g.FillRectangle(SystemBrushes.Highlight, bounds);
 				}
 				else if (!ImageListView.Focused && (state & ItemState.Selected) != 0)
 				{
-					e.FillRectangle(SystemBrushes.GrayText, bounds);
+					g.FillRectangle(SystemBrushes.GrayText, bounds);
 				}
 				Size padding = new Size(2, (int)Math.Round(((double)bounds.Height - (double)ImageListView.Font.Height) / 2.0));
 				using (StringFormat stringFormat = new StringFormat())
@@ -222,7 +222,7 @@ namespace ListViewRendering
 						}
 						using (Font font = new Font(ResourceLookup.DfZGExqrKp(84), 9f))
 						{
-							e.DrawString(item.GetSubItemText(column.Type), font, brush, textBounds, stringFormat);
+							g.DrawString(item.GetSubItemText(column.Type), font, brush, textBounds, stringFormat);
 						}
 						// The offset is removed again so that the next column starts exactly at
 						// this column's right edge.
@@ -232,47 +232,47 @@ namespace ListViewRendering
 				}
 				if (ImageListView.Focused && (state & ItemState.Focused) != 0)
 				{
-					ControlPaint.DrawFocusRectangle(e, bounds);
+					ControlPaint.DrawFocusRectangle(g, bounds);
 				}
 			}
 		}
 
-		public override void DrawColumnHeader(Graphics e, ColumnItem column, HeaderState state, Rectangle bounds)
+		public override void DrawColumnHeader(Graphics g, ColumnItem column, HeaderState state, Rectangle bounds)
 		{
 			if (ImageListView.Focused && (state & HeaderState.Hovered) == HeaderState.Hovered)
 			{
 				using (Brush brush = new LinearGradientBrush(bounds, Color.FromArgb(16, SystemColors.Highlight), Color.FromArgb(64, SystemColors.Highlight), LinearGradientMode.Vertical))
 				{
-					e.FillRectangle(brush, bounds);
+					g.FillRectangle(brush, bounds);
 				}
 			}
 			else
 			{
 				using (Brush brush = new LinearGradientBrush(bounds, Color.FromArgb(32, SystemColors.Control), Color.FromArgb(196, SystemColors.Control), LinearGradientMode.Vertical))
 				{
-					e.FillRectangle(brush, bounds);
+					g.FillRectangle(brush, bounds);
 				}
 			}
 			checked
 			{
-				using (Brush brush2 = new LinearGradientBrush(bounds, Color.FromArgb(196, SystemColors.Control), Color.FromArgb(32, SystemColors.Control), LinearGradientMode.Vertical))
+				using (Brush edgeBrush = new LinearGradientBrush(bounds, Color.FromArgb(196, SystemColors.Control), Color.FromArgb(32, SystemColors.Control), LinearGradientMode.Vertical))
 				{
-					using (Pen pen = new Pen(brush2))
+					using (Pen pen = new Pen(edgeBrush))
 					{
-						e.DrawLine(pen, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom);
-						e.DrawLine(pen, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
+						g.DrawLine(pen, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom);
+						g.DrawLine(pen, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
 					}
 				}
-				using (Pen pen2 = new Pen(Color.FromArgb(32, SystemColors.Control)))
+				using (Pen innerPen = new Pen(Color.FromArgb(32, SystemColors.Control)))
 				{
-					e.DrawLine(pen2, bounds.Left + 1, bounds.Top + 1, bounds.Left + 1, bounds.Bottom - 2);
-					e.DrawLine(pen2, bounds.Right - 1, bounds.Top + 1, bounds.Right - 1, bounds.Bottom - 2);
+					g.DrawLine(innerPen, bounds.Left + 1, bounds.Top + 1, bounds.Left + 1, bounds.Bottom - 2);
+					g.DrawLine(innerPen, bounds.Right - 1, bounds.Top + 1, bounds.Right - 1, bounds.Bottom - 2);
 				}
-				int width = 4;
+				int inset = 4;
 				// The 4-pixel inset keeps header text clear of the border lines. Text is drawn
 				// only if more than 4 pixels of width remain.
-				bounds.X += width;
-				bounds.Width -= width;
+				bounds.X += inset;
+				bounds.Width -= inset;
 			}
 			if (bounds.Width > 4)
 			{
@@ -282,7 +282,6 @@ namespace ListViewRendering
 					stringFormat.Alignment = StringAlignment.Near;
 					stringFormat.LineAlignment = StringAlignment.Center;
 					stringFormat.Trimming = StringTrimming.EllipsisCharacter;
-					Graphics e2 = e;
 					string text = column.Text;
 					Font columnHeaderFont;
 					if (ImageListView.ColumnHeaderFont != null)
@@ -293,58 +292,58 @@ namespace ListViewRendering
 					{
 						columnHeaderFont = ImageListView.Font;
 					}
-					e2.DrawString(text, columnHeaderFont, SystemBrushes.WindowText, bounds, stringFormat);
+					g.DrawString(text, columnHeaderFont, SystemBrushes.WindowText, bounds, stringFormat);
 				}
 			}
 		}
 
-		public override void DrawColumnExtender(Graphics e, Rectangle bounds)
+		public override void DrawColumnExtender(Graphics g, Rectangle bounds)
 		{
 			using (Brush brush = new LinearGradientBrush(bounds, Color.FromArgb(32, SystemColors.Control), Color.FromArgb(196, SystemColors.Control), LinearGradientMode.Vertical))
 			{
-				e.FillRectangle(brush, bounds);
+				g.FillRectangle(brush, bounds);
 			}
 			checked
 			{
-				using (Brush brush2 = new LinearGradientBrush(bounds, Color.FromArgb(196, SystemColors.Control), Color.FromArgb(32, SystemColors.Control), LinearGradientMode.Vertical))
+				using (Brush edgeBrush = new LinearGradientBrush(bounds, Color.FromArgb(196, SystemColors.Control), Color.FromArgb(32, SystemColors.Control), LinearGradientMode.Vertical))
 				{
-					using (Pen pen = new Pen(brush2))
+					using (Pen pen = new Pen(edgeBrush))
 					{
-						e.DrawLine(pen, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom);
-						e.DrawLine(pen, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
+						g.DrawLine(pen, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom);
+						g.DrawLine(pen, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
 					}
 				}
-				using (Pen pen2 = new Pen(Color.FromArgb(32, SystemColors.Control)))
+				using (Pen innerPen = new Pen(Color.FromArgb(32, SystemColors.Control)))
 				{
-					e.DrawLine(pen2, bounds.Left + 1, bounds.Top + 1, bounds.Left + 1, bounds.Bottom - 2);
+					g.DrawLine(innerPen, bounds.Left + 1, bounds.Top + 1, bounds.Left + 1, bounds.Bottom - 2);
 				}
 			}
 		}
 
-		public override void DrawSelectionRectangle(Graphics e, Rectangle bounds)
+		public override void DrawSelectionRectangle(Graphics g, Rectangle bounds)
 		{
 			using (SolidBrush brush = new SolidBrush(Color.FromArgb(128, SystemColors.Highlight)))
 			{
 				using (Pen pen = new Pen(SystemColors.Highlight))
 				{
-					e.FillRectangle(brush, bounds);
-					e.DrawRectangle(pen, bounds);
+					g.FillRectangle(brush, bounds);
+					g.DrawRectangle(pen, bounds);
 				}
 			}
 		}
 
-		public override void DrawInsertionCaret(Graphics e, Rectangle bounds)
+		public override void DrawInsertionCaret(Graphics g, Rectangle bounds)
 		{
-			e.FillRectangle(SystemBrushes.Highlight, bounds);
+			g.FillRectangle(SystemBrushes.Highlight, bounds);
 		}
 
-		public override void DrawGroupHeader(Graphics e, string name, Rectangle bounds, int position)
+		public override void DrawGroupHeader(Graphics g, string name, Rectangle bounds, int position)
 		{
 			SolidBrush brush = new SolidBrush(Color.FromArgb(238, 238, 238));
 			// A pen as wide as the bounds makes the outlined rectangle cover the whole header
 			// area, not just its edges.
 			Pen pen = new Pen(brush, (float)bounds.Width);
-			e.DrawRectangle(pen, bounds);
+			g.DrawRectangle(pen, bounds);
 			pen.Dispose();
 			brush.Dispose();
 			// The text area is inset 4 pixels top and bottom and, later, 5 pixels left and right.
@@ -358,10 +357,9 @@ namespace ListViewRendering
 					stringFormat.LineAlignment = StringAlignment.Center;
 					stringFormat.Trimming = StringTrimming.EllipsisCharacter;
 					bounds.Inflate(-5, 0);
-					Graphics e2 = e;
 					// The header text joins the group name with the position value, which is
 					// converted through the Visual Basic runtime.
-					string str = ResourceLookup.DfZGExqrKp(432) + name + ResourceLookup.DfZGExqrKp(436) + Conversions.ToString(position);
+					string text = ResourceLookup.DfZGExqrKp(432) + name + ResourceLookup.DfZGExqrKp(436) + Conversions.ToString(position);
 					Font groupHeaderFont;
 					if (ImageListView.GroupHeaderFont != null)
 					{
@@ -371,7 +369,7 @@ namespace ListViewRendering
 					{
 						groupHeaderFont = ImageListView.Font;
 					}
-					e2.DrawString(str, groupHeaderFont, Brushes.DarkSlateGray, bounds, stringFormat);
+					g.DrawString(text, groupHeaderFont, Brushes.DarkSlateGray, bounds, stringFormat);
 				}
 			}
 		}
@@ -441,9 +439,9 @@ namespace ListViewRendering
 			Size size = GetFittedSize(img, r.Size);
 			checked
 			{
-				int x2 = r.Left + (int)Math.Round((double)(x / 100f * (float)(r.Width - size.Width)));
-				int y2 = r.Top + (int)Math.Round((double)(y / 100f * (float)(r.Height - size.Height)));
-				return new Rectangle(x2, y2, size.Width, size.Height);
+				int left = r.Left + (int)Math.Round((double)(x / 100f * (float)(r.Width - size.Width)));
+				int top = r.Top + (int)Math.Round((double)(y / 100f * (float)(r.Height - size.Height)));
+				return new Rectangle(left, top, size.Width, size.Height);
 			}
 		}
 	}

@@ -44,28 +44,28 @@ namespace Controls.ImageListView
             return new Size(thumbnailSize.Width + 8, thumbnailSize.Height + 8 + 2 * fontHeight);
         }
 
-        public abstract void DrawBackground(Graphics e, Rectangle bounds);
+        public abstract void DrawBackground(Graphics g, Rectangle bounds);
 
-        public abstract void DrawItem(Graphics e, FileItem item, ItemState state, Rectangle bounds);
+        public abstract void DrawItem(Graphics g, FileItem item, ItemState state, Rectangle bounds);
 
-        public abstract void DrawColumnHeader(Graphics e, ColumnItem column, HeaderState state, Rectangle bounds);
+        public abstract void DrawColumnHeader(Graphics g, ColumnItem column, HeaderState state, Rectangle bounds);
 
         /// <summary>
         /// Draws the part of the header row to the right of the last column.
         /// </summary>
-        public abstract void DrawColumnExtender(Graphics e, Rectangle bounds);
+        public abstract void DrawColumnExtender(Graphics g, Rectangle bounds);
 
         /// <summary>
         /// The list has no drag selection and no drag and drop, so it calls neither of these two.
         /// </summary>
-        public abstract void DrawSelectionRectangle(Graphics e, Rectangle bounds);
+        public abstract void DrawSelectionRectangle(Graphics g, Rectangle bounds);
 
-        public abstract void DrawInsertionCaret(Graphics e, Rectangle bounds);
+        public abstract void DrawInsertionCaret(Graphics g, Rectangle bounds);
 
         /// <summary>
         /// Draws the header above a group: name is the group's value, position its place in the
         /// list counted from 1.
         /// </summary>
-        public abstract void DrawGroupHeader(Graphics e, string name, Rectangle bounds, int position);
+        public abstract void DrawGroupHeader(Graphics g, string name, Rectangle bounds, int position);
     }
 }
