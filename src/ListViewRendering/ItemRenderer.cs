@@ -41,7 +41,7 @@ namespace ListViewRendering
 				// adds one font line plus at least 40 pixels plus one padding step. For example, a
 				// 96x96 thumbnail with a 13-pixel font gives 104 + 13 + 40 + 4 = 161 pixels of
 				// height.
-				itemSize.Height = (int)Math.Round((double)itemSize.Height + ((double)fontHeight + Math.Max(40.0, (double)fontHeight / 3.0) + (double)size.Height));
+				itemSize.Height = (int)Math.Round(itemSize.Height + (fontHeight + Math.Max(40.0, fontHeight / 3.0) + size.Height));
 				return itemSize;
 			}
 		}
@@ -115,7 +115,7 @@ namespace ListViewRendering
 						// step (4 pixels) inside the tile, hence the extra 2 * 4 here.
 						int top = bounds.Top + 2 * size.Height;
 						Size thumbnailSize = ImageListView.ThumbnailSize;
-						RectangleF textBounds = new RectangleF(left, top + thumbnailSize.Height, (float)thumbnailSize.Width, textSize.Height + 32f);
+						RectangleF textBounds = new RectangleF(left, top + thumbnailSize.Height, thumbnailSize.Width, textSize.Height + 32f);
 						stringFormat.Alignment = StringAlignment.Near;
 						stringFormat.FormatFlags = StringFormatFlags.NoWrap;
 						stringFormat.LineAlignment = StringAlignment.Near;
@@ -159,7 +159,7 @@ namespace ListViewRendering
 							Size lineSize = TextRenderer.MeasureText(ResourceLookup.DfZGExqrKp(420), ImageListView.Font);
 							// The second line (size and access date) sits one measured text line
 							// plus 5 pixels below the name, inside the same trimmed bounds.
-							textBounds.Y = y + (float)(lineSize.Height + 5);
+							textBounds.Y = y + (lineSize.Height + 5);
 							g.DrawString(FormatFileSize(item.FileSize) + ResourceLookup.DfZGExqrKp(424) + item.DateAccessed.ToString(ResourceLookup.DfZGExqrKp(428)), ImageListView.Font, Brushes.DarkSlateGray, textBounds, stringFormat);
 						}
 					}
@@ -176,7 +176,7 @@ namespace ListViewRendering
 				{
 					g.FillRectangle(SystemBrushes.GrayText, bounds);
 				}
-				Size padding = new Size(2, (int)Math.Round(((double)bounds.Height - (double)ImageListView.Font.Height) / 2.0));
+				Size padding = new Size(2, (int)Math.Round(((double)bounds.Height - ImageListView.Font.Height) / 2.0));
 				using (StringFormat stringFormat = new StringFormat())
 				{
 					stringFormat.FormatFlags = StringFormatFlags.NoWrap;
@@ -226,7 +226,7 @@ namespace ListViewRendering
 						}
 						// The offset is removed again so that the next column starts exactly at
 						// this column's right edge.
-						textBounds.X -= (float)offset;
+						textBounds.X -= offset;
 						textBounds.X += column.Width;
 					}
 				}
@@ -342,7 +342,7 @@ namespace ListViewRendering
 			SolidBrush brush = new SolidBrush(Color.FromArgb(238, 238, 238));
 			// A pen as wide as the bounds makes the outlined rectangle cover the whole header
 			// area, not just its edges.
-			Pen pen = new Pen(brush, (float)bounds.Width);
+			Pen pen = new Pen(brush, bounds.Width);
 			g.DrawRectangle(pen, bounds);
 			pen.Dispose();
 			brush.Dispose();
@@ -408,15 +408,15 @@ namespace ListViewRendering
 			// The larger ratio decides the scale so that both sides fit inside the box. Clamping
 			// at 1 means images are never enlarged. For example, 400x300 in 100x100 gives a scale
 			// of 4 and a size of 100x75, while 50x40 stays 50x40.
-			float scale = Math.Max((float)image.Width / (float)size.Width, (float)image.Height / (float)size.Height);
+			float scale = Math.Max((float)image.Width / size.Width, (float)image.Height / size.Height);
 			if (scale < 1f)
 			{
 				scale = 1f;
 			}
 			checked
 			{
-				int w = (int)Math.Round(Math.Round((double)((float)image.Width / scale)));
-				int h = (int)Math.Round(Math.Round((double)((float)image.Height / scale)));
+				int w = (int)Math.Round(Math.Round(image.Width / scale));
+				int h = (int)Math.Round(Math.Round(image.Height / scale));
 				return new Size(w, h);
 			}
 		}
@@ -439,8 +439,8 @@ namespace ListViewRendering
 			Size size = GetFittedSize(img, r.Size);
 			checked
 			{
-				int left = r.Left + (int)Math.Round((double)(x / 100f * (float)(r.Width - size.Width)));
-				int top = r.Top + (int)Math.Round((double)(y / 100f * (float)(r.Height - size.Height)));
+				int left = r.Left + (int)Math.Round(x / 100f * (r.Width - size.Width));
+				int top = r.Top + (int)Math.Round(y / 100f * (r.Height - size.Height));
 				return new Rectangle(left, top, size.Width, size.Height);
 			}
 		}
