@@ -17,9 +17,8 @@ namespace DiskCache
         {
             get
             {
-                object obj = this.syncRoot;
                 string result;
-                lock (obj)
+                lock (this.syncRoot)
                 {
                     result = this.directoryName;
                 }
@@ -30,8 +29,7 @@ namespace DiskCache
             // Changing the directory recounts currentSize from the files already in it.
             set
             {
-                object obj = this.syncRoot;
-                lock (obj)
+                lock (this.syncRoot)
                 {
                     this.directoryName = value;
                     this.RecalculateSize();
@@ -43,9 +41,8 @@ namespace DiskCache
         {
             get
             {
-                object obj = this.syncRoot;
                 long result;
-                lock (obj)
+                lock (this.syncRoot)
                 {
                     result = this.maxSize;
                 }
@@ -56,8 +53,7 @@ namespace DiskCache
             // A new limit does not trim by itself; it is checked on the next write.
             set
             {
-                object obj = this.syncRoot;
-                lock (obj)
+                lock (this.syncRoot)
                 {
                     this.maxSize = value;
                 }
@@ -69,26 +65,25 @@ namespace DiskCache
         /// or unset directory gives an empty stream. The returned stream's position is at its end,
         /// so readers must seek to 0 first.
         /// </summary>
-        public Stream ReadEntry(string e)
+        public Stream ReadEntry(string key)
         {
-            object obj = this.syncRoot;
             Stream result;
-            lock (obj)
+            lock (this.syncRoot)
             {
                 MemoryStream memoryStream = new MemoryStream();
                 if (!string.IsNullOrEmpty(this.directoryName))
                 {
-                    e = this.GetHashedName(e);
-                    string path = Path.Combine(this.directoryName, e);
+                    key = this.GetHashedName(key);
+                    string path = Path.Combine(this.directoryName, key);
                     if (File.Exists(path))
                     {
                         using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
                         {
-                            byte[] array = new byte[4096];
-                            int num;
-                            while ((num = fileStream.Read(array, 0, 4096)) > 0)
+                            byte[] buffer = new byte[4096];
+                            int read;
+                            while ((read = fileStream.Read(buffer, 0, 4096)) > 0)
                             {
-                                memoryStream.Write(array, 0, num);
+                                memoryStream.Write(buffer, 0, read);
                             }
                         }
                     }
@@ -104,31 +99,30 @@ namespace DiskCache
         /// The source is read from its start whatever its position, so it must be seekable.
         /// FileMode.Create replaces any file with the same name.
         /// </summary>
-        public void WriteEntry(string e, Stream s)
+        public void WriteEntry(string key, Stream source)
         {
             if (TextLookup.ResourceLookup.Q8oGaLLgLF(380))
             {
-                object obj = this.syncRoot;
-                lock (obj)
+                lock (this.syncRoot)
                 {
                     if (!string.IsNullOrEmpty(this.directoryName))
                     {
-                        e = this.GetHashedName(e);
-                        string path = Path.Combine(this.directoryName, e);
-                        long num = 0L;
+                        key = this.GetHashedName(key);
+                        string path = Path.Combine(this.directoryName, key);
+                        long written = 0L;
                         using (FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
                         {
-                            byte[] array = new byte[4096];
-                            int num2;
-                            s.Seek(0L, SeekOrigin.Begin);
-                            while ((num2 = s.Read(array, 0, 4096)) > 0)
+                            byte[] buffer = new byte[4096];
+                            int read;
+                            source.Seek(0L, SeekOrigin.Begin);
+                            while ((read = source.Read(buffer, 0, 4096)) > 0)
                             {
-                                fileStream.Write(array, 0, num2);
-                                num += (long)num2;
+                                fileStream.Write(buffer, 0, read);
+                                written += read;
                             }
                         }
 
-                        this.currentSize = this.currentSize + num;
+                        this.currentSize = this.currentSize + written;
                         // For maxSize 10,000,000, trimming starts once currentSize exceeds
                         // 5,000,000. With maxSize 0 every write calls Trim, which then does
                         // nothing.
@@ -145,27 +139,26 @@ namespace DiskCache
         /// The tracked total drops by the file's length before deletion and is held at zero at the
         /// lowest.
         /// </summary>
-        public void RemoveEntry(string e)
+        public void RemoveEntry(string key)
         {
             if (TextLookup.ResourceLookup.Q8oGaLLgLF(384))
             {
-                object obj = this.syncRoot;
-                lock (obj)
+                lock (this.syncRoot)
                 {
                     if (!string.IsNullOrEmpty(this.directoryName))
                     {
-                        e = this.GetHashedName(e);
-                        string text = Path.Combine(this.directoryName, e);
-                        if (File.Exists(text))
+                        key = this.GetHashedName(key);
+                        string path = Path.Combine(this.directoryName, key);
+                        if (File.Exists(path))
                         {
-                            FileInfo fileInfo = new FileInfo(text);
+                            FileInfo fileInfo = new FileInfo(path);
                             this.currentSize = this.currentSize - fileInfo.Length;
                             if (this.currentSize < 0L)
                             {
                                 this.currentSize = 0L;
                             }
 
-                            File.Delete(text);
+                            File.Delete(path);
                         }
                     }
                 }
@@ -180,8 +173,7 @@ namespace DiskCache
         {
             if (TextLookup.ResourceLookup.Q8oGaLLgLF(388))
             {
-                object obj = this.syncRoot;
-                lock (obj)
+                lock (this.syncRoot)
                 {
                     if (!string.IsNullOrEmpty(this.directoryName))
                     {
@@ -200,21 +192,21 @@ namespace DiskCache
         /// Encoding.ASCII turns non-ASCII characters into '?', so keys differing only in such
         /// characters share a name. The 16-byte hash becomes lowercase hex.
         /// </summary>
-        private string GetHashedName(string e)
+        private string GetHashedName(string key)
         {
-            MD5 md = MD5.Create();
+            MD5 md5 = MD5.Create();
             string result;
             try
             {
-                byte[] bytes = Encoding.ASCII.GetBytes(e);
-                byte[] array = md.ComputeHash(bytes);
-                result = BitConverter.ToString(array).Replace(TextLookup.ResourceLookup.DfZGExqrKp(204), "").ToLower();
+                byte[] bytes = Encoding.ASCII.GetBytes(key);
+                byte[] hash = md5.ComputeHash(bytes);
+                result = BitConverter.ToString(hash).Replace(TextLookup.ResourceLookup.DfZGExqrKp(204), "").ToLower();
             }
             finally
             {
-                if (md != null)
+                if (md5 != null)
                 {
-                    md.Dispose();
+                    md5.Dispose();
                 }
             }
 
@@ -231,8 +223,7 @@ namespace DiskCache
                 return;
             }
 
-            object obj = this.syncRoot;
-            lock (obj)
+            lock (this.syncRoot)
             {
                 this.currentSize = 0L;
                 if (!string.IsNullOrEmpty(this.directoryName))
@@ -253,8 +244,7 @@ namespace DiskCache
         {
             if (TextLookup.ResourceLookup.Q8oGaLLgLF(396))
             {
-                object obj = this.syncRoot;
-                lock (obj)
+                lock (this.syncRoot)
                 {
                     if (!string.IsNullOrEmpty(this.directoryName))
                     {
