@@ -15,25 +15,25 @@ namespace App.TypeConversion
     {
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
-            bool num;
+            bool canConvert;
             bool isString = destinationType == typeof(string);
             if (isString)
             {
-                num = true;
+                canConvert = true;
             }
             else
             {
                 bool isDescriptor = destinationType == typeof(InstanceDescriptor);
                 if (isDescriptor)
                 {
-                    num = true;
+                    canConvert = true;
                 }
                 else
                 {
-                    num = base.CanConvertTo(context, destinationType);
+                    canConvert = base.CanConvertTo(context, destinationType);
                 }
             }
-            return num;
+            return canConvert;
         }
 
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
@@ -64,8 +64,8 @@ namespace App.TypeConversion
                 }
                 else
                 {
-                    isString = destinationType == typeof(InstanceDescriptor);
-                    if (isString)
+                    bool isDescriptor = destinationType == typeof(InstanceDescriptor);
+                    if (isDescriptor)
                     {
                         // The designer emits a call to the ColorScheme(string) constructor, so
                         // ColorScheme must keep a public constructor taking one string; if none is
@@ -90,20 +90,19 @@ namespace App.TypeConversion
 
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            bool flag2;
+            bool notString;
             object returnValue;
             if (value != null)
             {
                 // A null or non-string value is passed on to the base converter, which handles it
                 // or throws the usual not-supported error.
-                flag2 = !(value is string);
+                notString = !(value is string);
             }
             else
             {
-                flag2 = true;
+                notString = true;
             }
-            bool isInstance = flag2;
-            if (!isInstance)
+            if (!notString)
             {
                 // Every string, including an empty one, goes straight to the ColorScheme
                 // constructor, so any validation or parse failure comes from that constructor.
