@@ -126,7 +126,7 @@ namespace ImageThumbnails
                 }
             }
 
-            if (((frame.Decoder != null) && (((object)frame.Decoder.Frames != null)) && (result == null)))
+            if (((frame.Decoder != null) && ((frame.Decoder.Frames != null)) && (result == null)))
             {
                 try
                 {
@@ -178,7 +178,7 @@ namespace ImageThumbnails
             TransformGroup transformGroup = new TransformGroup();
             if ((Math.Abs(rotation) % 360) != 0)
             {
-                transformGroup.Children.Add(new RotateTransform((double)Math.Abs(rotation)));
+                transformGroup.Children.Add(new RotateTransform(Math.Abs(rotation)));
             }
             if (((float)scale < 1.0f || rotation < 0))
             {
