@@ -33,15 +33,15 @@ namespace ListViewRendering
 			{
 				return base.MeasureItem(view);
 			}
-			Size size = new Size(4, 4);
-			Size itemSize = ImageListView.ThumbnailSize + size + size;
+			Size padding = new Size(4, 4);
+			Size itemSize = ImageListView.ThumbnailSize + padding + padding;
 			checked
 			{
 				// Checked arithmetic throws OverflowException rather than wrapping. The text area
 				// adds one font line plus at least 40 pixels plus one padding step. For example, a
 				// 96x96 thumbnail with a 13-pixel font gives 104 + 13 + 40 + 4 = 161 pixels of
 				// height.
-				itemSize.Height = (int)Math.Round(itemSize.Height + (fontHeight + Math.Max(40.0, fontHeight / 3.0) + size.Height));
+				itemSize.Height = (int)Math.Round(itemSize.Height + (fontHeight + Math.Max(40.0, fontHeight / 3.0) + padding.Height));
 				return itemSize;
 			}
 		}
@@ -71,11 +71,11 @@ namespace ListViewRendering
 			}
 			if (ImageListView.View != ImageListViewMode.Details)
 			{
-				Size size = new Size(4, 4);
+				Size padding = new Size(4, 4);
 				Image image = item.GetCachedImage(ImageKind.Thumbnail);
 				if (image != null)
 				{
-					Rectangle frame = new Rectangle(bounds.Location + size, ImageListView.ThumbnailSize);
+					Rectangle frame = new Rectangle(bounds.Location + padding, ImageListView.ThumbnailSize);
 					Rectangle imageBounds = GetThumbnailBounds(image, frame);
 					// This keeps a 3-pixel margin between the image and the frame drawn around it.
 					imageBounds.Inflate(-3, -3);
@@ -110,10 +110,10 @@ namespace ListViewRendering
 				{
 					checked
 					{
-						float left = bounds.Left + size.Width;
+						float left = bounds.Left + padding.Width;
 						// The caption starts below the thumbnail, which itself starts one padding
 						// step (4 pixels) inside the tile, hence the extra 2 * 4 here.
-						int top = bounds.Top + 2 * size.Height;
+						int top = bounds.Top + 2 * padding.Height;
 						Size thumbnailSize = ImageListView.ThumbnailSize;
 						RectangleF textBounds = new RectangleF(left, top + thumbnailSize.Height, thumbnailSize.Width, textSize.Height + 32f);
 						stringFormat.Alignment = StringAlignment.Near;
