@@ -13,7 +13,7 @@ namespace BaseForms {
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_MouseMove);
             // titleColor matches the designer BackColor of 22, 99, 169 so that activation does not
             // change the colour.
-            titleColor = System.Drawing.Color.FromArgb((int)(byte)22, (int)(byte)99, (int)(byte)169);
+            titleColor = System.Drawing.Color.FromArgb(22, 99, 169);
             _resizeDir = ResizeDirection.None;
             InitializeComponent();
         }

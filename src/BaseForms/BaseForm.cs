@@ -314,10 +314,10 @@ namespace BaseForms {
         /// </summary>
         protected override System.Windows.Forms.CreateParams CreateParams {
             get {
-                System.Windows.Forms.CreateParams obj = base.CreateParams;
-                obj.Style = (obj.Style | WS_MINIMIZEBOX);
-                obj.ClassStyle = (obj.ClassStyle | CS_DBLCLKS | CS_DROPSHADOW);
-                return obj;
+                System.Windows.Forms.CreateParams createParams = base.CreateParams;
+                createParams.Style = (createParams.Style | WS_MINIMIZEBOX);
+                createParams.ClassStyle = (createParams.ClassStyle | CS_DBLCLKS | CS_DROPSHADOW);
+                return createParams;
             }
         }
 
@@ -340,8 +340,7 @@ namespace BaseForms {
         private const int CS_DBLCLKS = 8;
         private const int CS_DROPSHADOW = 131072;
         /// <summary>
-        /// This is the width in pixels of the resize band. Form_MouseMove writes the same band as
-        /// the literal 6.
+        /// This is the width in pixels of the resize band that Form_MouseMove tests.
         /// </summary>
         private const int BorderWidth = 6;
 
@@ -354,13 +353,11 @@ namespace BaseForms {
         private void Title_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (!Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectEqual(this.Tag, TextLookup.ResourceLookup.DfZGExqrKp(100), false)) {
                 isDragging = true;
-                BaseForm form = this;
                 System.Drawing.Point cursorPosition = System.Windows.Forms.Cursor.Position;
                 // checked arithmetic throws OverflowException instead of wrapping.
-                form.dragOffsetX = checked((cursorPosition.X - this.Left));
-                BaseForm sameForm = this;
+                this.dragOffsetX = checked((cursorPosition.X - this.Left));
                 cursorPosition = System.Windows.Forms.Cursor.Position;
-                sameForm.dragOffsetY = checked((cursorPosition.Y - this.Top));
+                this.dragOffsetY = checked((cursorPosition.Y - this.Top));
             }
         }
 
@@ -387,12 +384,10 @@ namespace BaseForms {
         /// </summary>
         private void Title_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (isDragging) {
-                BaseForm form = this;
                 System.Drawing.Point cursorPosition = System.Windows.Forms.Cursor.Position;
-                form.Top = checked((cursorPosition.Y - dragOffsetY));
-                BaseForm sameForm = this;
+                this.Top = checked((cursorPosition.Y - dragOffsetY));
                 cursorPosition = System.Windows.Forms.Cursor.Position;
-                sameForm.Left = checked((cursorPosition.X - dragOffsetX));
+                this.Left = checked((cursorPosition.X - dragOffsetX));
             }
         }
 
@@ -487,8 +482,7 @@ namespace BaseForms {
             }
             set {
                 this._resizeDir = value;
-                ResizeDirection direction = value;
-                switch (direction) {
+                switch (value) {
                     case ResizeDirection.Left:
                     case ResizeDirection.Right:
                         this.Cursor = System.Windows.Forms.Cursors.SizeWE;
@@ -524,17 +518,16 @@ namespace BaseForms {
         /// </summary>
         private void MoveForm() {
             ReleaseCapture();
-            SendMessage(Handle, WM_NCLBUTTONDOWN, 0x002, 0);
+            SendMessage(Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
         }
 
         /// <summary>
         /// This maps a direction to its hit-test code. None matches no case, leaves ht at -1 and
         /// sends nothing.
         /// </summary>
-        private void ResizeForm(ResizeDirection _resizeDir) {
+        private void ResizeForm(ResizeDirection direction) {
             int ht = -1;
-            ResizeDirection __resizeDir = _resizeDir;
-            switch (__resizeDir) {
+            switch (direction) {
                 case ResizeDirection.Left: {
                     ht = HTLEFT;
                     break;
@@ -641,28 +634,28 @@ namespace BaseForms {
                 // Corners are tested before edges so that a point in both bands gets a diagonal
                 // direction. For example, with Width 840, X 836 is greater than 834, and Y 2 is
                 // less than 6, which gives TopRight.
-                if (((e.Location.X < 6) && (e.Location.Y < 6))) {
+                if (((e.Location.X < BorderWidth) && (e.Location.Y < BorderWidth))) {
                     resizeDir = ResizeDirection.TopLeft;
                 }
-                else if (((e.Location.X < 6) && (e.Location.Y > checked((Height - 6))))) {
+                else if (((e.Location.X < BorderWidth) && (e.Location.Y > checked((Height - BorderWidth))))) {
                     resizeDir = ResizeDirection.BottomLeft;
                 }
-                else if (((e.Location.X > checked((Width - 6))) && (e.Location.Y > checked((Height - 6))))) {
+                else if (((e.Location.X > checked((Width - BorderWidth))) && (e.Location.Y > checked((Height - BorderWidth))))) {
                     resizeDir = ResizeDirection.BottomRight;
                 }
-                else if (((e.Location.X > checked((Width - 6))) && (e.Location.Y < 6))) {
+                else if (((e.Location.X > checked((Width - BorderWidth))) && (e.Location.Y < BorderWidth))) {
                     resizeDir = ResizeDirection.TopRight;
                 }
-                else if ((e.Location.X < 6)) {
+                else if ((e.Location.X < BorderWidth)) {
                     resizeDir = ResizeDirection.Left;
                 }
-                else if ((e.Location.X > checked((Width - 6)))) {
+                else if ((e.Location.X > checked((Width - BorderWidth)))) {
                     resizeDir = ResizeDirection.Right;
                 }
-                else if ((e.Location.Y < 6)) {
+                else if ((e.Location.Y < BorderWidth)) {
                     resizeDir = ResizeDirection.Top;
                 }
-                else if ((e.Location.Y > checked((Height - 6)))) {
+                else if ((e.Location.Y > checked((Height - BorderWidth)))) {
                     resizeDir = ResizeDirection.Bottom;
                 }
                 else {
