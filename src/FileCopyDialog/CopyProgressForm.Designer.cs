@@ -42,18 +42,18 @@ namespace FileCopyDialog
 		}
 
 		[DebuggerNonUserCode()]
-		protected override void Dispose(bool e)
+		protected override void Dispose(bool disposing)
 		{
 			try
 			{
 				// Only the components container is disposed here. It owns Timer1, while the
 				// background worker is not added to it.
-				if (e && (this.components != null))
+				if (disposing && (this.components != null))
 					this.components.Dispose();
 			}
 			finally
 			{
-				base.Dispose(e);
+				base.Dispose(disposing);
 			}
 		}
 
@@ -345,16 +345,16 @@ namespace FileCopyDialog
 			set {
 				// Both worker events move together with the instance. Setting the property to null
 				// leaves no handlers attached.
-				System.ComponentModel.DoWorkEventHandler handler = this.BackgroundWorker1_DoWork;
-				System.ComponentModel.RunWorkerCompletedEventHandler handler2 = this.BackgroundWorker1_RunWorkerCompleted;
+				System.ComponentModel.DoWorkEventHandler doWorkHandler = this.BackgroundWorker1_DoWork;
+				System.ComponentModel.RunWorkerCompletedEventHandler completedHandler = this.BackgroundWorker1_RunWorkerCompleted;
 				if (this._BackgroundWorker1 != null) {
-					this._BackgroundWorker1.DoWork -= handler;
-					this._BackgroundWorker1.RunWorkerCompleted -= handler2;
+					this._BackgroundWorker1.DoWork -= doWorkHandler;
+					this._BackgroundWorker1.RunWorkerCompleted -= completedHandler;
 				}
 				this._BackgroundWorker1 = value;
 				if (this._BackgroundWorker1 != null) {
-					this._BackgroundWorker1.DoWork += handler;
-					this._BackgroundWorker1.RunWorkerCompleted += handler2;
+					this._BackgroundWorker1.DoWork += doWorkHandler;
+					this._BackgroundWorker1.RunWorkerCompleted += completedHandler;
 				}
 			}
 		}

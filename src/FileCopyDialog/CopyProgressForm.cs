@@ -24,7 +24,7 @@ namespace FileCopyDialog
 	private int totalCount;
 	public bool MoveFiles;
 	public string DestinationFolder;
-	private void CopyProgressForm_Load(object e, EventArgs s)
+	private void CopyProgressForm_Load(object sender, EventArgs e)
 	{
 		if (this.MoveFiles)
 		{
@@ -62,7 +62,7 @@ namespace FileCopyDialog
 		}
 		this.MessageLabel.Text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("Are you sure you want to Undelete <b><font color='red'>", NewLateBinding.LateGet(this.selectedFiles, null, "Count", new object[0], null, null, null)), "</font></b> Selected Files to your PC Folder:<br> <font color='blue'>"), this.DestinationFolder), "</font>"));
 	}
-	private void btnYes_Click(object e, EventArgs s)
+	private void btnYes_Click(object sender, EventArgs e)
 	{
 		this.btnYes.Visible = false;
 		// The button text now drives btnNo_Click. While it reads "Pause", a click sets the stop
@@ -189,7 +189,7 @@ namespace FileCopyDialog
 			}
 		}
 	}
-	private void BackgroundWorker1_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
+	private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 	{
 		// The timer stops here, so the last progress shown may be below 100%.
 		this.Timer1.Enabled = false;
@@ -223,7 +223,7 @@ namespace FileCopyDialog
 		}
 		base.Close();
 	}
-	private void Timer1_Tick(object e, EventArgs s)
+	private void Timer1_Tick(object sender, EventArgs e)
 	{
 		this.MessageLabel.Text = this.statusText;
 		this.DetailLabel.Text = this.currentFilePath;
@@ -240,7 +240,7 @@ namespace FileCopyDialog
 			ProjectData.ClearProjectError();
 		}
 	}
-	private void btnNo_Click(object e, EventArgs s)
+	private void btnNo_Click(object sender, EventArgs e)
 	{
 		// "Cancel" and "Ok" close the form. Any other text, which means "Pause" while the worker
 		// runs, only asks the loop to stop.
@@ -252,24 +252,24 @@ namespace FileCopyDialog
 		this.cancelRequested = true;
 	}
 	/// <summary>
-	/// Builds the target folder for a file's relative path under the base folder e, and creates it
+	/// Builds the target folder for a file's relative path under the base folder, and creates it
 	/// if it does not exist. For example, base C:\Out with path docs\a.txt gives C:\Out\docs.
 	/// </summary>
-	private string EnsureTargetDirectory(string e, string s)
+	private string EnsureTargetDirectory(string baseFolder, string relativePath)
 	{
 		string result;
 		try
 		{
 			string directoryPath = "";
-			if (!e.EndsWith("\\"))
+			if (!baseFolder.EndsWith("\\"))
 			{
-				e += "\\";
+				baseFolder += "\\";
 			}
 			// Forward slashes are dropped, not turned into separators, so only backslashes add
 			// folder levels.
-			s = s.Replace("/", "");
-			string basePath = Path.GetFullPath(e);
-			FileInfo fileInfo = new FileInfo(e + s);
+			relativePath = relativePath.Replace("/", "");
+			string basePath = Path.GetFullPath(baseFolder);
+			FileInfo fileInfo = new FileInfo(baseFolder + relativePath);
 			DirectoryInfo directory = fileInfo.Directory;
 			// A trailing backslash goes on both sides of the check, so C:\Output does not count as
 			// inside C:\Out\. A path that resolves outside the base, for example through "..",
