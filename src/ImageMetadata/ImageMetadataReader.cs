@@ -68,7 +68,7 @@ namespace ImageMetadata
         public string Software;
         public double FocalLength;
 
-        private static string RawDateTimeFormat(byte[] exifEntry)
+        private static string ConvExifString(byte[] exifEntry)
         {
             // Null or empty input gives an empty string, so later checks can compare against
             // string.Empty.
@@ -86,7 +86,7 @@ namespace ImageMetadata
 
         private static DateTime ConvExifDateTime(byte[] exifEntry)
         {
-            string dtstr = RawDateTimeFormat(exifEntry);
+            string dtstr = ConvExifString(exifEntry);
 
             return ConvExifDateTime(dtstr);
         }
@@ -131,23 +131,17 @@ namespace ImageMetadata
         /// </summary>
         private static ushort ConvExifWord(byte[] exifEntry)
         {
-            ushort  tmpResult = System.BitConverter.ToUInt16(exifEntry, 0);
-
-            return tmpResult;
+            return System.BitConverter.ToUInt16(exifEntry, 0);
         }
 
         private static uint ConvExifDWord(byte[] exifEntry)
         {
-            uint tmpResult = System.BitConverter.ToUInt32(exifEntry, 0);
-
-            return tmpResult;
+            return System.BitConverter.ToUInt32(exifEntry, 0);
         }
 
         private static int ConvExifSDWord(byte[] exifEntry)
         {
-            int tmpResult = System.BitConverter.ToInt32(exifEntry, 0);
-
-            return tmpResult;
+            return System.BitConverter.ToInt32(exifEntry, 0);
         }
 
         /// <summary>
@@ -240,9 +234,9 @@ namespace ImageMetadata
                 {
                     LoadGdiFromPath(aFilename);
                 }
-                catch (Exception r)
+                catch (Exception ex)
                 {
-                    LastError = r;
+                    LastError = ex;
                 }
             }
         }
@@ -328,7 +322,7 @@ namespace ImageMetadata
 
                         case EXIF_DESCRIPTION_PROP_ID:
                             {
-                                string tmpStr = RawDateTimeFormat(imgProp.Value).Trim();
+                                string tmpStr = ConvExifString(imgProp.Value).Trim();
 
                                 if (tmpStr != string.Empty)
                                     Description = tmpStr;
@@ -338,7 +332,7 @@ namespace ImageMetadata
 
                         case EXIF_ARTIST_PROP_ID:
                             {
-                                string tmpStr = RawDateTimeFormat(imgProp.Value).Trim();
+                                string tmpStr = ConvExifString(imgProp.Value).Trim();
 
                                 if (tmpStr != string.Empty)
                                     Author = tmpStr;
@@ -348,7 +342,7 @@ namespace ImageMetadata
 
                         case EXIF_MAKE_PROP_ID:
                             {
-                                string tmpStr = RawDateTimeFormat(imgProp.Value).Trim();
+                                string tmpStr = ConvExifString(imgProp.Value).Trim();
 
                                 if (tmpStr != string.Empty)
                                     Make = tmpStr;
@@ -358,7 +352,7 @@ namespace ImageMetadata
 
                         case EXIF_MODEL_PROP_ID:
                             {
-                                string tmpStr = RawDateTimeFormat(imgProp.Value).Trim();
+                                string tmpStr = ConvExifString(imgProp.Value).Trim();
 
                                 if (tmpStr != string.Empty)
                                     Model = tmpStr;
@@ -368,7 +362,7 @@ namespace ImageMetadata
 
                         case EXIF_SOFTWARE_PROP_ID:
                             {
-                                string tmpStr = RawDateTimeFormat(imgProp.Value).Trim();
+                                string tmpStr = ConvExifString(imgProp.Value).Trim();
 
                                 if (tmpStr != string.Empty)
                                     Software = tmpStr;
@@ -418,7 +412,7 @@ namespace ImageMetadata
 
                         case EXIF_COPYRIGHT_PROP_ID:
                             {
-                                string tmpCopyright = RawDateTimeFormat(imgProp.Value);
+                                string tmpCopyright = ConvExifString(imgProp.Value);
 
                                 if (tmpCopyright != string.Empty)
                                     Copyright = tmpCopyright;
@@ -470,7 +464,7 @@ namespace ImageMetadata
                                 // The first 8 bytes name the character code of the text after
                                 // them; a Unicode comment is UTF-16.
                                 byte[] comment = imgProp.Value;
-                                string tmpStr = comment.Length < 8 ? RawDateTimeFormat(comment)
+                                string tmpStr = comment.Length < 8 ? ConvExifString(comment)
                                     : (System.Text.Encoding.ASCII.GetString(comment, 0, 8).StartsWith("UNICODE") ? System.Text.Encoding.Unicode : System.Text.Encoding.ASCII).GetString(comment, 8, comment.Length - 8).Trim('\0');
 
 
@@ -626,13 +620,13 @@ namespace ImageMetadata
 
         }
 
-        private object GetFirstAvailableMetadata(BitmapMetadata e, params string[] query)
+        private object GetFirstAvailableMetadata(BitmapMetadata metadata, params string[] query)
         {
 
             foreach (string tmp in query)
             {
 
-                object result = e.GetQuery(tmp);
+                object result = metadata.GetQuery(tmp);
 
                 if (result != null)
                 {
@@ -650,8 +644,7 @@ namespace ImageMetadata
             long highBits = (long)fileTime.dwHighDateTime << 32;
             long lowBits = (uint)fileTime.dwLowDateTime;
             long fileTimeAsLong = highBits | lowBits;
-            DateTime fileTimeAsDateTime = DateTime.FromFileTimeUtc(fileTimeAsLong);
-            return fileTimeAsDateTime;
+            return DateTime.FromFileTimeUtc(fileTimeAsLong);
         }
 
         public static ImageMetadataReader Open(string aFileName)
