@@ -36,50 +36,47 @@ namespace SettingsPersistence
                     // Subfolder text comes from the lookup table and is appended directly, so it
                     // must carry its own separators.
                     filePath += TextLookup.ResourceLookup.DfZGExqrKp(484);
-                    bool missing = !Directory.Exists(filePath);
-                    if (missing)
+                    if (!Directory.Exists(filePath))
                     {
                         Directory.CreateDirectory(filePath);
                     }
                     // filePath is kept for Save, which therefore writes wherever the last Load
                     // pointed.
                     filePath += fileName;
-                    bool exists = File.Exists(filePath);
-                    if (exists)
+                    if (File.Exists(filePath))
                     {
                         settings = new Hashtable();
                         // Decompresses to a temp file first so ReadTable works on a plain seekable
                         // stream.
-                        string path = Path.GetTempFileName();
+                        string tempPath = Path.GetTempFileName();
                         try
                         {
-                            using (FileStream fileStream = File.Open(filePath, FileMode.Open))
+                            using (FileStream compressedStream = File.Open(filePath, FileMode.Open))
                             {
-                                using (FileStream fileStream2 = File.Create(path))
+                                using (FileStream tempStream = File.Create(tempPath))
                                 {
-                                    using (GZipStream gZipStream = new GZipStream(fileStream, CompressionMode.Decompress))
+                                    using (GZipStream gZipStream = new GZipStream(compressedStream, CompressionMode.Decompress))
                                     {
-                                        gZipStream.CopyTo(fileStream2);
+                                        gZipStream.CopyTo(tempStream);
                                     }
                                 }
                             }
                             // A read failure still closes this stream and deletes the temp file.
-                            using (FileStream serializationStream = new FileStream(path, FileMode.Open))
+                            using (FileStream serializationStream = new FileStream(tempPath, FileMode.Open))
                             {
                                 settings = ReadTable(serializationStream);
                             }
                         }
                         finally
                         {
-                            File.Delete(path);
+                            File.Delete(tempPath);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
-                    Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(488) + filePath + TextLookup.ResourceLookup.DfZGExqrKp(492) + ex2.Message, default(Messages.MessageOptions), "", "");
+                    Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(488) + filePath + TextLookup.ResourceLookup.DfZGExqrKp(492) + ex.Message, default(Messages.MessageOptions), "", "");
                     ProjectData.ClearProjectError();
                 }
             }
@@ -92,33 +89,32 @@ namespace SettingsPersistence
         {
             if (TextLookup.ResourceLookup.Q8oGaLLgLF(100))
             {
-                string text = Path.GetTempFileName();
+                string tempPath = Path.GetTempFileName();
                 try
                 {
                     // The table is written uncompressed to a temp file, then gzipped into the
                     // target, so the target is only truncated once serialization succeeded.
-                    using (FileStream fileStream = new FileStream(text, FileMode.Create))
+                    using (FileStream tempStream = new FileStream(tempPath, FileMode.Create))
                     {
-                        WriteTable(fileStream, settings);
+                        WriteTable(tempStream, settings);
                     }
-                    using (FileStream fileStream2 = new FileStream(text, FileMode.Open))
+                    using (FileStream tempStream = new FileStream(tempPath, FileMode.Open))
                     {
-                        using (FileStream fileStream3 = File.Create(filePath))
+                        using (FileStream targetStream = File.Create(filePath))
                         {
-                            using (GZipStream gZipStream = new GZipStream(fileStream3, CompressionMode.Compress))
+                            using (GZipStream gZipStream = new GZipStream(targetStream, CompressionMode.Compress))
                             {
-                                fileStream2.CopyTo(gZipStream);
+                                tempStream.CopyTo(gZipStream);
                             }
                         }
                     }
-                    File.Delete(text);
+                    File.Delete(tempPath);
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
-                    Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(496) + text + TextLookup.ResourceLookup.DfZGExqrKp(492) + filePath, default(Messages.MessageOptions), "", "");
-                    File.Delete(text);
+                    Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(496) + tempPath + TextLookup.ResourceLookup.DfZGExqrKp(492) + filePath, default(Messages.MessageOptions), "", "");
+                    File.Delete(tempPath);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -133,31 +129,30 @@ namespace SettingsPersistence
             {
                 return;
             }
-            string text = Path.GetTempFileName();
+            string tempPath = Path.GetTempFileName();
             try
             {
-                using (FileStream fileStream = new FileStream(text, FileMode.Create))
+                using (FileStream tempStream = new FileStream(tempPath, FileMode.Create))
                 {
-                    WriteTable(fileStream, settings);
+                    WriteTable(tempStream, settings);
                 }
-                using (FileStream fileStream2 = new FileStream(text, FileMode.Open))
+                using (FileStream tempStream = new FileStream(tempPath, FileMode.Open))
                 {
-                    using (FileStream fileStream3 = File.Create(path))
+                    using (FileStream targetStream = File.Create(path))
                     {
-                        using (GZipStream gZipStream = new GZipStream(fileStream3, CompressionMode.Compress))
+                        using (GZipStream gZipStream = new GZipStream(targetStream, CompressionMode.Compress))
                         {
-                            fileStream2.CopyTo(gZipStream);
+                            tempStream.CopyTo(gZipStream);
                         }
                     }
                 }
-                File.Delete(text);
+                File.Delete(tempPath);
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(496) + text + TextLookup.ResourceLookup.DfZGExqrKp(492) + path, default(Messages.MessageOptions), "", "");
-                File.Delete(text);
+                Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(496) + tempPath + TextLookup.ResourceLookup.DfZGExqrKp(492) + path, default(Messages.MessageOptions), "", "");
+                File.Delete(tempPath);
                 ProjectData.ClearProjectError();
             }
         }
