@@ -141,18 +141,18 @@ namespace QuantityInput
             {
                 EventHandler scrollHandler = new EventHandler(this.TrackBar1_Scroll);
                 EventHandler valueChangedHandler = new EventHandler(this.TrackBar1_ValueChanged);
-                TrackBar scrollBar = this._TrackBar1;
-                if (scrollBar != null)
+                TrackBar trackBar = this._TrackBar1;
+                if (trackBar != null)
                 {
-                    scrollBar.Scroll -= scrollHandler;
-                    scrollBar.ValueChanged -= valueChangedHandler;
+                    trackBar.Scroll -= scrollHandler;
+                    trackBar.ValueChanged -= valueChangedHandler;
                 }
                 this._TrackBar1 = value;
-                scrollBar = this._TrackBar1;
-                if (scrollBar != null)
+                trackBar = this._TrackBar1;
+                if (trackBar != null)
                 {
-                    scrollBar.Scroll += scrollHandler;
-                    scrollBar.ValueChanged += valueChangedHandler;
+                    trackBar.Scroll += scrollHandler;
+                    trackBar.ValueChanged += valueChangedHandler;
                 }
             }
         }
@@ -221,9 +221,8 @@ namespace QuantityInput
         {
             if (this.TrackBar1.Value < 4)
             {
-                TrackBar scrollBar = this.TrackBar1;
-                TrackBar trackBar = scrollBar;
-                scrollBar.Value = checked(trackBar.Value + 1);
+                TrackBar trackBar = this.TrackBar1;
+                trackBar.Value = checked(trackBar.Value + 1);
             }
         }
 
@@ -234,9 +233,8 @@ namespace QuantityInput
         {
             if (this.TrackBar1.Value > 1)
             {
-                TrackBar scrollBar = this.TrackBar1;
-                TrackBar trackBar = scrollBar;
-                scrollBar.Value = checked(trackBar.Value - 1);
+                TrackBar trackBar = this.TrackBar1;
+                trackBar.Value = checked(trackBar.Value - 1);
             }
         }
 
