@@ -15,8 +15,8 @@ namespace ProgressRing
         private IContainer components;
         [AccessedThroughProperty("Timer1")]
         private Timer _Timer1;
-        private bool diable_text;
-        private int gauge_i;
+        private bool disable_text;
+        private int spin_step;
         private int gauge_progress;
 
         public CircularProgress()
@@ -28,18 +28,18 @@ namespace ProgressRing
         }
 
         [DebuggerNonUserCode]
-        protected override void Dispose(bool e)
+        protected override void Dispose(bool disposing)
         {
             try
             {
-                if (e && (this.components != null))
+                if (disposing && (this.components != null))
                 {
                     this.components.Dispose();
                 }
             }
             finally
             {
-                base.Dispose(e);
+                base.Dispose(disposing);
             }
         }
 
@@ -101,42 +101,42 @@ namespace ProgressRing
         /// </summary>
         private void draw_gauge(Graphics g, Rectangle area, float value)
         {
-            float num3 = (float) (3.6 * value);
-            float num4 = 360f - num3;
-            Pen pen = new Pen(Color.FromArgb(0x16, 0x63, 0xa9), 15f);
+            float valueAngle = (float) (3.6 * value);
+            float restAngle = 360f - valueAngle;
+            Pen valuePen = new Pen(Color.FromArgb(0x16, 0x63, 0xa9), 15f);
             try
             {
-                Pen pen2 = new Pen(Color.LightGray, 15f);
+                Pen restPen = new Pen(Color.LightGray, 15f);
                 try
                 {
                     g.SmoothingMode = SmoothingMode.AntiAlias;
-                    g.DrawArc(pen, area, -90f, num3);
-                    g.DrawArc(pen2, area, num3 - 90f, num4);
+                    g.DrawArc(valuePen, area, -90f, valueAngle);
+                    g.DrawArc(restPen, area, valueAngle - 90f, restAngle);
                 }
                 finally
                 {
-                    if (pen2 != null)
+                    if (restPen != null)
                     {
-                        pen2.Dispose();
+                        restPen.Dispose();
                     }
                 }
             }
             finally
             {
-                if (pen != null)
+                if (valuePen != null)
                 {
-                    pen.Dispose();
+                    valuePen.Dispose();
                 }
             }
-            if (!this.diable_text)
+            if (!this.disable_text)
             {
                 Font font = new Font(this.Font.FontFamily, 24f);
                 try
                 {
-                    string s = value.ToString() + "%";
-                    SizeF ef = g.MeasureString(s, font);
-                    Point point = new Point((int) Math.Round((double) (area.Left + (area.Width / 2.0) - (((double) ef.Width) / 2.0))) + 10, (int) Math.Round((double) (area.Top + (area.Height / 2.0) - (((double) ef.Height) / 2.0))));
-                    g.DrawString(s, font, Brushes.Gray, point);
+                    string text = value.ToString() + "%";
+                    SizeF textSize = g.MeasureString(text, font);
+                    Point point = new Point((int) Math.Round((double) (area.Left + (area.Width / 2.0) - (((double) textSize.Width) / 2.0))) + 10, (int) Math.Round((double) (area.Top + (area.Height / 2.0) - (((double) textSize.Height) / 2.0))));
+                    g.DrawString(text, font, Brushes.Gray, point);
                 }
                 finally
                 {
@@ -166,26 +166,26 @@ namespace ProgressRing
         {
             // Text stays off after Start, including for later pValue paints, since nothing sets it
             // back.
-            this.diable_text = true;
+            this.disable_text = true;
             this.Timer1.Enabled = true;
         }
 
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            checked { this.gauge_i++; }
+            checked { this.spin_step++; }
             // Counts 1 to 100 and wraps; the Refresh clears the drawn arc so the animation starts
             // again from an empty ring.
-            if (this.gauge_i > 100)
+            if (this.spin_step > 100)
             {
                 this.Refresh();
-                this.gauge_i = 1;
+                this.spin_step = 1;
             }
             Graphics graphics = this.CreateGraphics();
             try
             {
                 // Draws straight onto a screen Graphics between paints, so each tick adds to the
                 // ring without clearing it; only the Refresh at the wrap erases it.
-                this.draw_gauge(graphics, new Rectangle(15, 15, this.Width - 30, this.Height - 30), (float) this.gauge_i);
+                this.draw_gauge(graphics, new Rectangle(15, 15, this.Width - 30, this.Height - 30), (float) this.spin_step);
             }
             finally
             {
