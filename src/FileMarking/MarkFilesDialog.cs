@@ -56,7 +56,7 @@ namespace FileMarking
 			//Get non-empty search text
 			if (Conversions.ToString(Strings.Trim(search)) != Conversions.ToString(""))
 			{
-				IEnumerable<FileItem> algo = null;
+				IEnumerable<FileItem> matches = null;
 				// When chk1 (Match Case) is unchecked, both the item text and the pattern are
 				// lower-cased, so matching ignores case. When checked, the Binary compare matches
 				// case exactly.
@@ -67,10 +67,10 @@ namespace FileMarking
 						case 0:
 							// Like patterns accept *, ?, # and [ ] character lists, so "*.JPG"
 							// matches only upper-case extensions unless lower-casing applies.
-							algo = Enumerable.Where((IEnumerable<FileItem>)ProjectHost.Forms.frmMain.ImageListView1.Items, (ig) => LikeOperator.LikeString(Strings.LCase(ig.Text), Strings.LCase(search), CompareMethod.Binary));
+							matches = Enumerable.Where(ProjectHost.Forms.frmMain.ImageListView1.Items, (item) => LikeOperator.LikeString(Strings.LCase(item.Text), Strings.LCase(search), CompareMethod.Binary));
 							break;
 						case 1:
-							algo = Enumerable.Where((IEnumerable<FileItem>)ProjectHost.Forms.frmMain.ImageListView1.Items, (ig) => LikeOperator.LikeString(Strings.LCase(ig.FilePath), Strings.LCase(search), CompareMethod.Binary));
+							matches = Enumerable.Where(ProjectHost.Forms.frmMain.ImageListView1.Items, (item) => LikeOperator.LikeString(Strings.LCase(item.FilePath), Strings.LCase(search), CompareMethod.Binary));
 							break;
 					}
 				}
@@ -79,18 +79,18 @@ namespace FileMarking
 					switch (this.cmbColName.SelectedIndex)
 					{
 						case 0:
-							algo = Enumerable.Where((IEnumerable<FileItem>)ProjectHost.Forms.frmMain.ImageListView1.Items, (ig) => LikeOperator.LikeString(ig.Text, search, CompareMethod.Binary));
+							matches = Enumerable.Where(ProjectHost.Forms.frmMain.ImageListView1.Items, (item) => LikeOperator.LikeString(item.Text, search, CompareMethod.Binary));
 							break;
 						case 1:
-							algo = Enumerable.Where((IEnumerable<FileItem>)ProjectHost.Forms.frmMain.ImageListView1.Items, (ig) => LikeOperator.LikeString(ig.FilePath, search, CompareMethod.Binary));
+							matches = Enumerable.Where(ProjectHost.Forms.frmMain.ImageListView1.Items, (item) => LikeOperator.LikeString(item.FilePath, search, CompareMethod.Binary));
 							break;
 					}
 				}
 				//Loop to Images
-				foreach (FileItem ig in algo) {
+				foreach (FileItem item in matches) {
 					// Checked is set by name at run time, so a renamed or removed Checked member
 					// fails only when this line runs.
-					NewLateBinding.LateSet(ig, null, "Checked", new object[] { mark }, null, null);
+					NewLateBinding.LateSet(item, null, "Checked", new object[] { mark }, null, null);
 				}
 				// Repaints the list so the changed marks show at once.
 				ProjectHost.Forms.frmMain.ImageListView1.Refresh();
