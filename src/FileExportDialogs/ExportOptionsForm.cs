@@ -420,17 +420,17 @@ namespace FileExportDialogs
 			{
 				// Moves the Click handler from the old button to the new one, so assigning the
 				// property keeps exactly one handler on the current button.
-				EventHandler value2 = btnSaveAs_Click;
+				EventHandler handler = btnSaveAs_Click;
 				Button button = _btnSaveAs;
 				if (button != null)
 				{
-					button.Click -= value2;
+					button.Click -= handler;
 				}
 				_btnSaveAs = value;
 				button = _btnSaveAs;
 				if (button != null)
 				{
-					button.Click += value2;
+					button.Click += handler;
 				}
 			}
 		}
@@ -472,17 +472,17 @@ namespace FileExportDialogs
 			{
 				// Same rewiring for CheckedChanged, so the separator controls keep following
 				// whichever radio button is assigned.
-				EventHandler value2 = DelimitedOption_CheckedChanged;
+				EventHandler handler = DelimitedOption_CheckedChanged;
 				RadioButton radioButton = _DelimitedOption;
 				if (radioButton != null)
 				{
-					radioButton.CheckedChanged -= value2;
+					radioButton.CheckedChanged -= handler;
 				}
 				_DelimitedOption = value;
 				radioButton = _DelimitedOption;
 				if (radioButton != null)
 				{
-					radioButton.CheckedChanged += value2;
+					radioButton.CheckedChanged += handler;
 				}
 			}
 		}

@@ -647,17 +647,17 @@ namespace FileFilters
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = btnOK_Click;
-				Button control = _btnOK;
-				if (control != null)
+				EventHandler handler = btnOK_Click;
+				Button button = _btnOK;
+				if (button != null)
 				{
-					control.Click -= value2;
+					button.Click -= handler;
 				}
 				_btnOK = value;
-				control = _btnOK;
-				if (control != null)
+				button = _btnOK;
+				if (button != null)
 				{
-					control.Click += value2;
+					button.Click += handler;
 				}
 			}
 		}
