@@ -1,4 +1,4 @@
-// Delete dialog (My.Forms.frmDelete). When shown it permanently deletes (File.Delete) the files of
+// Delete dialog (ProjectHost.Forms.frmDelete). When shown it permanently deletes (File.Delete) the files of
 // the items ticked in the main window's list, on a background worker, showing a progress bar and
 // the current file; at the end it lists the files it could not delete, with the reason, and waits
 // for OK. It only reads the main list: pruning the list afterwards is the main window's job.
@@ -345,7 +345,7 @@ namespace FileDeleteDialog
 
         private void DeleteWindow_Load(object sender, EventArgs e)
         {
-            // The same instance can be shown again (My.Forms keeps it until it is disposed), so
+            // The same instance can be shown again (ProjectHost.Forms keeps it until it is disposed), so
             // every showing starts from the compact, empty state.
             btnMin.Visible = false;
             btnMax.Visible = false;

@@ -235,7 +235,7 @@ namespace FolderBrowser {
             }
         }
         private void FolderPickerForm_Load(object sender, System.EventArgs e) {
-            // btnMin comes from DialogFormBase; hiding it here keeps this modal picker from being
+            // btnMin comes from BaseForm; hiding it here keeps this modal picker from being
             // minimised.
             btnMin.Visible = false;
             var items = ProjectServices.ProjectHost.Forms.frmMain.ImageListView1.Items;

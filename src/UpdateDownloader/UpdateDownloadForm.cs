@@ -1,4 +1,4 @@
-// Update dialog (My.Forms.frmChkUpdate). The main window fills the three reply fields of the
+// Update dialog (ProjectHost.Forms.frmChkUpdate). The main window fills the three reply fields of the
 // version check before ShowDialog: NewVersion = the newer version, DownloadAddress = the download
 // address, ReleaseNotes = the notes on the release. The dialog shows them; Download opens the
 // address, as the program opens its other web pages.
