@@ -335,15 +335,15 @@ namespace FolderSelection
 			set {
 				// Moving the Click handler from the old button to the new one keeps exactly one
 				// handler attached when the control is replaced.
-				System.EventHandler value_Click = btnUnmark_Click;
-				var wasbtnUnmark = _btnUnmark;
-				if ((wasbtnUnmark != null)) {
-					wasbtnUnmark.Click -= value_Click;
+				System.EventHandler handler = btnUnmark_Click;
+				var button = _btnUnmark;
+				if ((button != null)) {
+					button.Click -= handler;
 				}
 				_btnUnmark = value;
-				wasbtnUnmark = _btnUnmark;
-				if ((wasbtnUnmark != null)) {
-					wasbtnUnmark.Click += value_Click;
+				button = _btnUnmark;
+				if ((button != null)) {
+					button.Click += handler;
 				}
 			}
 		}
@@ -351,15 +351,15 @@ namespace FolderSelection
 			get { return _btnMark; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler value_Click = btnMark_Click;
-				var wasbtnMark = _btnMark;
-				if ((wasbtnMark != null)) {
-					wasbtnMark.Click -= value_Click;
+				System.EventHandler handler = btnMark_Click;
+				var button = _btnMark;
+				if ((button != null)) {
+					button.Click -= handler;
 				}
 				_btnMark = value;
-				wasbtnMark = _btnMark;
-				if ((wasbtnMark != null)) {
-					wasbtnMark.Click += value_Click;
+				button = _btnMark;
+				if ((button != null)) {
+					button.Click += handler;
 				}
 			}
 		}
@@ -412,15 +412,15 @@ namespace FolderSelection
 			get { return _btnRemove; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler value_Click = btnRemove_Click;
-				var was_btnRemove = _btnRemove;
-				if ((was_btnRemove != null)) {
-					was_btnRemove.Click -= value_Click;
+				System.EventHandler handler = btnRemove_Click;
+				var button = _btnRemove;
+				if ((button != null)) {
+					button.Click -= handler;
 				}
 				_btnRemove = value;
-				was_btnRemove = _btnRemove;
-				if ((was_btnRemove != null)) {
-					was_btnRemove.Click += value_Click;
+				button = _btnRemove;
+				if ((button != null)) {
+					button.Click += handler;
 				}
 			}
 		}
@@ -428,15 +428,15 @@ namespace FolderSelection
 			get { return _btnAdd; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler value_Click = btnAdd_Click;
-				var was_btnAdd = _btnAdd;
-				if ((was_btnAdd != null)) {
-					was_btnAdd.Click -= value_Click;
+				System.EventHandler handler = btnAdd_Click;
+				var button = _btnAdd;
+				if ((button != null)) {
+					button.Click -= handler;
 				}
 				_btnAdd = value;
-				was_btnAdd = _btnAdd;
-				if ((was_btnAdd != null)) {
-					was_btnAdd.Click += value_Click;
+				button = _btnAdd;
+				if ((button != null)) {
+					button.Click += handler;
 				}
 			}
 		}
@@ -444,15 +444,15 @@ namespace FolderSelection
 			get { return _Timer1; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler value_Tick = Timer1_Tick;
-				var was_Timer1 = _Timer1;
-				if ((was_Timer1 != null)) {
-					was_Timer1.Tick -= value_Tick;
+				System.EventHandler handler = Timer1_Tick;
+				var timer = _Timer1;
+				if ((timer != null)) {
+					timer.Tick -= handler;
 				}
 				_Timer1 = value;
-				was_Timer1 = _Timer1;
-				if ((was_Timer1 != null)) {
-					was_Timer1.Tick += value_Tick;
+				timer = _Timer1;
+				if ((timer != null)) {
+					timer.Tick += handler;
 				}
 			}
 		}
@@ -470,8 +470,8 @@ namespace FolderSelection
 			}
 			set {
 				lstFolders.Items.Clear();
-				string[] Folders = Strings.Split(value, "\r\n");
-				foreach (var folder in Folders) {
+				string[] folders = Strings.Split(value, "\r\n");
+				foreach (var folder in folders) {
 					if (Operators.CompareString(folder, "", false) != 0) {
 						lstFolders.Items.Add(folder);
 					}
@@ -505,32 +505,32 @@ namespace FolderSelection
 		/// </summary>
 		private void btnAdd_Click(object sender, System.EventArgs e)
 		{
-			var f = ProjectServices.ProjectHost.Forms.frmFolders;
-			string Subfolders = "";
-			if (f.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
-				if (f.chkSubFolders.Checked) {
-					Subfolders = "*";
+			var picker = ProjectServices.ProjectHost.Forms.frmFolders;
+			string subfolderMark = "";
+			if (picker.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
+				if (picker.chkSubFolders.Checked) {
+					subfolderMark = "*";
 				}
-				if (f.txtFolder.Text.Length > 0) {
+				if (picker.txtFolder.Text.Length > 0) {
 					// FilePathValidate compares against whole folder prefixes, so every entry must
 					// end in a path separator.
-					if (!f.txtFolder.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) {
-						var _with1 = f.txtFolder;
-						_with1.Text = _with1.Text + Path.DirectorySeparatorChar;
+					if (!picker.txtFolder.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+						var folderBox = picker.txtFolder;
+						folderBox.Text = folderBox.Text + Path.DirectorySeparatorChar;
 					}
-					if (!lstFolders.Items.Contains(f.txtFolder.Text + Subfolders)) {
-						lstFolders.Items.Add(f.txtFolder.Text + Subfolders);
+					if (!lstFolders.Items.Contains(picker.txtFolder.Text + subfolderMark)) {
+						lstFolders.Items.Add(picker.txtFolder.Text + subfolderMark);
 					}
 				} else {
 					// The listed folders have no trailing separator; it is added as for a typed one.
-					foreach (var folder in f.lstFolders.CheckedItems) {
-						if (!lstFolders.Items.Contains(folder + Path.DirectorySeparatorChar.ToString() + Subfolders)) {
-							lstFolders.Items.Add(folder + Path.DirectorySeparatorChar.ToString() + Subfolders);
+					foreach (var folder in picker.lstFolders.CheckedItems) {
+						if (!lstFolders.Items.Contains(folder + Path.DirectorySeparatorChar.ToString() + subfolderMark)) {
+							lstFolders.Items.Add(folder + Path.DirectorySeparatorChar.ToString() + subfolderMark);
 						}
 					}
 				}
 			}
-			f.Close();
+			picker.Close();
 		}
 		
 		private void btnRemove_Click(object sender, System.EventArgs e)
@@ -559,31 +559,31 @@ namespace FolderSelection
 		/// </summary>
 		private void Mark(bool @checked)
 		{
-			var q2 = ProjectServices.ProjectHost.Forms.frmMain.ImageListView1.Items.GroupBy(it => it.GrpNo, (key, group) => new FileGroup<int, IEnumerable<FileItem>>(key, group)).Where(it => it.Group.Count() > 1);
+			var groups = ProjectServices.ProjectHost.Forms.frmMain.ImageListView1.Items.GroupBy(it => it.GrpNo, (key, group) => new FileGroup<int, IEnumerable<FileItem>>(key, group)).Where(it => it.Group.Count() > 1);
 			
-			if (q2 != null) {
-				foreach (var item in q2) {
+			if (groups != null) {
+				foreach (var group in groups) {
 					// Counted before marking, so the comparison below sees whether the whole group
 					// is now checked.
-					int count = item.Group.Count();
-					foreach (var g in item.Group) {
-						bool exec = true;
+					int count = group.Group.Count();
+					foreach (var copy in group.Group) {
+						bool inListedFolder = true;
 						if (lstFolders.Items.Count > 0) {
-							exec = FilePathValidate(g.FileName);
+							inListedFolder = FilePathValidate(copy.FileName);
 						} else {
-							exec = false;
+							inListedFolder = false;
 						}
-						if (exec) {
-							g.Checked = @checked;
+						if (inListedFolder) {
+							copy.Checked = @checked;
 						}
 					}
 					// Applies only when marking. If every copy in the group ends up checked,
 					// whether by this pass or earlier, the first copy is unchecked so one stays
 					// unmarked; e.g. a group of 3 with all 3 checked leaves 2 checked.
 					if (@checked & chkLeave.Checked) {
-						var x = item.Group.Where(it => it.Checked);
-						if (count == x.Count()) {
-							item.Group.ElementAtOrDefault(0).Checked = false;
+						var checkedCopies = group.Group.Where(it => it.Checked);
+						if (count == checkedCopies.Count()) {
+							group.Group.ElementAtOrDefault(0).Checked = false;
 						}
 					}
 				}
@@ -599,21 +599,21 @@ namespace FolderSelection
 		/// Comparison ignores case. Entries are expected to end in a separator, which btnAdd_Click
 		/// ensures, so "C:\Data\" does not match "C:\Database\x.jpg".
 		/// </summary>
-		private bool FilePathValidate(string Path)
+		private bool FilePathValidate(string filePath)
 		{
 			foreach (var item in lstFolders.Items) {
 				string folder = Conversions.ToString(item);
 				if (Strings.InStr(folder, "*", CompareMethod.Binary) != 0) {
 					folder = Strings.Replace(folder, "*", "", 1, -1, CompareMethod.Binary);
-					string LeftPath = Strings.LCase(Strings.Mid(Path, 1, Strings.Len(folder)));
-					if (Operators.CompareString(LeftPath, Strings.LCase(folder), false) == 0) {
+					string leftPart = Strings.LCase(Strings.Mid(filePath, 1, Strings.Len(folder)));
+					if (Operators.CompareString(leftPart, Strings.LCase(folder), false) == 0) {
 						return true;
 					}
 				} else {
 					// Keeps everything up to and including the last separator, e.g.
 					// "C:\Data\x.jpg" gives "C:\Data\". A path with no separator gives an empty
 					// string, which matches no entry that ends in one.
-					string target = Strings.LCase(Strings.Left(Path, Strings.InStrRev(Path, System.IO.Path.DirectorySeparatorChar.ToString())));
+					string target = Strings.LCase(Strings.Left(filePath, Strings.InStrRev(filePath, System.IO.Path.DirectorySeparatorChar.ToString())));
 					if (Operators.CompareString(target, Strings.LCase(folder), false) == 0) {
 						return true;
 					}
