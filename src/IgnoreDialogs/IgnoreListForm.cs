@@ -27,8 +27,8 @@ namespace IgnoreDialogs
 
         public IgnoreListForm()
         {
-            FormClosing += frmDuplicate_FormClosing;
-            Load += frmDuplicate_Load;
+            FormClosing += IgnoreListForm_FormClosing;
+            Load += IgnoreListForm_Load;
             IgnoreChosen = false;
             InitializeComponent();
         }
@@ -225,7 +225,7 @@ namespace IgnoreDialogs
             Close();
         }
 
-        private void frmDuplicate_FormClosing(object sender, FormClosingEventArgs e)
+        private void IgnoreListForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (IgnoreChosen == false && ListView1.CheckedItems.Count == ListView1.Items.Count)
             {
@@ -238,7 +238,7 @@ namespace IgnoreDialogs
             }
         }
 
-        private void frmDuplicate_Load(object sender, EventArgs e)
+        private void IgnoreListForm_Load(object sender, EventArgs e)
         {
             try
             {
