@@ -43,11 +43,11 @@ namespace App.SystemInfo
         }
 
         [DebuggerNonUserCode]
-        protected override void Dispose(bool e)
+        protected override void Dispose(bool disposing)
         {
             try
             {
-                if (e && (this.components != null))
+                if (disposing && (this.components != null))
                 {
                     this.components.Dispose();
                 }
@@ -56,7 +56,7 @@ namespace App.SystemInfo
             {
                 // Base disposal runs in finally so the form's own resources are released even if
                 // disposing the components throws.
-                base.Dispose(e);
+                base.Dispose(disposing);
             }
         }
 
@@ -173,16 +173,16 @@ namespace App.SystemInfo
                 // comes off the old panel before the field is replaced, so a reassigned panel
                 // never keeps a stale subscription.
                 EventHandler handler = new EventHandler(this.Panel2_Click);
-                Panel ix = this.panel2;
-                if (ix != null)
+                Panel panel = this.panel2;
+                if (panel != null)
                 {
-                    ix.Click -= handler;
+                    panel.Click -= handler;
                 }
                 this.panel2 = value;
-                ix = this.panel2;
-                if (ix != null)
+                panel = this.panel2;
+                if (panel != null)
                 {
-                    ix.Click += handler;
+                    panel.Click += handler;
                 }
             }
         }
@@ -278,16 +278,12 @@ namespace App.SystemInfo
             }
         }
 
-        /// <summary>
-        /// Parameter names are swapped relative to convention: e is the sender and s the event
-        /// args.
-        /// </summary>
-        private void Panel2_Click(object e, EventArgs s)
+        private void Panel2_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void AboutForm_Load(object e, EventArgs s)
+        private void AboutForm_Load(object sender, EventArgs e)
         {
             // These buttons come from BaseForm and are hidden because this dialog is not meant to
             // be resized or minimised.
