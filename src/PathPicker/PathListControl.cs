@@ -54,11 +54,11 @@ namespace PathPicker
 		
         #region " UserControl overrides dispose to clean up the component list."
 		[DebuggerNonUserCode()]
-		protected override void Dispose(bool e)
+		protected override void Dispose(bool disposing)
 		{
 			try
 			{
-				if (e && components != null)
+				if (disposing && components != null)
 				{
 					components.Dispose();
 				}
@@ -67,7 +67,7 @@ namespace PathPicker
 			}
 			finally
 			{
-				base.Dispose(e);
+				base.Dispose(disposing);
 			}
 		}
 		#endregion
@@ -316,18 +316,18 @@ namespace PathPicker
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler eventHandler = btn_lRemove_Click;
-				ToolStripButton v = _btn_lRemove;
-				if (v != null)
+				EventHandler handler = btn_lRemove_Click;
+				ToolStripButton button = _btn_lRemove;
+				if (button != null)
 				{
-					v.Click -= eventHandler;
+					button.Click -= handler;
 				}
 
 				_btn_lRemove = value;
-				v = _btn_lRemove;
-				if (v != null)
+				button = _btn_lRemove;
+				if (button != null)
 				{
-					v.Click += eventHandler;
+					button.Click += handler;
 				}
 			}
 		}
@@ -354,18 +354,18 @@ namespace PathPicker
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler eventHandler = btn_ClearAll_Click;
-				ToolStripButton v = _btn_ClearAll;
-				if (v != null)
+				EventHandler handler = btn_ClearAll_Click;
+				ToolStripButton button = _btn_ClearAll;
+				if (button != null)
 				{
-					v.Click -= eventHandler;
+					button.Click -= handler;
 				}
 
 				_btn_ClearAll = value;
-				v = _btn_ClearAll;
-				if (v != null)
+				button = _btn_ClearAll;
+				if (button != null)
 				{
-					v.Click += eventHandler;
+					button.Click += handler;
 				}
 			}
 		}
@@ -392,18 +392,18 @@ namespace PathPicker
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler eventHandler = btn_lPaste_Click;
-				ToolStripButton v = _btn_lPaste;
-				if (v != null)
+				EventHandler handler = btn_lPaste_Click;
+				ToolStripButton button = _btn_lPaste;
+				if (button != null)
 				{
-					v.Click -= eventHandler;
+					button.Click -= handler;
 				}
 
 				_btn_lPaste = value;
-				v = _btn_lPaste;
-				if (v != null)
+				button = _btn_lPaste;
+				if (button != null)
 				{
-					v.Click += eventHandler;
+					button.Click += handler;
 				}
 			}
 		}
@@ -453,24 +453,24 @@ namespace PathPicker
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler eventHandler = BtnScan1_MouseHover;
-				EventHandler eventHandler1 = BtnScan1_MouseLeave;
-				EventHandler eventHandler2 = BtnScan1_Click;
-				PictureBox v = _BtnScan1;
-				if (v != null)
+				EventHandler hoverHandler = BtnScan1_MouseHover;
+				EventHandler leaveHandler = BtnScan1_MouseLeave;
+				EventHandler clickHandler = BtnScan1_Click;
+				PictureBox picture = _BtnScan1;
+				if (picture != null)
 				{
-					v.MouseHover -= eventHandler;
-					v.MouseLeave -= eventHandler1;
-					v.Click -= eventHandler2;
+					picture.MouseHover -= hoverHandler;
+					picture.MouseLeave -= leaveHandler;
+					picture.Click -= clickHandler;
 				}
 
 				_BtnScan1 = value;
-				v = _BtnScan1;
-				if (v != null)
+				picture = _BtnScan1;
+				if (picture != null)
 				{
-					v.MouseHover += eventHandler;
-					v.MouseLeave += eventHandler1;
-					v.Click += eventHandler2;
+					picture.MouseHover += hoverHandler;
+					picture.MouseLeave += leaveHandler;
+					picture.Click += clickHandler;
 				}
 			}
 		}
@@ -496,18 +496,18 @@ namespace PathPicker
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler eventHandler = btn_lAddPath_Click;
-				ToolStripButton v = _btn_lAddPath;
-				if (v != null)
+				EventHandler handler = btn_lAddPath_Click;
+				ToolStripButton button = _btn_lAddPath;
+				if (button != null)
 				{
-					v.Click -= eventHandler;
+					button.Click -= handler;
 				}
 
 				_btn_lAddPath = value;
-				v = _btn_lAddPath;
-				if (v != null)
+				button = _btn_lAddPath;
+				if (button != null)
 				{
-					v.Click += eventHandler;
+					button.Click += handler;
 				}
 			}
 		}
@@ -528,7 +528,7 @@ namespace PathPicker
 
 		public delegate void StartClickHandler();
 
-		private void btn_lAddPath_Click(object e, EventArgs s)
+		private void btn_lAddPath_Click(object sender, EventArgs e)
 		{
 			// Duplicates are found by exact string match, so the same folder with different case
 			// or a trailing separator can still be added twice.
@@ -538,7 +538,7 @@ namespace PathPicker
 			}
 		}
 
-		private void btn_lRemove_Click(object e, EventArgs s)
+		private void btn_lRemove_Click(object sender, EventArgs e)
 		{
 			// SelectedIndex is -1 when nothing is selected; only that one item is removed.
 			if (ListBox1.SelectedIndex >= 0)
@@ -547,12 +547,12 @@ namespace PathPicker
 			}
 		}
 
-		private void btn_ClearAll_Click(object e, EventArgs s)
+		private void btn_ClearAll_Click(object sender, EventArgs e)
 		{
 			ListBox1.Items.Clear();
 		}
 
-		private void btn_lPaste_Click(object e, EventArgs s)
+		private void btn_lPaste_Click(object sender, EventArgs e)
 		{
 			// Pasted text has one substring removed before it is checked; a clipboard that holds
 			// no text gives an empty path, which ends up in the catch.
@@ -687,17 +687,17 @@ namespace PathPicker
 				// Assigning replaces the list instead of merging into it.
 				ListBox1.Items.Clear();
 				string[] parts = Strings.Split(value, TextLookup.ResourceLookup.DfZGExqrKp(256), -1, CompareMethod.Binary);
-				int num = 0;
+				int index = 0;
 				checked
 				{
-					while (num < parts.Length)
+					while (index < parts.Length)
 					{
-						string item = parts[num];
+						string item = parts[index];
 						if (Operators.CompareString(item, "", false) != 0)
 						{
 							ListBox1.Items.Add(item);
 						}
-						num++;
+						index++;
 					}
 				}
 			}
@@ -742,7 +742,7 @@ namespace PathPicker
 			}
 		}
 
-		private void BtnScan1_MouseHover(object e, EventArgs s)
+		private void BtnScan1_MouseHover(object sender, EventArgs e)
 		{
 			// Image indexes follow the key order set in InitializeComponent: 0 normal, 1 hover, 2
 			// disabled. While disabled the hover and leave handlers leave the disabled image in
@@ -750,26 +750,26 @@ namespace PathPicker
 			if (Enabled) BtnScan1.Image = ImageList1.Images[1];
 		}
 
-		private void BtnScan1_MouseLeave(object e, EventArgs s)
+		private void BtnScan1_MouseLeave(object sender, EventArgs e)
 		{
 			if (Enabled) BtnScan1.Image = ImageList1.Images[0];
 		}
 
-		private void BtnScan1_Click(object e, EventArgs s)
+		private void BtnScan1_Click(object sender, EventArgs e)
 		{
         	// The event is copied to a local first so a handler removed on another thread cannot
         	// null it between the check and the call.
-        	StartClickHandler StartClickEvent = this.StartClick;
-            StartClickEvent?.Invoke();
+        	StartClickHandler startClick = this.StartClick;
+            startClick?.Invoke();
 		}
 
-		private void PathListControl_EnabledChanged(object e, EventArgs s)
+		private void PathListControl_EnabledChanged(object sender, EventArgs e)
 		{
 			if (Enabled) BtnScan1.Image = ImageList1.Images[0];
 			else BtnScan1.Image = ImageList1.Images[2];
 		}
 
-		private void PathListControl_Load(object e, EventArgs s)
+		private void PathListControl_Load(object sender, EventArgs e)
 		{
         	// Registers this window handle and needs it to exist, which is why this runs on Load
         	// and not in the constructor.
@@ -777,13 +777,13 @@ namespace PathPicker
             DropHandling.FileDropTarget.ElevatedDragDrop += OnElevatedDragDrop;
 		}
 
-		private void OnElevatedDragDrop(object e, DropEvents.ElevatedDragDropEventArgs s)
+		private void OnElevatedDragDrop(object sender, DropEvents.ElevatedDragDropEventArgs e)
 		{
 			// The drop event is shared, so only drops aimed at this control's window handle are
 			// taken; other instances ignore them.
-			if (s.HWnd == Handle)
+			if (e.HWnd == Handle)
             {
-				foreach (string path in s.Files)
+				foreach (string path in e.Files)
 				{
 					// Dropped files and missing paths are skipped, and so are exact duplicates.
 					if (Directory.Exists(path) && !ListBox1.Items.Contains(path))
