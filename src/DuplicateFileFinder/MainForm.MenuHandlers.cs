@@ -80,9 +80,9 @@ namespace DuplicateFileFinder {
 
         private void OnCheckUpdateClick(object sender, EventArgs e) {
             // Starts the version check on a background worker and passes a resource string as the
-            // argument. That argument comes back as arr[3] in OnVersionInfoDownloaded, which tells
-            // a user-started check apart from others. A click while a check is still running is
-            // left to that check.
+            // argument. That argument comes back as replyFields[3] in OnVersionInfoDownloaded,
+            // which tells a user-started check apart from others. A click while a check is still
+            // running is left to that check.
             if (!bkgUpdates.IsBusy)
                 bkgUpdates.RunWorkerAsync(TextLookup.ResourceLookup.DfZGExqrKp(2524));
         }
@@ -196,7 +196,7 @@ namespace DuplicateFileFinder {
                 reply = client.DownloadString(TextLookup.ResourceLookup.DfZGExqrKp(2532) + Diagnostics.Messages.License.AppCode);
                 // Appends a separator resource and the caller's argument (e.Argument) to the
                 // downloaded text, so the completion handler can tell which request started the
-                // check by reading it back as the fourth field (arr[3]).
+                // check by reading it back as the fourth field (replyFields[3]).
                 reply = Conversions.ToString(Operators.AddObject(reply, Operators.ConcatenateObject(TextLookup.ResourceLookup.DfZGExqrKp(256), e.Argument)));
                 e.Result = reply;
             } catch (Exception ex) {
@@ -212,32 +212,32 @@ namespace DuplicateFileFinder {
         private void OnVersionInfoDownloaded(object sender, RunWorkerCompletedEventArgs e) {
             // The whole result is ignored unless this resource flag is true.
             if (TextLookup.ResourceLookup.Q8oGaLLgLF(268)) {
-                string[] arr;
+                string[] replyFields;
                 // Splits on the same separator resource that DownloadVersionInfo appends. The
-                // reads of arr[0] through arr[3] below assume at least four fields, so a reply
-                // with fewer fields throws IndexOutOfRangeException here on the UI thread.
-                arr = Strings.Split(Conversions.ToString(e.Result), TextLookup.ResourceLookup.DfZGExqrKp(256), -1, CompareMethod.Binary);
+                // reads of replyFields[0] through replyFields[3] below assume at least four fields,
+                // so a reply with fewer fields throws IndexOutOfRangeException here on the UI thread.
+                replyFields = Strings.Split(Conversions.ToString(e.Result), TextLookup.ResourceLookup.DfZGExqrKp(256), -1, CompareMethod.Binary);
                 string remoteVersion;
                 // Strips one resource-defined substring from both the remote and the local version
                 // before comparing them. Both sides must be stripped the same way or Val will
                 // compare differently shaped text.
-                remoteVersion = arr[0].Replace(TextLookup.ResourceLookup.DfZGExqrKp(300), "");
+                remoteVersion = replyFields[0].Replace(TextLookup.ResourceLookup.DfZGExqrKp(300), "");
                 string localVersion;
                 localVersion = Application.ProductVersion.Replace(TextLookup.ResourceLookup.DfZGExqrKp(300), "");
-                // A non-numeric remote version is reported only when arr[3] matches the argument
+                // A non-numeric remote version is reported only when replyFields[3] matches the argument
                 // passed by OnCheckUpdateClick. A check started some other way falls through to
                 // the Val comparison, where non-numeric text counts as 0.
-                if (Operators.CompareString(arr[3], TextLookup.ResourceLookup.DfZGExqrKp(2524), false) == 0 && !Versioned.IsNumeric(remoteVersion))
+                if (Operators.CompareString(replyFields[3], TextLookup.ResourceLookup.DfZGExqrKp(2524), false) == 0 && !Versioned.IsNumeric(remoteVersion))
                     Diagnostics.Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(2540), Diagnostics.Messages.MessageOptions.OkOnly, "", "");
                 else if (Conversion.Val(remoteVersion) > Conversion.Val(localVersion)) {
                     // The three fields are handed to the update form before ShowDialog, so it can
                     // read them while it loads.
-                    ProjectServices.ProjectHost.Forms.frmChkUpdate.NewVersion = arr[0];
-                    ProjectServices.ProjectHost.Forms.frmChkUpdate.DownloadAddress = arr[1];
-                    ProjectServices.ProjectHost.Forms.frmChkUpdate.ReleaseNotes = arr[2];
+                    ProjectServices.ProjectHost.Forms.frmChkUpdate.NewVersion = replyFields[0];
+                    ProjectServices.ProjectHost.Forms.frmChkUpdate.DownloadAddress = replyFields[1];
+                    ProjectServices.ProjectHost.Forms.frmChkUpdate.ReleaseNotes = replyFields[2];
                     ProjectServices.ProjectHost.Forms.frmChkUpdate.ShowDialog(this);
                     ProjectServices.ProjectHost.Forms.frmChkUpdate.Close();
-                } else if (Operators.CompareString(arr[3], TextLookup.ResourceLookup.DfZGExqrKp(2524), false) == 0) {
+                } else if (Operators.CompareString(replyFields[3], TextLookup.ResourceLookup.DfZGExqrKp(2524), false) == 0) {
                     Diagnostics.Messages.ShowMessage(TextLookup.ResourceLookup.DfZGExqrKp(2544), Diagnostics.Messages.MessageOptions.OkOnly, "", "");
                 }
             }

@@ -26,11 +26,11 @@ namespace UpdateDownloader
         private Button _btnDownload;
         private Button _btnClose;
 
-        /// <summary>The newer version (arr[0] of the reply).</summary>
+        /// <summary>The newer version (the first field of the reply).</summary>
         public string NewVersion;
-        /// <summary>The download address of the update (arr[1] of the reply).</summary>
+        /// <summary>The download address of the update (the second field of the reply).</summary>
         public string DownloadAddress;
-        /// <summary>The notes on the release (arr[2] of the reply).</summary>
+        /// <summary>The notes on the release (the third field of the reply).</summary>
         public string ReleaseNotes;
 
         public UpdateDownloadForm()
